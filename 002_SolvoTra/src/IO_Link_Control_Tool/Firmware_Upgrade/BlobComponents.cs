@@ -1,5 +1,4 @@
 using System;
-using CT_ClassLibrary;
 using System.Xml;
 
 namespace IO_Link_Control_Tool.Firmware_Upgrade

@@ -40,6 +40,13 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
         //Constructors
         public HardwareIdKey() { }
         /// <summary>
+        /// A key as the device reports it: the id pattern only.
+        /// </summary>
+        public HardwareIdKey(string idPattern)
+        {
+            _idPattern = idPattern;
+        }
+        /// <summary>
         /// Converts an Xml Node object into HardwareIdKey.
         /// </summary>
         public HardwareIdKey(XmlNode hardwareIdKeyNode)

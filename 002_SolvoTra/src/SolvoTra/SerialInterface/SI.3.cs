@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using SolvoTra.SerialInterfaceWrapper;
 using Peak.Can.Basic;
 using VSCom.CanApi;
-using SolvoTra.SerialInterfaceWrapper.SerialInterface.Classes;
 
 namespace SolvoTra.SerialInterface
 {

@@ -9,7 +9,6 @@ using System.IO;
 
 
 using SolvoTra.SerialInterfaceWrapper;
-using SolvoTra.COMWrapper;
 
 namespace SolvoTra.SerialInterface
 {

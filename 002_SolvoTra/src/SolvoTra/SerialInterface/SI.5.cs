@@ -8,6 +8,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using SolvoTra.SerialInterface.Modules;
+using Peak.Can.Basic;
 
 namespace SolvoTra.SerialInterface
 {
@@ -130,8 +131,8 @@ namespace SolvoTra.SerialInterface
         private static VSCom.CanApi.VSCAN _canDevice = new VSCom.CanApi.VSCAN();
 
         //RV18 programmer
-        private static object _RV18_port = USB2PMB.baseClass();
-        private static object _RV18_port_status = USB2PMB.PMB_STATUS;
+        private static dynamic _RV18_port = USB2PMB.baseClass();
+        private static dynamic _RV18_port_status = USB2PMB.PMB_STATUS;
 
         private static ushort m_PcanHandle = PCANBasic.PCAN_USBBUS1;
         private static uint m_IO = 100;

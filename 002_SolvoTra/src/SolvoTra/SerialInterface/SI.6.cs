@@ -2,10 +2,6 @@ using SolvoTra.SerialInterface.Modules;
 using System.Windows.Forms;
 using SolvoTra.SerialInterface;
 using SolvoTra.SerialInterface.Classes;
-using SolvoTra.NXcel;
-using SolvoTra.NXcel.Classes;
-using SolvoTra.IoLcTool.Controls;
-using SolvoTra.NX;
 
 namespace SolvoTra.SerialInterface
 {

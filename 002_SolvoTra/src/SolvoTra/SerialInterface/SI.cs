@@ -4,10 +4,8 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Collections.Generic;
 using SolvoTra.SerialInterface.Modules;
-using SolvoTra.SerialInterface.Rv19Util;
 
 using System.Windows.Forms;
-using SolvoTra.SerialInterface.Rv19;
 using System.Threading;
 using SolvoTra.SerialInterface.Classes;
 namespace SolvoTra.SerialInterface

@@ -321,7 +321,7 @@ namespace SolvoTra.SerialInterface
 				else
 				{
 					_eventsMutex.WaitOne();
-					_event.Add(new Event_t(portNumber, qualifier, instance, type, mode, eventcode, remainingEvents, eventAvailable));
+					_event.Add(new Event_t(portNumber, instance, mode, type, (byte)((qualifier >> 3) & 0x01), eventcode, remainingEvents, eventAvailable));
 					_eventsMutex.ReleaseMutex();
 				}
             }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Ionic.Zip;
 using SolvoTra.Common.FirmwareDownload;
+using IO_Link_Control_Tool.Firmware_Upgrade;
 
 namespace SolvoTra.SerialInterfaceWrapper
 {

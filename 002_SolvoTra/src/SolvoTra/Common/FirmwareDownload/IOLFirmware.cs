@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Xml;
 using SolvoTra.Common.Zip;
+using IO_Link_Control_Tool.Firmware_Upgrade;
 
 namespace SolvoTra.Common.FirmwareDownload
 {

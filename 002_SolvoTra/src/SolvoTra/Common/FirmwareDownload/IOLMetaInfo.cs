@@ -5,6 +5,7 @@ namespace SolvoTra.Common.FirmwareDownload
 	using System;
 	using System.Collections.Generic;
 	using System.Xml;
+	using IO_Link_Control_Tool.Firmware_Upgrade;
 
 	#endregion
 

@@ -73,7 +73,7 @@ namespace SolvoTra.SerialInterface.Modules
 		/// Returned boxed so it can be passed straight to Invoke or compared with Equals against
 		/// boxed results.
 		/// </summary>
-		public Object PMB_OK
+		public dynamic PMB_OK
 		{
 			get
 			{

@@ -1,6 +1,6 @@
-using SolvoTra.SerialInterfaceWrapper.SerialInterface;
+using SolvoTra.SerialInterfaceWrapper;
 
-namespace SolvoTra.SerialInterfaceWrapper.SerialInterface.Classes
+namespace SolvoTra.SerialInterface
 {
     /// <summary>
     /// Packs the digital input and output settings of a port into the single configuration bytes it

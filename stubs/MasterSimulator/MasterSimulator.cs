@@ -1,0 +1,539 @@
+// Stand-in for the IO-Link master board and the devices on its ports (the hardware is not here).
+// A TCP server on 127.0.0.1 that speaks the STI telegram protocol of SolvoTra.SerialInterface.SI:
+// [FNC][LEN][payload][XOR], LEN the whole frame (LEN 1: BE16 length in bytes 2-3).
+// Every answer comes from the state that the requests change: port power, operating mode and
+// configuration, device parameters (ISDU), process data, events.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace MasterSimulator
+{
+    /// <summary>
+    /// A device: its identity, its parameters (index, subindex) and its process data.
+    /// </summary>
+    public class SimDevice
+    {
+        public ushort VendorId = 0x0378;
+        public uint DeviceId = 0x010203;
+        public ushort FunctionId = 0;
+        public byte RevisionId = 0x11;
+        public byte CycleTimeCode = 0x1E;
+        public byte PdInDescriptor = 0x10;
+        public byte PdOutDescriptor = 0x08;
+        public string VendorName = "SimVendor";
+        public string ProductName = "SimSensor";
+        public string ProductId = "SIM-S1";
+        public string SerialNumber = "SN0001";
+
+        /// <summary>Parameter values by index and subindex (0 = the whole parameter).</summary>
+        public readonly Dictionary<int, byte[]> Parameters = new Dictionary<int, byte[]>();
+        public readonly HashSet<int> Writable = new HashSet<int>();
+        public readonly DateTime Started = DateTime.Now;
+
+        public SimDevice()
+        {
+            SetText(0x10, VendorName);
+            SetText(0x12, ProductName);
+            SetText(0x13, ProductId);
+            SetText(0x15, SerialNumber);
+            SetText(0x16, "HW1");
+            SetText(0x17, "FW1");
+            SetText(0x18, "***");
+            Writable.Add(Key(0x18, 0));
+            Writable.Add(Key(0x02, 0));
+        }
+
+        public static int Key(int index, int subindex)
+        {
+            return (index << 8) | subindex;
+        }
+
+        public void SetText(int index, string text)
+        {
+            Parameters[Key(index, 0)] = Encoding.ASCII.GetBytes(text);
+        }
+
+        public int PdInLength { get { return DescriptorLength(PdInDescriptor); } }
+        public int PdOutLength { get { return DescriptorLength(PdOutDescriptor); } }
+
+        private static int DescriptorLength(byte d)
+        {
+            return ((d & 0x80) != 0) ? (d & 0x1F) + 1 : ((d & 0x1F) + 7) / 8;
+        }
+
+        /// <summary>
+        /// The process value: a counter that counts up every 100 ms, big-endian.
+        /// </summary>
+        public byte[] PdIn()
+        {
+            uint counter = (uint)((DateTime.Now - Started).TotalMilliseconds / 100);
+            byte[] pd = new byte[PdInLength];
+            for (int i = 0; i < pd.Length; i++)
+            {
+                pd[pd.Length - 1 - i] = (byte)(counter >> (8 * i));
+            }
+            return pd;
+        }
+
+        /// <summary>
+        /// Direct parameter page 1 (index 0).
+        /// </summary>
+        public byte[] DirectParameterPage()
+        {
+            return new byte[] { 0, CycleTimeCode, CycleTimeCode, 0x2B, RevisionId, PdInDescriptor, PdOutDescriptor,
+                (byte)(VendorId >> 8), (byte)VendorId, (byte)(DeviceId >> 16), (byte)(DeviceId >> 8), (byte)DeviceId,
+                (byte)(FunctionId >> 8), (byte)FunctionId, 0, 0 };
+        }
+    }
+
+    public class SimPort
+    {
+        public bool Power = true;
+        public byte OperatingMode;          // 0 inactive, 1 DO, 2 DI, 3 fixed, 4 scan
+        public byte[] Configuration = new byte[42];
+        public bool Operate;
+        public SimDevice Device;
+        public byte[] PdOut = new byte[0];
+        public bool PdOutValid;
+        public bool Loopback;
+        public byte IsduState;
+        public byte[] IsduAnswer;
+        public readonly Queue<ushort[]> Events = new Queue<ushort[]>();
+        public bool EventUnacknowledged;
+
+        public byte PdInLength { get { return Configuration[7]; } }
+        public byte PdInIqLength { get { return Configuration[9]; } }
+        public byte PdOutLength { get { return Configuration[10]; } }
+        public byte PdOutIqLength { get { return Configuration[12]; } }
+        public bool IoLinkMode { get { return OperatingMode == 3 || OperatingMode == 4; } }
+
+        /// <summary>
+        /// The port fault: no device, or a device that the inspection level rejects.
+        /// </summary>
+        public byte Fault
+        {
+            get
+            {
+                if (!IoLinkMode)
+                {
+                    return 0;
+                }
+                if (!Power || Device == null)
+                {
+                    return 1;
+                }
+                byte inspection = Configuration[35];
+                ushort vid = (ushort)((Configuration[13] << 8) | Configuration[14]);
+                uint did = (uint)((Configuration[15] << 24) | (Configuration[16] << 16) | (Configuration[17] << 8) | Configuration[18]);
+                if (inspection >= 1 && (vid != Device.VendorId || did != Device.DeviceId))
+                {
+                    return 3;
+                }
+                string serial = Encoding.ASCII.GetString(Configuration, 19, 16).TrimEnd('\0');
+                if (inspection == 2 && serial != Device.SerialNumber)
+                {
+                    return 4;
+                }
+                return 0;
+            }
+        }
+    }
+
+    public class Master
+    {
+        public readonly SimPort[] Ports;
+        public string Vendor = "SimVendor";
+        public string ProductName = "SimMaster";
+        public ushort VendorId = 0x0378;
+        public bool ShortIsduAnswer;
+
+        private readonly object _lock = new object();
+        private TcpListener _listener;
+        private Thread _thread;
+        private volatile bool _running;
+
+        public Master(int numberOfPorts, int devicePorts = 2)
+        {
+            Ports = new SimPort[numberOfPorts];
+            for (int i = 0; i < numberOfPorts; i++)
+            {
+                Ports[i] = new SimPort { Device = (i < devicePorts) ? new SimDevice() : null };
+                Ports[i].Configuration[37] = 1;   // data storage download and upload disabled
+                Ports[i].Configuration[38] = 1;
+            }
+        }
+
+        public int TcpPort { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
+
+        public void Start(int tcpPort)
+        {
+            _listener = new TcpListener(IPAddress.Loopback, tcpPort);
+            _listener.Start();
+            _running = true;
+            _thread = new Thread(Serve) { IsBackground = true };
+            _thread.Start();
+        }
+
+        public void Stop()
+        {
+            _running = false;
+            _listener.Stop();
+        }
+
+        /// <summary>
+        /// A device event (mode appears, type error unless given) queued on the port.
+        /// </summary>
+        public void RaiseEvent(int port, ushort code, byte qualifier = 0xF4)
+        {
+            lock (_lock)
+            {
+                Ports[port].Events.Enqueue(new ushort[] { code, qualifier });
+            }
+        }
+
+        private void Serve()
+        {
+            while (_running)
+            {
+                TcpClient client;
+                try
+                {
+                    client = _listener.AcceptTcpClient();
+                }
+                catch
+                {
+                    return;
+                }
+                using (client)
+                {
+                    client.NoDelay = true;
+                    NetworkStream stream = client.GetStream();
+                    try
+                    {
+                        byte[] frame;
+                        while (_running && (frame = ReadFrame(stream)) != null)
+                        {
+                            byte[] answer;
+                            lock (_lock)
+                            {
+                                answer = Handle(frame);
+                            }
+                            if (answer != null)
+                            {
+                                stream.Write(answer, 0, answer.Length);
+                            }
+                        }
+                    }
+                    catch (IOException) { }
+                }
+            }
+        }
+
+        private static byte[] ReadFrame(Stream stream)
+        {
+            byte[] head = ReadExactly(stream, 2);
+            if (head == null)
+            {
+                return null;
+            }
+            int length = head[1];
+            byte[] lengthBytes = new byte[0];
+            if (length <= 2)
+            {
+                lengthBytes = ReadExactly(stream, 2);
+                length = (lengthBytes[0] << 8) | lengthBytes[1];
+            }
+            byte[] rest = ReadExactly(stream, length - 2 - lengthBytes.Length);
+            return head.Concat(lengthBytes).Concat(rest).ToArray();
+        }
+
+        private static byte[] ReadExactly(Stream stream, int count)
+        {
+            byte[] buffer = new byte[count];
+            int read = 0;
+            while (read < count)
+            {
+                int n = stream.Read(buffer, read, count - read);
+                if (n == 0)
+                {
+                    return null;
+                }
+                read += n;
+            }
+            return buffer;
+        }
+
+        /// <summary>
+        /// Builds [fnc][len][payload][xor]; a frame over 255 octets gets the long header.
+        /// </summary>
+        public static byte[] Frame(byte fnc, params byte[] payload)
+        {
+            List<byte> frame = new List<byte> { fnc };
+            int length = payload.Length + 3;
+            if (length > 255)
+            {
+                length += 2;
+                frame.AddRange(new byte[] { 1, (byte)(length >> 8), (byte)length });
+            }
+            else
+            {
+                frame.Add((byte)length);
+            }
+            frame.AddRange(payload);
+            byte xor = 0;
+            foreach (byte b in frame) xor ^= b;
+            frame.Add(xor);
+            return frame.ToArray();
+        }
+
+        private static byte[] Text(byte id, string text, params byte[] more)
+        {
+            return new[] { id }.Concat(Encoding.UTF8.GetBytes(text)).Concat(more).ToArray();
+        }
+
+        private byte[] Handle(byte[] f)
+        {
+            int p = (f.Length > 3) ? f[2] : 0;
+            SimPort port = (p < Ports.Length) ? Ports[p] : null;
+            switch (f[0])
+            {
+                case 0x00: return Frame(0x00, Info(f[2]));
+                case 0x02:
+                    int pdOut = Ports.Sum(x => x.PdOutLength + x.PdOutIqLength), pdIn = Ports.Sum(x => x.PdInLength + x.PdInIqLength);
+                    return Frame(0x02, (byte)Ports.Length, (byte)(pdOut >> 8), (byte)pdOut, (byte)(pdIn >> 8), (byte)pdIn);
+                case 0x03: return Stat(f);
+                case 0x04:
+                    if (port == null) return null;
+                    byte mode = f[3];
+                    Array.Copy(f, port.Configuration, Math.Min(f.Length, 42));
+                    if (mode != port.OperatingMode || port.Fault != 0)
+                    {
+                        port.Operate = false;
+                    }
+                    port.OperatingMode = mode;
+                    return Frame(0x04, (byte)p, 0);
+                case 0x05:
+                    if (port == null) return null;
+                    byte[] configuration = (byte[])port.Configuration.Clone();
+                    configuration[2] = (byte)p;
+                    configuration[3] = port.OperatingMode;
+                    return Frame(0x05, configuration.Skip(2).Take(39).ToArray());
+                case 0x0A: return Isdu(port, f);
+                case 0x0B:
+                    if (port == null) return null;
+                    byte[] answer = port.IsduAnswer ?? new byte[] { 0, 0 };
+                    port.IsduAnswer = null;
+                    port.IsduState = 0;
+                    return Frame(0x0B, new[] { (byte)p }.Concat(answer).ToArray());
+                case 0x0C: return ReadEvent(port, p);
+                case 0x0D:
+                case 0x0E:
+                    if (port == null) return null;
+                    port.Power = f[0] == 0x0E;
+                    port.Operate = port.Power && port.IoLinkMode && port.Fault == 0;
+                    return Frame(f[0], (byte)p);
+                case 0x20: return CompleteInfo(port, p);
+                case 0x21: return Frame(0x21, 0, 2);
+                case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x20, 0x21, 0x22);
+                default: return null;
+            }
+        }
+
+        private byte[] Info(byte id)
+        {
+            switch (id)
+            {
+                case 0: return Text(id, Vendor);
+                case 1: return Text(id, ProductName);
+                case 2: return Text(id, "SIM-M" + Ports.Length);
+                case 3: return Text(id, "0001");
+                case 4: return Text(id, "1.0");
+                case 5: return Text(id, "1.0");
+                case 6: return Text(id, "Stand-in master", 0, 0);
+                case 7: return new byte[] { id, (byte)(VendorId >> 8), (byte)VendorId };
+                case 8: return new byte[] { id, 0, 0, 1 };
+                case 9: return new byte[] { id, 2 };
+                case 10: return new[] { id }.Concat(Ports.Select(x => (byte)1)).ToArray();
+                default: return new[] { id };
+            }
+        }
+
+        /// <summary>
+        /// Cyclic exchange: 2 control bytes per port and the PD-out stream in, 2 status bytes per
+        /// port and the PD-in stream out. The ports lie one after another in both streams.
+        /// </summary>
+        private byte[] Stat(byte[] f)
+        {
+            int offset = 2 + Ports.Length * 2;
+            List<byte> status = new List<byte>();
+            List<byte> pdInStream = new List<byte>();
+            for (int i = 0; i < Ports.Length; i++)
+            {
+                SimPort port = Ports[i];
+                byte control = f[2 + i * 2];
+                if ((control & 0xC0) != 0 && port.IoLinkMode && port.Fault == 0)
+                {
+                    port.Operate = true;
+                }
+                if ((control & 0x10) != 0)
+                {
+                    port.EventUnacknowledged = false;
+                }
+                if ((control & 0x08) != 0) port.PdOutValid = true;
+                if ((control & 0x04) != 0) port.PdOutValid = false;
+
+                int pdOutLength = port.PdOutLength + port.PdOutIqLength;
+                port.PdOut = f.Skip(offset).Take(pdOutLength).ToArray();
+                offset += pdOutLength;
+
+                byte st0 = 0;
+                if (port.Operate)
+                {
+                    st0 |= 0x40;
+                    if (port.Events.Count > 0 || port.EventUnacknowledged) st0 |= 0x20;
+                }
+                else if (port.IoLinkMode && port.Fault == 0)
+                {
+                    st0 |= 0x08;
+                }
+                if (!port.Operate && port.IoLinkMode) st0 |= 0x10;
+                status.Add(st0);
+                status.Add((byte)((port.Fault << 4) | port.IsduState));
+
+                byte[] pdIn = new byte[port.PdInLength + port.PdInIqLength];
+                byte[] value = port.Loopback ? port.PdOut : (port.Operate ? port.Device.PdIn() : new byte[0]);
+                Array.Copy(value, pdIn, Math.Min(value.Length, pdIn.Length));
+                pdInStream.AddRange(pdIn);
+            }
+            return Frame(0x03, status.Concat(pdInStream).ToArray());
+        }
+
+        /// <summary>
+        /// ISDU request [port][0 write / 1 read][index BE16][subindex][data]: the answer waits for
+        /// ISDURDA; the port's ISDU state tells 2 (positive) or 3 (negative).
+        /// </summary>
+        private byte[] Isdu(SimPort port, byte[] f)
+        {
+            if (port == null) return null;
+            bool read = f[3] == 1;
+            int index = (f[4] << 8) | f[5];
+            int key = SimDevice.Key(index, f[6]);
+            byte[] data = f.Skip(7).Take(f.Length - 8).ToArray();
+            byte error = 0, additional = 0;
+            byte[] value = null;
+
+            SimDevice device = port.Operate ? port.Device : null;
+            if (device == null)
+            {
+                error = 0x80; additional = 0x00;
+            }
+            else if (read)
+            {
+                if (index == 0) value = device.DirectParameterPage();
+                else if (index == 0x28) value = device.PdIn();
+                else if (index == 0x29) value = port.PdOut;
+                else if (!device.Parameters.TryGetValue(key, out value)) { error = 0x80; additional = 0x11; }
+                if (value != null && value.Length == 0) { value = null; error = 0x80; additional = 0x11; }
+            }
+            else if (!device.Writable.Contains(key) && !device.Writable.Contains(SimDevice.Key(index, 0)))
+            {
+                error = 0x80;
+                additional = device.Parameters.ContainsKey(key) ? (byte)0x23 : (byte)0x11;
+            }
+            else if (index != 0x02)
+            {
+                device.Parameters[key] = data;
+            }
+
+            if (error != 0)
+            {
+                port.IsduAnswer = ShortIsduAnswer ? new byte[] { (byte)(read ? 4 : 2), error, additional } : new byte[] { (byte)(read ? 4 : 2), 0, error, additional };
+                port.IsduState = 3;
+            }
+            else
+            {
+                byte answer = (byte)(read ? 3 : 1);
+                port.IsduAnswer = (ShortIsduAnswer ? new[] { answer } : new byte[] { answer, 0 }).Concat(value ?? new byte[0]).ToArray();
+                port.IsduState = 2;
+            }
+            return Frame(0x0A, (byte)((Array.IndexOf(Ports, port))));
+        }
+
+        /// <summary>
+        /// [port][0 = event][qualifier][instance][type][mode][code BE16][events left]; the event
+        /// flag stays until the host acknowledges.
+        /// </summary>
+        private byte[] ReadEvent(SimPort port, int p)
+        {
+            if (port == null) return null;
+            if (port.Events.Count == 0)
+            {
+                return Frame(0x0C, (byte)p, 1, 0, 0, 0, 0, 0, 0, 0);
+            }
+            ushort[] ev = port.Events.Dequeue();
+            port.EventUnacknowledged = true;
+            byte q = (byte)ev[1];
+            return Frame(0x0C, (byte)p, 0, q, (byte)(q & 0x07), (byte)((q >> 4) & 0x03), (byte)(q >> 6), (byte)(ev[0] >> 8), (byte)ev[0], (byte)port.Events.Count);
+        }
+
+        private byte[] CompleteInfo(SimPort port, int p)
+        {
+            if (port == null) return null;
+            SimDevice d = port.Operate ? port.Device : null;
+            if (d == null)
+            {
+                return Frame(0x20, (byte)p, 0);
+            }
+            List<byte> info = new List<byte> { (byte)p, 1, d.CycleTimeCode, d.CycleTimeCode, 0x2B, d.RevisionId, d.PdInDescriptor, d.PdOutDescriptor,
+                (byte)(d.VendorId >> 8), (byte)d.VendorId, (byte)(d.DeviceId >> 16), (byte)(d.DeviceId >> 8), (byte)d.DeviceId,
+                (byte)(d.FunctionId >> 8), (byte)d.FunctionId, 0, 1 };
+            byte[] serial = new byte[16];
+            Encoding.ASCII.GetBytes(d.SerialNumber, 0, Math.Min(16, d.SerialNumber.Length), serial, 0);
+            info.AddRange(serial);
+            foreach (string s in new[] { d.ProductId, d.VendorName, d.ProductName })
+            {
+                info.Add((byte)s.Length);
+                info.AddRange(Encoding.ASCII.GetBytes(s));
+            }
+            return Frame(0x20, info.ToArray());
+        }
+    }
+
+    public static class Program
+    {
+        /// <summary>
+        /// MasterSimulator [tcp port, default 5000] [number of ports, default 4] [--short-isdu]
+        /// Console commands: "event PORT CODE" (CODE hex, port from 0), "quit".
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            int tcpPort = (args.Length > 0) ? int.Parse(args[0]) : 5000;
+            int ports = (args.Length > 1) ? int.Parse(args[1]) : 4;
+            Master master = new Master(ports) { ShortIsduAnswer = args.Contains("--short-isdu") };
+            master.Start(tcpPort);
+            Console.WriteLine("Master simulator with {0} ports on 127.0.0.1:{1}", ports, master.TcpPort);
+
+            string line;
+            while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+            {
+                string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 3 && words[0] == "event")
+                {
+                    master.RaiseEvent(int.Parse(words[1]), Convert.ToUInt16(words[2], 16));
+                    Console.WriteLine("event queued");
+                }
+            }
+            if (line == null)
+            {
+                Thread.Sleep(Timeout.Infinite);
+            }
+            master.Stop();
+        }
+    }
+}
