@@ -5,7 +5,6 @@ using SolvoTra.IOLink.IODD.Types;
 using System.Xml;
 using SolvoTra.IOLink.Resources;
 using System.Globalization;
-using SolvoTra.IOLink.IODD.Interfaces;
 
 namespace SolvoTra.IOLink.IODD.Datatypes
 {

@@ -82,7 +82,7 @@ namespace SolvoTra.IOLink.IODD.Types
             if (RecordItem != null)
             {
                 //Get the value of the record item according to its value state
-                if (RecordItem.SimpleDatatype.ValueState == Datatype_t.DatatypeValueState.Default)
+                if (RecordItem.SimpleDatatype.ValueState == ValueState.Default)
                     val = RecordItem.GetRawData();
                 else
                     val = RecordItem.GetActualRawValue();
@@ -93,7 +93,7 @@ namespace SolvoTra.IOLink.IODD.Types
             else
             {
                 //Get the value of the variable according to its value state
-                if (Variable.Datatype.GetValueState() == Datatype_t.DatatypeValueState.Default)
+                if (Variable.Datatype.GetValueState() == ValueState.Default)
                     val = Variable.Datatype.GetRawValue();
                 else
                     val = Variable.GetActualRawValue();

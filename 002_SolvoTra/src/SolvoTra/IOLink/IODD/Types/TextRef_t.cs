@@ -91,7 +91,7 @@ namespace SolvoTra.IOLink.IODD.Types
       _textId = textIdAttribute.Value;
       // Resolves against the global external text collection, which must be loaded before Name
       // nodes are parsed.
-      _value = IODD.IOLinkDeviceDescription_t.ExternalTextCollection.GetValue(TextId);
+      _value = IOLinkDeviceDescription_t.ExternalTextCollection.GetValue(TextId);
     }
     /// <summary>
     /// Creates a new TextRef object, be parsing the input node.
