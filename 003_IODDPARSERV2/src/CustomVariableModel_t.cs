@@ -122,7 +122,7 @@ namespace IODD_PARSER_V2
             StringBuilder b = new StringBuilder();
             for (int i = 0; i < _data.Count; i++)
             {
-                if (e_numberFormat == E_NUMBER_FORMAT_t.Hex)
+                if (e_numberFormat == E_NUMBER_FORMAT_t.Hexadecimal)
                 {
                     b.Append("0x" + _data[i].ToString("X2"));
                 }

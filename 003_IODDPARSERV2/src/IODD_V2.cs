@@ -46,7 +46,7 @@ namespace IODD_PARSER_V2
                 // set for it.
                 if (v11_stdvariables[i].std_variable.data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (v11_stdvariables[i].std_variable.data_type.complexdatatypet.complexdatatype == E_COMPLEX_DATA_TYPE_t.ARRAY)
+                    if (v11_stdvariables[i].std_variable.data_type.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAYT)
                     {
                         // Resets one state per array element; arrayt.ValueState must be allocated
                         // or this throws.
@@ -71,7 +71,7 @@ namespace IODD_PARSER_V2
                 v11_variables[i].ValueState = E_VALUE_STATE_t.Default;
                 if (v11_variables[i].data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (v11_variables[i].data_type.complexdatatypet.complexdatatype == E_COMPLEX_DATA_TYPE_t.ARRAY)
+                    if (v11_variables[i].data_type.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAYT)
                     {
                         for (int y = 0; y < v11_variables[i].data_type.complexdatatypet.arrayt.ValueState.Length; y++)
                         {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UIElements;
 
 namespace IODD_PARSER_V2
 {

@@ -98,7 +98,7 @@ namespace IODD_PARSER_V2
             {
                 for (int z = 0; z < _stream.Length; z++)
                 {
-                    if (e_numberformat == E_NUMBER_FORMAT_t.Hex)
+                    if (e_numberformat == E_NUMBER_FORMAT_t.Hexadecimal)
                     {
                         // Hex output is zero-padded to two digits, so 5 becomes "0x05 ", and every
                         // entry ends with a space.

@@ -644,7 +644,7 @@ namespace IODD_PARSER_V2
         {
             if (_referencedVariable.data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
             {
-                if (_referencedVariable.data_type.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAY)
+                if (_referencedVariable.data_type.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAYT)
                 {
                     return "Array";
                 }

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using CT.SerialInterface;
+using static CT.SerialInterface;
+using SerialInterface = CT.SerialInterface;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
 using System.Xml;
 using System.Threading;
 using IODD_PARSER_V2;
-using IODD_PARSER_V2.Converter;
 
 namespace CT_ClassLibrary
 {
@@ -116,7 +116,7 @@ namespace CT_ClassLibrary
                 if (!this.ongoing && this.isdureqs.Count > 0) // first command in the list is not ongoing
                 {
                     ret = SerialInterface.RequestISDU(port,
-                                              this.isdureqs[0].direction == ISDUDirection_t.E_READ ? E_ISDUDIRECTION_t.E_READ : E_ISDUDIRECTION_t.E_WRITE,
+                                              this.isdureqs[0].direction == ISDUDirection_t.E_READ ? E_ISDUDIRECTION_t.READ : E_ISDUDIRECTION_t.WRITE,
                                               this.isdureqs[0].index,
                                               (byte)this.isdureqs[0].subindex,
                                               this.isdureqs[0].data);

@@ -81,6 +81,164 @@ namespace MasterSimulator
             return pd;
         }
 
+        public const int BlobIdIndex = 49, BlobChannelIndex = 50, PasswordIndex = 0x43BD, HardwareIdKeyIndex = 0x43BE, BootModeIndex = 0x43BF;
+        private static readonly byte[] UnlockSequence = { 0x50, 0x51, 0x52, 0x51, 0x51, 0x51, 0x51, 0x52, 0x51 };
+
+        /// <summary>BLOBs by id; a read of id -N returns BLOB N. BLOB 1 in boot mode is the firmware.</summary>
+        public readonly Dictionary<short, byte[]> Blobs = new Dictionary<short, byte[]>();
+        public string HardwareIdKey = "SIM-HW1";
+        public string Password = "secret";
+        public byte BootMode;
+        public byte[] Firmware;
+        private readonly List<byte> _unlock = new List<byte>();
+        private short _blobId;
+        private bool _blobActive;
+        private List<byte> _blobData = new List<byte>();
+        private readonly Queue<byte[]> _blobFrames = new Queue<byte[]>();
+
+        /// <summary>
+        /// The BLOB channel, the system commands and the firmware download indices; false for any
+        /// other index. additional is the ISDU error's additional code (0 = positive).
+        /// </summary>
+        public bool Special(bool read, int index, byte[] data, ref byte[] value, ref byte additional)
+        {
+            if (index == BlobIdIndex && read)
+            {
+                value = new[] { (byte)(_blobActive ? _blobId >> 8 : 0), (byte)(_blobActive ? _blobId : 0) };
+            }
+            else if (index == BlobChannelIndex)
+            {
+                if (read)
+                {
+                    if (_blobFrames.Count == 0) additional = 0x22;
+                    else value = _blobFrames.Dequeue();
+                }
+                else
+                {
+                    additional = BlobCommand(data);
+                }
+            }
+            else if (index == HardwareIdKeyIndex && read)
+            {
+                value = Encoding.ASCII.GetBytes(HardwareIdKey).Concat(new byte[2]).ToArray();
+            }
+            else if (index == BootModeIndex && read)
+            {
+                value = new[] { BootMode };
+            }
+            else if (index == PasswordIndex && !read)
+            {
+                additional = (Encoding.ASCII.GetString(data) == Password) ? (byte)0 : (byte)0x23;
+            }
+            else if (index == 2 && !read && data.Length == 1)
+            {
+                additional = SystemCommand(data[0]);
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private byte SystemCommand(byte command)
+        {
+            if (command == 0x50) _unlock.Clear();
+            if (command >= 0x50 && command <= 0x52)
+            {
+                _unlock.Add(command);
+                if (_unlock.SequenceEqual(UnlockSequence)) BootMode = 1;
+            }
+            else if (command == 0x53)
+            {
+                if (BootMode == 0 || !Blobs.ContainsKey(1)) return 0x20;
+                Firmware = Blobs[1];
+                BootMode = 0;
+            }
+            else if (command == 0x80)
+            {
+                BootMode = 0;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// A frame written to the BLOB channel: start, segments, last, CRC, finish or abort.
+        /// </summary>
+        private byte BlobCommand(byte[] frame)
+        {
+            const int frameLength = 64;
+            byte command = frame[0];
+            if (command == 0xF1 && frame.Length == 3)
+            {
+                _blobId = (short)((frame[1] << 8) | frame[2]);
+                _blobActive = true;
+                _blobData = new List<byte>();
+                _blobFrames.Clear();
+                if (_blobId >= 0)
+                {
+                    _blobFrames.Enqueue(new byte[] { 0x11, 0, 1, 0, 0, frameLength });
+                }
+                else
+                {
+                    byte[] blob;
+                    if (!Blobs.TryGetValue((short)-_blobId, out blob)) return 0x30;
+                    _blobFrames.Enqueue(new byte[] { 0x10, (byte)(blob.Length >> 24), (byte)(blob.Length >> 16), (byte)(blob.Length >> 8), (byte)blob.Length });
+                    int segments = Math.Max(1, (blob.Length + frameLength - 2) / (frameLength - 1));
+                    for (int i = 0; i < segments; i++)
+                    {
+                        byte head = (byte)((i == segments - 1) ? 0x30 : 0x20 | (i % 16));
+                        _blobFrames.Enqueue(new[] { head }.Concat(blob.Skip(i * (frameLength - 1)).Take(frameLength - 1)).ToArray());
+                    }
+                    uint crc = Crc32(blob);
+                    _blobFrames.Enqueue(new byte[] { 0x40, (byte)(crc >> 24), (byte)(crc >> 16), (byte)(crc >> 8), (byte)crc });
+                }
+                return 0;
+            }
+            if (command == 0xF0)
+            {
+                _blobActive = false;
+                return 0;
+            }
+            if (!_blobActive) return 0x22;
+            if ((command & 0xE0) == 0x20)
+            {
+                _blobData.AddRange(frame.Skip(1));
+            }
+            else if (command == 0x40 && frame.Length == 5)
+            {
+                uint crc = (uint)((frame[1] << 24) | (frame[2] << 16) | (frame[3] << 8) | frame[4]);
+                if (crc != Crc32(_blobData)) return 0x30;
+            }
+            else if (command == 0xF2)
+            {
+                if (_blobId >= 0) Blobs[_blobId] = _blobData.ToArray();
+                _blobActive = false;
+            }
+            else
+            {
+                return 0x30;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// CRC-32 (reflected 0xEDB88320) as the BLOB transfer uses it.
+        /// </summary>
+        public static uint Crc32(IEnumerable<byte> data)
+        {
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = ((crc & 1) != 0) ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+                }
+            }
+            return ~crc;
+        }
+
         /// <summary>
         /// Direct parameter page 1 (index 0).
         /// </summary>
@@ -106,6 +264,7 @@ namespace MasterSimulator
         public byte[] IsduAnswer;
         public readonly Queue<ushort[]> Events = new Queue<ushort[]>();
         public bool EventUnacknowledged;
+        public byte DiSensorType, DoSensorType;     // MAX14819 SIO sensor types (0x51)
 
         public byte PdInLength { get { return Configuration[7]; } }
         public byte PdInIqLength { get { return Configuration[9]; } }
@@ -153,6 +312,20 @@ namespace MasterSimulator
         public ushort VendorId = 0x0378;
         public bool ShortIsduAnswer;
 
+        /// <summary>Network settings (GETIPINFO/SETIPINFO).</summary>
+        public bool FixIp = true;
+        public byte[] IpAddress = { 192, 168, 0, 1 };
+        public byte[] MacAddress = { 0x02, 0x00, 0x00, 0x12, 0x34, 0x56 };
+        public bool EmcMode;
+        /// <summary>Master firmware upgrade: mode, type and the written flash by address.</summary>
+        public bool FirmwareUpgradeMode;
+        public byte FirmwareType;
+        public readonly SortedDictionary<uint, byte> Flash = new SortedDictionary<uint, byte>();
+        public int Restarts;
+        /// <summary>PHY events [asic, event bits]; counted in STAT only for this product name.</summary>
+        public const string PhyEventProduct = "LTC DC2228A";
+        private readonly Queue<ushort[]> _phyEvents = new Queue<ushort[]>();
+
         private readonly object _lock = new object();
         private TcpListener _listener;
         private Thread _thread;
@@ -195,6 +368,59 @@ namespace MasterSimulator
             {
                 Ports[port].Events.Enqueue(new ushort[] { code, qualifier });
             }
+        }
+
+        public void RaisePhyEvent(byte asic, ushort events)
+        {
+            lock (_lock)
+            {
+                _phyEvents.Enqueue(new ushort[] { asic, events });
+            }
+        }
+
+        /// <summary>
+        /// [flag][asic][event bits BE16]; flag 0 when no event is waiting.
+        /// </summary>
+        private byte[] ReadPhyEvent()
+        {
+            if (_phyEvents.Count == 0)
+            {
+                return Frame(0x50, 0, 0, 0, 0);
+            }
+            ushort[] ev = _phyEvents.Dequeue();
+            return Frame(0x50, 1, (byte)ev[0], (byte)(ev[1] >> 8), (byte)ev[1]);
+        }
+
+        /// <summary>
+        /// [addr BE32][data], header of 2 or (long frame) 4 octets; only in the upgrade mode.
+        /// </summary>
+        private byte[] WriteFlash(byte[] f)
+        {
+            int h = (f[1] == 1) ? 4 : 2;
+            uint address = (uint)((f[h] << 24) | (f[h + 1] << 16) | (f[h + 2] << 8) | f[h + 3]);
+            for (int i = h + 4; i < f.Length - 1; i++)
+            {
+                Flash[address++] = f[i];
+            }
+            return Frame(0x11, (byte)(FirmwareUpgradeMode ? 0 : 1));
+        }
+
+        /// <summary>
+        /// [length BE32][crc]: the flash from its lowest to its highest written address (unwritten
+        /// octets 0xFF) must have that length and XOR.
+        /// </summary>
+        private byte[] CheckFlash(byte[] f)
+        {
+            uint length = (uint)((f[2] << 24) | (f[3] << 16) | (f[4] << 8) | f[5]);
+            uint first = Flash.Keys.FirstOrDefault(), last = Flash.Keys.LastOrDefault();
+            bool ok = FirmwareUpgradeMode && Flash.Count > 0 && last - first + 1 == length;
+            byte xor = 0;
+            for (uint a = first; ok && a <= last; a++)
+            {
+                byte b;
+                xor ^= Flash.TryGetValue(a, out b) ? b : (byte)0xFF;
+            }
+            return Frame(0x12, (byte)(ok && xor == f[6] ? 0 : 1));
         }
 
         private void Serve()
@@ -292,9 +518,13 @@ namespace MasterSimulator
             return frame.ToArray();
         }
 
+        /// <summary>
+        /// [id][text][0][more]: the text ends with a zero octet (the older CT and ObdaNia hosts drop
+        /// the last character of the text they read up to and including the first zero).
+        /// </summary>
         private static byte[] Text(byte id, string text, params byte[] more)
         {
-            return new[] { id }.Concat(Encoding.UTF8.GetBytes(text)).Concat(more).ToArray();
+            return new[] { id }.Concat(Encoding.UTF8.GetBytes(text)).Concat(new byte[] { 0 }).Concat(more).ToArray();
         }
 
         private byte[] Handle(byte[] f)
@@ -341,6 +571,31 @@ namespace MasterSimulator
                 case 0x20: return CompleteInfo(port, p);
                 case 0x21: return Frame(0x21, 0, 2);
                 case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x20, 0x21, 0x22);
+                case 0x10:
+                    FirmwareUpgradeMode = true;
+                    FirmwareType = f[2];
+                    Flash.Clear();
+                    return Frame(0x10, 0);
+                case 0x11: return WriteFlash(f);
+                case 0x12: return CheckFlash(f);
+                case 0x13:
+                    FirmwareUpgradeMode = false;
+                    Restarts++;
+                    return Frame(0x13, 0);
+                case 0x30: return Frame(0x30, new[] { (byte)(FixIp ? 1 : 0) }.Concat(IpAddress).Concat(MacAddress).ToArray());
+                case 0x31:
+                    FixIp = f[2] != 0;
+                    IpAddress = f.Skip(3).Take(4).ToArray();
+                    return Frame(0x31, 0);
+                case 0x50: return ReadPhyEvent();
+                case 0x51:
+                    if (port == null) return null;
+                    port.DiSensorType = f[3];
+                    port.DoSensorType = f[4];
+                    return Frame(0x51, (byte)p, 0);
+                case 0x60:
+                    EmcMode = true;
+                    return Frame(0x60, 0);
                 default: return null;
             }
         }
@@ -355,7 +610,7 @@ namespace MasterSimulator
                 case 3: return Text(id, "0001");
                 case 4: return Text(id, "1.0");
                 case 5: return Text(id, "1.0");
-                case 6: return Text(id, "Stand-in master", 0, 0);
+                case 6: return Text(id, "Stand-in master", 0);
                 case 7: return new byte[] { id, (byte)(VendorId >> 8), (byte)VendorId };
                 case 8: return new byte[] { id, 0, 0, 1 };
                 case 9: return new byte[] { id, 2 };
@@ -411,7 +666,9 @@ namespace MasterSimulator
                 Array.Copy(value, pdIn, Math.Min(value.Length, pdIn.Length));
                 pdInStream.AddRange(pdIn);
             }
-            return Frame(0x03, status.Concat(pdInStream).ToArray());
+            // The PHY-event master reports its waiting PHY events in the last octet.
+            byte[] phyEventCount = (ProductName == PhyEventProduct) ? new[] { (byte)Math.Min(_phyEvents.Count, 255) } : new byte[0];
+            return Frame(0x03, status.Concat(pdInStream).Concat(phyEventCount).ToArray());
         }
 
         /// <summary>
@@ -432,6 +689,10 @@ namespace MasterSimulator
             if (device == null)
             {
                 error = 0x80; additional = 0x00;
+            }
+            else if (device.Special(read, index, data, ref value, ref additional))
+            {
+                error = (additional != 0) ? (byte)0x80 : (byte)0;
             }
             else if (read)
             {
@@ -516,6 +777,9 @@ namespace MasterSimulator
             int tcpPort = (args.Length > 0) ? int.Parse(args[0]) : 5000;
             int ports = (args.Length > 1) ? int.Parse(args[1]) : 4;
             Master master = new Master(ports) { ShortIsduAnswer = args.Contains("--short-isdu") };
+            // --product="LTC DC2228A" makes it the master that reports PHY events.
+            string product = args.FirstOrDefault(a => a.StartsWith("--product="));
+            if (product != null) master.ProductName = product.Substring("--product=".Length);
             master.Start(tcpPort);
             Console.WriteLine("Master simulator with {0} ports on 127.0.0.1:{1}", ports, master.TcpPort);
 

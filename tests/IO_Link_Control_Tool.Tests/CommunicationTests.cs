@@ -11,13 +11,17 @@ namespace IO_Link_Control_Tool.Tests
     /// <summary>
     /// The communication layer as MainWindow drives it: CIW over TCP to the master simulator.
     /// </summary>
-    public class CommunicationTests : IDisposable
+    /// <summary>
+    /// A test against the master simulator, connected through CIW over TCP as MainWindow connects.
+    /// </summary>
+    public abstract class SimulatorTest : IDisposable
     {
-        private readonly MasterSimulator.Master _master = new MasterSimulator.Master(4);
-        private Master_info _info = new Master_info();
+        protected readonly MasterSimulator.Master _master = new MasterSimulator.Master(4);
+        protected Master_info _info = new Master_info();
 
-        public CommunicationTests()
+        protected SimulatorTest(string productName = "SimMaster")
         {
+            _master.ProductName = productName;
             _master.Start(0);
             Advanced_communication_settings advanced = new Advanced_communication_settings { initialization_timeout_ms = 1000, on_request_block_length = 4, pd_slices_length = 6 };
             Assert.Equal(CIW.E_CIW_RET.OK, CIW.Communication_start(CIW.E_CIW_CONNECTION_TYPE.TCPIP, "127.0.0.1:" + _master.TcpPort, 20, ref _info, advanced));
@@ -29,13 +33,19 @@ namespace IO_Link_Control_Tool.Tests
             _master.Stop();
         }
 
-        private void StartIoLink(ushort port)
+        protected void StartIoLink(ushort port)
         {
             IOLink_configuration configuration = new IOLink_configuration { e_target_mode = IOL_enumerations.E_TARGET_MODE.SCAN, cycle_time = 3000, pd_in_length = 2, pd_out_length = 1 };
             Assert.Equal(CIW.E_CIW_RET.OK, CIW.IOL_configuration_set(port, configuration));
             Assert.Equal(CIW.E_CIW_RET.OK, CIW.Operatingmode_set(port, IOL_enumerations.E_OPERATING_MODE.IOLINK));
         }
+    }
 
+    /// <summary>
+    /// The communication layer as MainWindow drives it: CIW over TCP to the master simulator.
+    /// </summary>
+    public class CommunicationTests : SimulatorTest
+    {
         [Fact]
         public void ConnectReadsMasterInfo()
         {

@@ -344,8 +344,9 @@ namespace SolvoTra.IODDCatalog
             try
             {
                 File.Copy(ioddPath, string.Format("{0}\\{1}.xml", newDeviceIoddPath, documentName), true);
-                File.Copy(string.Format("{0}\\{1}", pathToDirectory, deviceLogoName),
-                string.Format("{0}\\{1}", newDeviceIoddPath, deviceLogoName), true);
+                if (!string.IsNullOrEmpty(deviceLogoName))
+                    File.Copy(string.Format("{0}\\{1}", pathToDirectory, deviceLogoName),
+                    string.Format("{0}\\{1}", newDeviceIoddPath, deviceLogoName), true);
                 foreach (DeviceVariant_t deviceVariant in deviceDescription.DeviceIdentity.DeviceVariantCollection.DeviceVariants)
                 {
                     string deviceIconName = deviceVariant.DeviceIcon;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SolvoTra.Common.FirmwareDownload;
-using IO_Link_Control_Tool.Firmware_Upgrade;
 
 namespace SolvoTra.SerialInterfaceWrapper
 {

@@ -603,6 +603,11 @@ namespace SolvoTra.SerialInterfaceWrapper_CS_to_C
 
                         break;
 
+                    default:
+                        if (inputstring != null && inputstring != "q")
+                            Console.WriteLine("Unknown command! Press h for help.");
+                        break;
+
                 } // switch(inputstring)
 
                 // Short pause on each pass through the loop.

@@ -86,7 +86,7 @@ namespace SolvoTra.Common.FirmwareDownload
                 // The zip library is loaded by reflection and used through dynamic, so
                 // InitializeZipLib must have succeeded before this call.
                 dynamic zipFile = ((MethodInfo)_ionicZipLib.ZipFile.GetMethod("Read", new Type[] { typeof(string) })).Invoke(null, new Object[] { firmwareFilepath });
-                var overwriteSilently = Enum.Parse(_ionicZipLib.ExtractExistingFileActionEnum, "OverwriteSilently");
+                dynamic overwriteSilently = Enum.Parse(_ionicZipLib.ExtractExistingFileActionEnum, "OverwriteSilently");
 
                 // Normalizes to a full path ending in one separator, so the prefix test below
                 // cannot match a sibling folder whose name merely starts the same.

@@ -107,7 +107,7 @@ namespace SolvoTra.IODDCatalog.Classes
                     try
                     {
                         // Write to responseData to get the file name
-                        wc.DownloadData("https://ioddfinder.io-link.com/api/ioddarchive?vendorId=" + vendorId + "&deviceId=" + deviceId + "&ioLinkRev=" + _ioLinkRev[i]);
+                        wc.DownloadData(IODDDownloader.ArchiveAddress + "?vendorId=" + vendorId + "&deviceId=" + deviceId + "&ioLinkRev=" + _ioLinkRev[i]);
 
                         // Takes everything after "filename=" (9 characters) and strips quotes. A
                         // missing Content-Disposition header throws a NullReferenceException,
@@ -117,7 +117,7 @@ namespace SolvoTra.IODDCatalog.Classes
                         _fileName = Path.GetFileNameWithoutExtension(_fileName);
 
                         // Write the file using download file method
-                        wc.DownloadFile("https://ioddfinder.io-link.com/api/ioddarchive?vendorId=" + vendorId + "&deviceId=" + deviceId + "&ioLinkRev=" + _ioLinkRev[i], _directoryPath + @"\" + _fileName);
+                        wc.DownloadFile(IODDDownloader.ArchiveAddress + "?vendorId=" + vendorId + "&deviceId=" + deviceId + "&ioLinkRev=" + _ioLinkRev[i], _directoryPath + @"\" + _fileName);
 
                         // Reset so an HTTP error from the earlier revision is not reported after a
                         // later revision succeeded.

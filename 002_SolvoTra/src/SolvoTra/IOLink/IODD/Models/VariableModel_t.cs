@@ -23,16 +23,21 @@ namespace SolvoTra.IOLink.IODD.Models
         {
             VariableRef = variableRef;
             Variable_t variable = variableRef.Variable;
-            if (variable.Datatype is Record_t)
+            Datatype_t datatype = variable.Datatype;
+            if (datatype is ProcessDataUnion_t && ((ProcessDataUnion_t)datatype).ProcessDataInOut != null)
             {
-                foreach (RecordItem_t item in ((Record_t)variable.Datatype).RecordItems)
+                datatype = ((ProcessDataUnion_t)datatype).ProcessDataInOut.Datatype;
+            }
+            if (datatype is Record_t)
+            {
+                foreach (RecordItem_t item in ((Record_t)datatype).RecordItems)
                 {
                     _childs.Add(new RecordItemModel_t(this, new RecordItemRef_t(variable, item)));
                 }
             }
-            else if (variable.Datatype is Array_t)
+            else if (datatype is Array_t)
             {
-                foreach (ArrayItem_t item in ((Array_t)variable.Datatype).Items)
+                foreach (ArrayItem_t item in ((Array_t)datatype).Items)
                 {
                     _childs.Add(new ArrayItemModel_t(this, variable, item));
                 }

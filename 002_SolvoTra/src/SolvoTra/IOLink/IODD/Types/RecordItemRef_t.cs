@@ -89,6 +89,12 @@ namespace SolvoTra.IOLink.IODD.Types
             _variable = variableCollection.GetVariable(variableIdAttr.Value);
             _subindex = Convert.ToUInt16(subindexAttr.Value);
             Record_t record = (Variable != null) ? Variable.Datatype as Record_t : null;
+            ProcessDataUnion_t processData = (Variable != null) ? Variable.Datatype as ProcessDataUnion_t : null;
+            if (processData != null && processData.ProcessDataInOut != null)
+            {
+                // An item of the process data variable (index 40 or 41).
+                record = processData.ProcessDataInOut.Datatype as Record_t;
+            }
             _recordItem = (record != null) ? record.GetRecordItem(_subindex) : null;
             if (RecordItem == null)
             {
