@@ -89,6 +89,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                     AutoHideTab tab = new AutoHideTab(this, content, SideOf(state));
                     _strips[tab.Side].Controls.Add(tab);
                     Controls.Add(tab.SlideHost);
+                    tab.SlideHost.Controls.Add(content);
                     _hosts[content] = tab;
                     break;
                 case DockState.Float:
@@ -135,27 +136,22 @@ namespace WeifenLuo.WinFormsUI.Docking
         }
 
         /// <summary>
-        /// Slides an auto-hidden content out or in. The content is in its slide host only while out:
-        /// Mono's ListView loses its header when it waits hidden inside a hidden parent.
+        /// Slides an auto-hidden content out or in. A slid-in content waits outside the visible area
+        /// rather than hidden (Mono's ListView loses its header when it waits hidden), and stays in
+        /// the panel, so its controls can take BeginInvoke calls.
         /// </summary>
         internal void Slide(AutoHideTab tab, bool open)
         {
-            AutoHideTab previous = _slidTab;
             _slidTab = open ? tab : (_slidTab == tab ? null : _slidTab);
-            if (previous != null && previous != _slidTab)
-            {
-                previous.SlideHost.Controls.Remove(previous.Content);
-                previous.Content.Visible = false;
-            }
             Application.RemoveMessageFilter(this);
             if (_slidTab != null)
                 Application.AddMessageFilter(this);
             PerformLayout();
-            if (_slidTab != null && _slidTab != previous)
-            {
-                _slidTab.SlideHost.Controls.Add(_slidTab.Content);
-                _slidTab.Content.Visible = true;
-            }
+        }
+
+        internal bool IsSlidOut(AutoHideTab tab)
+        {
+            return tab == _slidTab;
         }
 
         /// <summary>A mouse press on another part of the panel slides the slid-out content back in.</summary>
@@ -243,13 +239,13 @@ namespace WeifenLuo.WinFormsUI.Docking
             {
                 foreach (AutoHideTab tab in strip.Controls)
                 {
-                    tab.SlideHost.Visible = tab == _slidTab;
+                    Rectangle area = inside;
+                    Rectangle bounds = Cut(ref area, tab.Side, PortionSize(tab.Side));
+                    if (tab != _slidTab)
+                        bounds.Offset(-20000, -20000);
+                    tab.SlideHost.Bounds = bounds;
                     if (tab == _slidTab)
-                    {
-                        Rectangle area = inside;
-                        tab.SlideHost.Bounds = Cut(ref area, tab.Side, PortionSize(tab.Side));
                         tab.SlideHost.BringToFront();
-                    }
                 }
             }
         }
@@ -337,7 +333,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                 Side = side;
                 Text = content.TabText;
                 SetStyle(ControlStyles.Selectable, false);
-                SlideHost = new Panel { Visible = false, BorderStyle = BorderStyle.FixedSingle };
+                SlideHost = new Panel { BorderStyle = BorderStyle.FixedSingle };
                 UpdateSize();
             }
 
@@ -357,7 +353,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             protected override void OnClick(EventArgs e)
             {
                 base.OnClick(e);
-                _dockPanel.Slide(this, !SlideHost.Visible);
+                _dockPanel.Slide(this, !_dockPanel.IsSlidOut(this));
             }
 
             protected override void OnPaint(PaintEventArgs e)

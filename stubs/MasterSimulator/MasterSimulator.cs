@@ -265,6 +265,8 @@ namespace MasterSimulator
         public readonly Queue<ushort[]> Events = new Queue<ushort[]>();
         public bool EventUnacknowledged;
         public byte DiSensorType, DoSensorType;     // MAX14819 SIO sensor types (0x51)
+        /// <summary>SIO settings: C/Q input, C/Q output, I/Q input, I/Q output (input: mode | current &lt;&lt; 4 | threshold &lt;&lt; 6; output: mode | slope &lt;&lt; 4).</summary>
+        public readonly byte[] Sio = { 0x11, 0x01, 0x11, 0x01 };
 
         public byte PdInLength { get { return Configuration[7]; } }
         public byte PdInIqLength { get { return Configuration[9]; } }
@@ -570,7 +572,7 @@ namespace MasterSimulator
                     return Frame(f[0], (byte)p);
                 case 0x20: return CompleteInfo(port, p);
                 case 0x21: return Frame(0x21, 0, 2);
-                case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x20, 0x21, 0x22);
+                case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x20, 0x21, 0x22, 0x2B, 0x2C, 0x2D);
                 case 0x10:
                     FirmwareUpgradeMode = true;
                     FirmwareType = f[2];
@@ -596,9 +598,25 @@ namespace MasterSimulator
                 case 0x60:
                     EmcMode = true;
                     return Frame(0x60, 0);
+                // SIO configuration of C/Q and I/Q: [port][status][CQ in][CQ out][IQ in][IQ out].
+                case 0x2B:
+                    if (port == null) return null;
+                    Array.Copy(f, 3, port.Sio, 0, 4);
+                    return Frame(0x2B, (byte)p, 0, 0, 0);
+                case 0x2C:
+                    if (port == null) return null;
+                    return Frame(0x2C, new byte[] { (byte)p, 0 }.Concat(port.Sio).ToArray());
+                case 0x2D:
+                    if (port == null) return null;
+                    return Frame(0x2D, (byte)p, 0, 0xFF, 0x1F, 0xFF, 0x1F);
+                // Licence: the chip id, no key in use, no time left; a key is always refused.
+                case 0x14: return Frame(0x14, new byte[] { 1 }.Concat(ChipId).Concat(new byte[6]).ToArray());
+                case 0x15: return Frame(0x15, 0);
                 default: return null;
             }
         }
+
+        public readonly byte[] ChipId = { 0x53, 0x49, 0x4D, 0x00, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
 
         private byte[] Info(byte id)
         {

@@ -334,6 +334,10 @@ namespace BrightIdeasSoftware
         /// <summary>Finds the row and column under a point of the list.</summary>
         protected bool HitCell(Point location, out OLVListItem item, out int column)
         {
+            item = null;
+            column = -1;
+            if (!ClientRectangle.Contains(location))
+                return false;
             ListViewHitTestInfo hit = HitTest(location);
             item = hit.Item as OLVListItem;
             column = item != null && hit.SubItem != null ? item.SubItems.IndexOf(hit.SubItem) : -1;
@@ -577,8 +581,10 @@ namespace BrightIdeasSoftware
             OLVColumn column = GetColumn(e.ColumnIndex);
             Rectangle bounds = new Rectangle(e.Bounds.X, e.Bounds.Y, column.Width, e.Bounds.Height);
             bool selected = item.Selected && (FullRowSelect || e.ColumnIndex == 0);
-            Color foreColor = selected ? SystemColors.HighlightText : e.SubItem.ForeColor;
-            using (SolidBrush background = new SolidBrush(selected ? SystemColors.Highlight : e.SubItem.BackColor))
+            // Like the real list, a cell shows its model's value at the time it is painted.
+            OLVListSubItem cell = FormatCellOf(item, e.ColumnIndex);
+            Color foreColor = selected ? SystemColors.HighlightText : cell.ForeColor;
+            using (SolidBrush background = new SolidBrush(selected ? SystemColors.Highlight : cell.BackColor))
                 e.Graphics.FillRectangle(background, bounds);
 
             int x = bounds.X + 2;
@@ -593,7 +599,7 @@ namespace BrightIdeasSoftware
             }
 
             Rectangle textBounds = Rectangle.FromLTRB(x, bounds.Top, bounds.Right - 2, bounds.Bottom);
-            string text = e.SubItem.Text;
+            string text = cell.Text;
             HighlightTextRenderer highlighter = (column.Renderer ?? DefaultRenderer) as HighlightTextRenderer;
             if (highlighter != null && highlighter.Filter != null && !selected && column.TextAlign == HorizontalAlignment.Left)
             {
@@ -625,25 +631,7 @@ namespace BrightIdeasSoftware
         {
             for (int i = 0; i < Columns.Count && i < item.SubItems.Count; i++)
             {
-                OLVColumn column = GetColumn(i);
-                OLVListSubItem cell = new OLVListSubItem
-                {
-                    Text = column.GetStringValue(item.RowObject),
-                    ForeColor = ForeColor,
-                    BackColor = BackColor
-                };
-                if (UseCellFormatEvents && FormatCell != null)
-                {
-                    FormatCell(this, new FormatCellEventArgs
-                    {
-                        ListView = this,
-                        Item = item,
-                        SubItem = cell,
-                        ColumnIndex = i,
-                        Column = column,
-                        Model = item.RowObject
-                    });
-                }
+                OLVListSubItem cell = FormatCellOf(item, i);
                 // Only changes are written, so a refresh with equal values does not repaint.
                 ListViewItem.ListViewSubItem target = item.SubItems[i];
                 if (target.Text != cell.Text)
@@ -653,6 +641,31 @@ namespace BrightIdeasSoftware
                 if (target.BackColor != cell.BackColor)
                     target.BackColor = cell.BackColor;
             }
+        }
+
+        /// <summary>A cell's text from its column's getter, coloured by FormatCell.</summary>
+        private OLVListSubItem FormatCellOf(OLVListItem item, int i)
+        {
+            OLVColumn column = GetColumn(i);
+            OLVListSubItem cell = new OLVListSubItem
+            {
+                Text = column.GetStringValue(item.RowObject),
+                ForeColor = ForeColor,
+                BackColor = BackColor
+            };
+            if (UseCellFormatEvents && FormatCell != null)
+            {
+                FormatCell(this, new FormatCellEventArgs
+                {
+                    ListView = this,
+                    Item = item,
+                    SubItem = cell,
+                    ColumnIndex = i,
+                    Column = column,
+                    Model = item.RowObject
+                });
+            }
+            return cell;
         }
 
         private Image GetImage(OLVColumn column, object model)

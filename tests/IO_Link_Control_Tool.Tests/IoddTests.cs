@@ -24,7 +24,7 @@ namespace IO_Link_Control_Tool.Tests
 
         public static string StandardsFolder
         {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Standards"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(IoddTests).Assembly.CodeBase).LocalPath), "Standards"); }
         }
 
         public static IOLinkDeviceDescription_t ParseSample()

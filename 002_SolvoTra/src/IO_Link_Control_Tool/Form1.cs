@@ -527,7 +527,7 @@ namespace IO_Link_Control_Tool
                    labelSerialNumber.Text = completeInfo.serialNumber;
                    labelVendorName.Text = completeInfo.vendorName;
                    labelProductName.Text = completeInfo.productName;
-                   labelCycleTime.Text = calcCycleTime(completeInfo.minCycleTime) + "us";
+                   labelCycleTime.Text = Classes.Utility.CalculateCycleTime(completeInfo.minCycleTime) + "us";
                    labelLTSpeed.Text = "";
                    labelLTCycleTime.Text = "";
                }));
@@ -548,8 +548,8 @@ namespace IO_Link_Control_Tool
                     ((ushort)port == 6 && deviceSelectorP7.DeviceSelected) ||
                     ((ushort)port == 7 && deviceSelectorP8.DeviceSelected)))
                 {
-                    ushort pdInLength = calculatePDLength(completeInfo.processDataIn);
-                    ushort pdOutLength = calculatePDLength(completeInfo.processDataOut);
+                    ushort pdInLength = Classes.Utility.CalculateProcessDataLength(completeInfo.processDataIn);
+                    ushort pdOutLength = Classes.Utility.CalculateProcessDataLength(completeInfo.processDataOut);
                     // The lengths must be set before SetCnfPar and calcPDSettings, because both
                     // run after the lengths have changed.
                     ObdaNia.ObdaNia.SetPDLength((ushort)port, pdInLength, pdOutLength);
@@ -564,63 +564,5 @@ namespace IO_Link_Control_Tool
             _getCompleteInfoSemaphore.Release();
         }
 
-        /// <summary>
-        /// Turns a process data descriptor byte into a length in bytes. Bit 7 picks bit-coded or
-        /// octet-coded length, and bits 0..4 hold the size. Bits 5 and 6 are ignored here.
-        /// </summary>
-        private ushort calculatePDLength(byte pd)
-        {
-            ushort pdLength = 0;
-            byte type = (byte)(pd >> 7);
-            byte pdsize = (byte)(pd & 0x1F);
-            // In bit mode the size is a bit count rounded up to whole bytes, so 10 bits gives
-            // (10+7)/8 = 2 bytes. In octet mode the field stores length minus one, so 0x83 gives 4
-            // bytes. With five size bits the results are 0..4 bytes or 1..32 bytes.
-            if (type == 0)
-            {
-                //Bit
-                pdLength = (byte)((pdsize + 7) / 8);
-            }
-            else
-            {
-                //Octet
-                pdLength = (byte)(pdsize + 1);
-            }
-            return pdLength;
-        }
-        /// <summary>
-        /// Decodes a one-byte cycle time into microseconds. The top two bits select the time base
-        /// and the low six bits are the count. Multiplier 0 gives count*100, so 0x0A gives 1000.
-        /// Multiplier 1 gives 6400 + count*400, so 0x41 gives 6800. Multipliers 2 and 3 both give
-        /// 32000 + count*1600, so 0x82 gives 35200.
-        /// </summary>
-        private uint calcCycleTime(byte ct)
-        {
-            uint res = ct;
-            // A raw zero is reported as zero rather than decoded. Callers should treat 0 as "not
-            // given", not as a real period.
-            if (res != 0)
-            {
-                uint multiplier = res >> 6;
-                uint value = res & 0x3F;
-                if (multiplier == 0)
-                {
-                    res = value * 100;
-                }
-                else if (multiplier == 1)
-                {
-                    res = 6400 + value * 400;
-                }
-                else
-                {
-                    res = 32000 + value * 1600;
-                }
-            }
-            else
-            {
-                res = 0;
-            }
-            return res;
-        }
     }
 }

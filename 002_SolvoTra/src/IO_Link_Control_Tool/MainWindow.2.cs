@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using SolvoTra.CommunicationInterfaceWrapper;
 using WeifenLuo.WinFormsUI.Docking;
 using IO_Link_Control_Tool.PortTabPage;
-using IO_Link_Control_Tool.PortTabPage.Parametrization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -684,7 +683,7 @@ namespace IO_Link_Control_Tool
         {
             Complete_device_info completeDeviceInfo = new Complete_device_info();
 
-            if (CIW.Connecteddevice_getinfo(portNumber, ref completeDeviceInfo) == CIW.E_CIW_RESULT.CIW_OK)
+            if (CIW.Connecteddevice_getinfo(portNumber, ref completeDeviceInfo) == CIW.E_CIW_RET.OK)
             {
                 // Check if an IODD of this device is available when this device hasn't been selected yet
                 if (!PortTabPages[portNumber].DeviceSelected)
@@ -743,7 +742,7 @@ namespace IO_Link_Control_Tool
 
                                 try
                                 {
-                                    if (CIW.Datastorage_get(portNumber, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RESULT.CIW_OK)
+                                    if (CIW.Datastorage_get(portNumber, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RET.OK)
                                     {
                                         // enable data storage buttons and indicate validity
                                         PortTabPages[portNumber].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
@@ -843,7 +842,7 @@ namespace IO_Link_Control_Tool
                 bool uploadRequested = false;
                 byte[] buffer = null;
 
-                if (CIW.Datastorage_get(port, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RESULT.CIW_OK)
+                if (CIW.Datastorage_get(port, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RET.OK)
                 {
                     // enable data storage buttons and indicate validity
                     PortTabPages[port].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
@@ -862,7 +861,7 @@ namespace IO_Link_Control_Tool
             {
                 // read event from CIW
                 Event[] iolEvents = null;
-                if (CIW.Events_get(port, ref iolEvents) == CIW.E_CIW_RESULT.CIW_OK)
+                if (CIW.Events_get(port, ref iolEvents) == CIW.E_CIW_RET.OK)
                 {
                     for (int i = 0; i < iolEvents.Length; i++)
                     {
@@ -880,7 +879,7 @@ namespace IO_Link_Control_Tool
             byte[] GroupEnabled = new byte[6];
             bool connected = true;
 
-            if (CIW.Communication_status(ref connected) == CIW.E_CIW_RESULT.CIW_OK)
+            if (CIW.Communication_status(ref connected) == CIW.E_CIW_RET.OK)
             {
                 if (!connected)
                 {

@@ -179,39 +179,39 @@ namespace IO_Link_Control_Tool
                 {
                     try
                     {
-                        this.ControlCycleTime = Convert.ToUInt16(textBoxDLLCycleTime.Text);
+                        ControlCycleTime = Convert.ToUInt16(textBoxDLLCycleTime.Text);
                         ushort waitTime = 10;
 
-                        if (this.ControlCycleTime < this.MinimumControlCycleTime + waitTime)
+                        if (ControlCycleTime < MinimumControlCycleTime + waitTime)
                         {
-                            this.ControlCycleTime = (ushort)(this.MinimumControlCycleTime + waitTime);
-                            this.textBoxDLLCycleTime.Text = this.ControlCycleTime.ToString();
+                            ControlCycleTime = (ushort)(MinimumControlCycleTime + waitTime);
+                            this.textBoxDLLCycleTime.Text = ControlCycleTime.ToString();
                         }
                     }
                     catch
                     {
-                        this.ControlCycleTime = 100;
-                        this.textBoxDLLCycleTime.Text = this.ControlCycleTime.ToString();
+                        ControlCycleTime = 100;
+                        this.textBoxDLLCycleTime.Text = ControlCycleTime.ToString();
                     }
 
                     try
                     {
-                        this.GUICycleTime = Convert.ToUInt16(textBoxGUICycleTime.Text);
+                        GUICycleTime = Convert.ToUInt16(textBoxGUICycleTime.Text);
 
-                        if (this.GUICycleTime < this.MinimumGUICycleTime)
+                        if (GUICycleTime < MinimumGUICycleTime)
                         {
-                            this.GUICycleTime = this.MinimumGUICycleTime;
-                            this.textBoxGUICycleTime.Text = this.GUICycleTime.ToString();
+                            GUICycleTime = MinimumGUICycleTime;
+                            this.textBoxGUICycleTime.Text = GUICycleTime.ToString();
                         }
                     }
                     catch
                     {
-                        this.GUICycleTime = this.DefaultGUICycleTime;
-                        this.textBoxGUICycleTime.Text = this.GUICycleTime.ToString();
+                        GUICycleTime = DefaultGUICycleTime;
+                        this.textBoxGUICycleTime.Text = GUICycleTime.ToString();
                     }
 
                     // the GUI cycle time must be equal to or larger than the control cycle time
-                    if (this.GUICycleTime < this.ControlCycleTime)
+                    if (GUICycleTime < ControlCycleTime)
                     {
                         MessageBox.Show("The GUI cycle time must be less or equal then the DLL's cycle time.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -284,14 +284,14 @@ namespace IO_Link_Control_Tool
 
                     Master_info m_info = new Master_info();
 
-                    CIW.E_CIW_RET retVal = CIW.Communication_start(cominterface, connectionString, this.ControlCycleTime, ref m_info, advanced);
+                    CIW.E_CIW_RET retVal = CIW.Communication_start(cominterface, connectionString, ControlCycleTime, ref m_info, advanced);
 
                     if (retVal == CIW.E_CIW_RET.OK)
                     {
-                        this.MasterInfo = m_info;
+                        MasterInfo = m_info;
                         this.IsConnected = true;
 
-                        if(m_info.num_of_ports != this.SelectedMasterPortNumber)
+                        if(m_info.num_of_ports != SelectedMasterPortNumber)
                         {
                             SelectedMasterPortNumber = m_info.num_of_ports;
                             RemoveSelectedMaster();
@@ -368,7 +368,7 @@ namespace IO_Link_Control_Tool
                         this.removeMasterToolStripMenuItem1.Enabled = false;
                         this.setNetworkAddressToolStripMenuItem.Enabled = true;
 
-                        this.UserInterfacePaused = false;
+                        UserInterfacePaused = false;
                         Task.Factory.StartNew(() => RefreshUserInterface(), TaskCreationOptions.LongRunning);
                         Task.Factory.StartNew(() => BlinkCommunicationLabel());
 
@@ -502,7 +502,7 @@ namespace IO_Link_Control_Tool
                     }
                 }
 
-                this.PortTabPages[port].PortState.DeviceEvent = this.PortTabPages[port].PortState.DeviceEvent + 1;
+                this.PortTabPages[port].PortState.DeviceEvent++;
             }
             else
             {
@@ -526,7 +526,7 @@ namespace IO_Link_Control_Tool
 
         void UserMenuSelected(UserRole userRole)
         {
-            this.SelectedUserMenuRole = userRole;
+            SelectedUserMenuRole = userRole;
             observerToolStripMenuItem.Checked = false;
             maintenanceToolStripMenuItem.Checked = false;
             specialistToolStripMenuItem.Checked = false;
@@ -601,11 +601,11 @@ namespace IO_Link_Control_Tool
             ConnectionConfig_t connectionConfig;
             if (this.comboBoxCommPort.SelectedItem != null && this.comboBoxCommPort.SelectedItem.ToString() == "TCP/IP")
             {
-                connectionConfig = new ConnectionConfig_t(this.comboBoxCommPort.SelectedItem.ToString(), this.textBoxIPAddress.Text, this.textBoxIPPort.Text, this.ControlCycleTime, this.GUICycleTime, checkBoxInterleave.Checked);
+                connectionConfig = new ConnectionConfig_t(this.comboBoxCommPort.SelectedItem.ToString(), this.textBoxIPAddress.Text, this.textBoxIPPort.Text, ControlCycleTime, GUICycleTime, checkBoxInterleave.Checked);
             }
             else if (this.comboBoxCommPort.SelectedItem != null && this.comboBoxCommPort.SelectedItem.ToString() == "Aardvark" && this.comboBoxAardvarkPort.SelectedItem != null)
             {
-                connectionConfig = new ConnectionConfig_t(this.comboBoxCommPort.SelectedItem.ToString(), this.comboBoxAardvarkPort.SelectedItem.ToString(), this.ControlCycleTime, this.GUICycleTime, checkBoxInterleave.Checked, comboBoxSPIPolarity.SelectedItem, comboBoxSPIPhase.SelectedItem);
+                connectionConfig = new ConnectionConfig_t(this.comboBoxCommPort.SelectedItem.ToString(), this.comboBoxAardvarkPort.SelectedItem.ToString(), ControlCycleTime, GUICycleTime, checkBoxInterleave.Checked, comboBoxSPIPolarity.SelectedItem, comboBoxSPIPhase.SelectedItem);
             }
             else
             {
@@ -622,7 +622,7 @@ namespace IO_Link_Control_Tool
                     }
                 }
 
-                connectionConfig = new ConnectionConfig_t(commPort, this.ControlCycleTime, this.GUICycleTime, checkBoxInterleave.Checked);
+                connectionConfig = new ConnectionConfig_t(commPort, ControlCycleTime, GUICycleTime, checkBoxInterleave.Checked);
             }
 
             SaveConfig_t saveConfig = new SaveConfig_t(masterConfig, connectionConfig, udpListenerConfig, yearWeek);
@@ -686,23 +686,23 @@ namespace IO_Link_Control_Tool
             }
 
             // set the control cycle time
-            this.ControlCycleTime = savedConfiguration.CommunicationConfig.DLLCycleTime;
+            ControlCycleTime = savedConfiguration.CommunicationConfig.DLLCycleTime;
 
-            if (this.ControlCycleTime < this.MinimumControlCycleTime)
+            if (ControlCycleTime < MinimumControlCycleTime)
             {
-                this.ControlCycleTime = 100;
+                ControlCycleTime = 100;
             }
 
-            this.textBoxDLLCycleTime.Text = this.ControlCycleTime.ToString();
+            this.textBoxDLLCycleTime.Text = ControlCycleTime.ToString();
 
             // set the GUI cycle time
-            this.GUICycleTime = savedConfiguration.CommunicationConfig.GUICycleTime;
-            if (this.GUICycleTime < this.MinimumGUICycleTime)
+            GUICycleTime = savedConfiguration.CommunicationConfig.GUICycleTime;
+            if (GUICycleTime < MinimumGUICycleTime)
             {
-                this.GUICycleTime = this.DefaultGUICycleTime;
+                GUICycleTime = DefaultGUICycleTime;
             }
 
-            this.textBoxGUICycleTime.Text = this.GUICycleTime.ToString();
+            this.textBoxGUICycleTime.Text = GUICycleTime.ToString();
 
             // set the interleave mode
             this.checkBoxInterleave.Checked = savedConfiguration.CommunicationConfig.InterleaveMode;
@@ -734,9 +734,9 @@ namespace IO_Link_Control_Tool
 
             if (portConfig.IoddModel != null)
             {
-                this.IoddCatalog.SelectedIODD = portConfig.IoddModel;
-                this.IoddCatalog.SelectedVariant = portConfig.DeviceVariant;
-                this.IoddCatalog.DeviceSymbol = portConfig.DeviceSymbol;
+                IoddCatalog.SelectedIODD = portConfig.IoddModel;
+                IoddCatalog.SelectedVariant = portConfig.DeviceVariant;
+                IoddCatalog.DeviceSymbol = portConfig.DeviceSymbol;
             }
 
             this.PortTabPages[portNumber].DeviceControlForm.SelectDevice(false);
@@ -745,7 +745,7 @@ namespace IO_Link_Control_Tool
 
         void ClearPortFields()
         {
-            for (ushort i = 0; i < this.SelectedMasterPortNumber; i++)
+            for (ushort i = 0; i < SelectedMasterPortNumber; i++)
             {
                 this.PortTabPages[i].CleanPort();
             }

@@ -15,7 +15,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using IO_Link_Control_Tool.Forms;
 using IO_Link_Control_Tool.Classes;
 using IO_Link_Control_Tool.PortTabPage;
-using IO_Link_Control_Tool.Parser;
 using System.Reflection;
 
 namespace IO_Link_Control_Tool
@@ -25,6 +24,11 @@ namespace IO_Link_Control_Tool
         
         #region Private variables
         string connectedportname = string.Empty;
+
+        /// <summary>
+        /// Controls that have been collapsed to a size of 0 (see CollapsibleControl_SizeChanged).
+        /// </summary>
+        private readonly HashSet<Control> _collapsedControls = new HashSet<Control>();
         #endregion
 
         #region Constructors
@@ -257,6 +261,26 @@ namespace IO_Link_Control_Tool
             }
 
         }
+
+        /// <summary>
+        /// Under Mono a control whose width or height drops to 0 (a collapsed table row or column)
+        /// stays hidden when it grows again; hiding and showing it once more brings it back. The
+        /// designer wires this to the controls in the rows and columns that the code collapses.
+        /// </summary>
+        private void CollapsibleControl_SizeChanged(object sender, EventArgs e)
+        {
+            Control control = (Control)sender;
+
+            if (control.Width == 0 || control.Height == 0)
+            {
+                _collapsedControls.Add(control);
+            }
+            else if (_collapsedControls.Remove(control) && control.Visible)
+            {
+                control.Visible = false;
+                control.Visible = true;
+            }
+        }
         #endregion
 
         #region Port events
@@ -278,16 +302,16 @@ namespace IO_Link_Control_Tool
 
         void OpenConfiguration()
         {
-            Boolean connected = false;
-             CIW.E_CIW_ERROR_CODES error;
-            error = CIW.Communication_status(out connected);
+            Boolean disconnected = true;
+             CIW.E_CIW_RET error;
+            error = CIW.Communication_status(ref disconnected);
 
             // If the status cannot be read, the master is treated as connected, so no
             // configuration is opened.
-            if (error != CIW.E_CIW_ERROR_CODES.CIW_ERROR_OK)
-                connected = true;
+            if (error != CIW.E_CIW_RET.OK)
+                disconnected = false;
 
-            if (connected)
+            if (!disconnected)
             {
                 MessageBox.Show("Master is already connected, can't open new configuration!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -489,7 +513,7 @@ namespace IO_Link_Control_Tool
                     {
                         //Update PDIn for all ports.
 
-                        if (CIW.PD_in_get(port, out pdvalid, out pdinarray[port]) == CIW.E_CIW_ERROR_CODES.CIW_ERROR_OK)
+                        if (CIW.PD_in_get(port, ref pdvalid, ref pdinarray[port]) == CIW.E_CIW_RET.OK)
                         {
                             //Update the current process data state on the gui, update the properties of the port it selected
                             try
@@ -509,10 +533,10 @@ namespace IO_Link_Control_Tool
                     {
                         MasterPHYEventReadCallback(errorcount, events);
                     }
-                    Boolean Connected;
-                    CIW.E_CIW_ERROR_CODES error;
-                    error = CIW.Communication_status(out Connected);
-                    if (error == CIW.E_CIW_ERROR_CODES.CIW_ERROR_OK)
+                    Boolean Connected = false;
+                    CIW.E_CIW_RET error;
+                    error = CIW.Communication_status(ref Connected);
+                    if (error == CIW.E_CIW_RET.OK)
                     {
                         if (Connected)
                         {
@@ -587,7 +611,7 @@ namespace IO_Link_Control_Tool
                     {
                         List<Tuple<String, string>> currentports = SI.SerialPortNames_GetDetailed();
 
-                        if (cominterface == CIW.E_CIW_CONNECTION_TYPE.CIW_CONNECTION_RS232 && (!currentports.Exists(x => x.Item1.Equals(connectedportname))))
+                        if (cominterface == CIW.E_CIW_CONNECTION_TYPE.SERIAL && (!currentports.Exists(x => x.Item1.Equals(connectedportname))))
                         {
                             tableLayoutPanelSettings.BeginInvoke((Action)(() =>
                             {
@@ -638,7 +662,7 @@ namespace IO_Link_Control_Tool
             {
                 String resconnectconfig = "";
 
-                if (CIW.Master_Tester_DLL_Config(richTextBoxConnectionString.Text, out resconnectconfig) == CIW.E_CIW_ERROR_CODES.CIW_ERROR_OK)
+                if (CIW.Master_Tester_DLL_Config(richTextBoxConnectionString.Text, ref resconnectconfig) == CIW.E_CIW_RET.OK)
                 {
                     richTextBoxConnectionString.Text = resconnectconfig;
                 }
@@ -662,6 +686,24 @@ namespace IO_Link_Control_Tool
         {
             // Selects a 2-port master.
             SelectMaster(2);
+        }
+
+        private void portMasterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Selects a 1-port master.
+            SelectMaster(1);
+        }
+
+        private void portMasterToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // Selects a 4-port master.
+            SelectMaster(4);
+        }
+
+        private void portMasterToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            // Selects an 8-port master.
+            SelectMaster(8);
         }
 
         private void checkBoxDLLConfiguration_CheckedChanged(object sender, EventArgs e)

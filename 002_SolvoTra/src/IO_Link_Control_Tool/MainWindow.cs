@@ -11,10 +11,6 @@ using SolvoTra.IOLink.IODD;
 using IO_Link_Control_Tool.PortTabPage;
 using IODD_Catalog;
 using IO_Link_Control_Tool.Forms;
-using IO_Link_Control_Tool.PortTabPage.PDTabPage;
-using IO_Link_Control_Tool.PortTabPage.DeviceParametrizationTabPage;
-using IO_Link_Control_Tool.PortTabPage.DeviceParametrizationTabPage.DeviceCustomerStateWindow;
-using IO_Link_Control_Tool.PortTabPage.PDTabPage.MonitorTab;
 using System.Drawing;
 using Microsoft.Win32;
 using System.Management;
@@ -23,8 +19,6 @@ using System.Text;
 using System.Drawing.Drawing2D;
 using SolvoTra.SerialInterface;
 using System.Xml.Serialization;
-using IO_Link_Control_Tool.Properties;
-using IO_Link_Control_Tool.Forms.EMCForms;
 using static IO_Link_Control_Tool.Classes.Utility;
 
 namespace IO_Link_Control_Tool
@@ -636,7 +630,7 @@ namespace IO_Link_Control_Tool
             }
             catch
             {
-                MasterEvents.VendorMasterEvents = new List<Event_t>();
+                MasterEvents.VendorMasterEvents = new List<SolvoTra.IOLink.IODD.Types.Event_t>();
                 MessageBox.Show("Can't open the vendor event collection.", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             

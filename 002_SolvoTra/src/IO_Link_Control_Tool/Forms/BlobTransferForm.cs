@@ -383,7 +383,7 @@ namespace IO_Link_Control_Tool.Forms
 
                     BLOB.E_BLOB_RET bRet;
 
-                    if (BLOB.E_BLOB_RET.OK == (bRet = BLOB.Read(Port, (short)_selectedBlobId, out data)))
+                    if (BLOB.E_BLOB_RET.OK == (bRet = BLOB.Read(Port, (short)_selectedBlobId, ref data)))
                     {
                         if (data != null && data.Count > 0)
                         {

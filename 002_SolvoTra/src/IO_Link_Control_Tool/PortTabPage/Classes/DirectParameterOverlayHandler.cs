@@ -8,7 +8,6 @@ using System.Text;
 using SolvoTra.IOLink.IODD.Models;
 using SolvoTra.IOLink.IODD.Helper;
 
-using IO_Link_Control_Tool.Core;
 using SolvoTra.IOLink.IODD.Datatypes;
 
 #endregion
@@ -25,7 +24,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Classes
     {
         private bool _finished;
         private List<byte> _receivedData;
-        private PortTabPage.PortTabPage _portTabPage;
+        private IO_Link_Control_Tool.PortTabPage.PortTabPage _portTabPage;
         private int _counter;
 
         public List<DpoObject_t> ObjectQueue = new List<DpoObject_t>();
@@ -51,7 +50,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Classes
             set { _receivedData = value; }
         }
 
-        public PortTabPage.PortTabPage PortTab
+        public IO_Link_Control_Tool.PortTabPage.PortTabPage PortTab
         {
             get { return _portTabPage; }
             set { _portTabPage = value; }
@@ -61,7 +60,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Classes
 
         #region Class ctor
 
-        public DirectParameterOverlayHandler(PortTabPage.PortTabPage portPage)
+        public DirectParameterOverlayHandler(IO_Link_Control_Tool.PortTabPage.PortTabPage portPage)
         {
             _portTabPage = portPage;
             ReceivedData = new List<byte>();

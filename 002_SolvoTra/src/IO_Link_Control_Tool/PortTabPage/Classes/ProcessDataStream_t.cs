@@ -6,12 +6,9 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 
-using IO_Link_Control_Tool.Core;
 
-using SolvoTra.IOLink.IODD.Issues;
 using SolvoTra.IOLink.IODD.Models;
 using SolvoTra.IOLink.IODD.Datatypes;
-using SolvoTra.IOLink.IODD.Enums;
 using SolvoTra.IOLink.IODD.Types;
 
 #endregion

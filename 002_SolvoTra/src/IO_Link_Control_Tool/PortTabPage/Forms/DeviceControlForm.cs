@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using SolvoTra.SerialInterface;
 using SolvoTra.CommunicationInterfaceWrapper;
 using IO_Link_Control_Tool.Classes;
-using SolvoTra.IOLink.IODD.IODDFile;
 using SolvoTra.SerialInterfaceWrapper;
 using SolvoTra.IOLink.IODD.Types;
 using System.Drawing;
 using System.Threading.Tasks;
 using WeifenLuo.WinFormsUI.Docking;
-using IO_Link_Control_Tool.PortTabPage.Factories;
 using IOL_enumerations = SolvoTra.SerialInterfaceWrapper.IOL_enumerations;
+using IOLink_configuration = SolvoTra.CommunicationInterfaceWrapper.IOLink_configuration;
 
 namespace IO_Link_Control_Tool.PortTabPage.Forms
 {
@@ -316,10 +315,10 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 else
                     serialNumber = "-";
 
-                iolConfig.serial_number = Classes.Utility.CorrectSerialNumber(serialNumber);
+                iolConfig.serial_number = IO_Link_Control_Tool.Classes.Utility.CorrectSerialNumber(serialNumber);
                 // Only IoddVersion V10 maps to revision 0x10; every other version, including
                 // future ones, maps to 0x11.
-                iolConfig.revision_id = _portTabPage.IoddModel.DeviceBasicInfo.IoddVersion == IOddVersion.V10 ? (byte)0x10 : (byte)0x11;
+                iolConfig.revision_id = _portTabPage.IoddModel.DeviceBasicInfo.IoddVersion == IODDVersion.V10 ? (byte)0x10 : (byte)0x11;
                 // The process data lengths are narrowed to a byte, so a length above 255 wraps;
                 // for example, 300 becomes 44.
                 iolConfig.pd_in_length = (byte)dataInLength;
@@ -380,7 +379,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 else
                     serialNumber = "-";
 
-                revisionId = _portTabPage.IoddModel.DeviceBasicInfo.IoddVersion == IOddVersion.V10 ? (byte)0x10 : (byte)0x11;
+                revisionId = _portTabPage.IoddModel.DeviceBasicInfo.IoddVersion == IODDVersion.V10 ? (byte)0x10 : (byte)0x11;
                 var devMinCycleTime = _portTabPage.IoddModel.DeviceBasicInfo.MinCycleTime;
                 if (devMinCycleTime > this.AdvancedPortConfigForm.CycleTime)
                     cycleTime = devMinCycleTime;
@@ -398,7 +397,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             iolConfig.cycle_time = cycleTime;
             iolConfig.vendor_id = vendorId;
             iolConfig.device_id = deviceId;
-            iolConfig.serial_number = Classes.Utility.CorrectSerialNumber(serialNumber);
+            iolConfig.serial_number = IO_Link_Control_Tool.Classes.Utility.CorrectSerialNumber(serialNumber);
             iolConfig.revision_id = revisionId;
             iolConfig.pd_in_length = (byte)dataInLength;
             iolConfig.pd_out_length = (byte)dataOutLength;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolvoTra.SerialInterfaceWrapper.IOL_enumerations;
+using static SolvoTra.SerialInterfaceWrapper.IOL_enumerations;
 
 namespace IO_Link_Control_Tool.PortTabPage.Forms
 {

@@ -15,9 +15,7 @@ using SolvoTra.IOLink.IODD.Models;
 using SolvoTra.IOLink.IODD.Types;
 using WeifenLuo.WinFormsUI.Docking;
 using static IO_Link_Control_Tool.MainWindow;
-using PortTabPage.Classes;
 using SolvoTra.CommunicationInterfaceWrapper;
-using static SolvoTra.IOLink.IODD.Models.PrimitiveDataTypeModel_t;
 using SolvoTra.SerialInterface;
 
 
@@ -34,7 +32,8 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         {
             Undefined = 0,
             Valid = 1,
-            InValid = 2
+            InValid = 2,
+            Invalid = InValid
         }
 
         #endregion Variables
@@ -964,7 +963,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 selected = 0;
 
             // The drop-down width is adjusted before the selection is set.
-            DropDownWidth(editCombo);
+            Utility.DropDownWidth(editCombo);
 
             editCombo.SelectedIndex = selected;
             return editCombo;

@@ -401,25 +401,6 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             this.treeListViewParameters.Refresh();
         }
 
-        /// <summary>
-        /// Set the drop-down width for the combobox depending on the items
-        /// </summary>
-        private void DropDownWidth(ComboBox cb)
-        {
-            // The drop-down gets as wide as the widest item text in the combobox font; with no
-            // items the width is set to 0.
-            int maxwidth = 0;
-            int temp = 0;
-            foreach (object obj in cb.Items)
-            {
-                temp = TextRenderer.MeasureText(obj.ToString(), cb.Font).Width;
-                if (temp > maxwidth)
-                {
-                    maxwidth = temp;
-                }
-            }
-            cb.DropDownWidth = maxwidth;
-        }
 
         /// <summary>
         /// Live writing needs both the on-the-fly option and the port in fixed or scan mode; any

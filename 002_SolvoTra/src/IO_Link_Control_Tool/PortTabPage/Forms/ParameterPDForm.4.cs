@@ -5,6 +5,8 @@ using IO_Link_Control_Tool.PortTabPage.Classes;
 using SolvoTra.CommunicationInterfaceWrapper;
 using SolvoTra.IOLink.IODD;
 using WeifenLuo.WinFormsUI.Docking;
+using Types = SolvoTra.IOLink.IODD.Types;
+using Models = SolvoTra.IOLink.IODD.Models;
 
 namespace IO_Link_Control_Tool.PortTabPage.Forms {
     public partial class ParameterPDForm : DockContent {
@@ -38,12 +40,12 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms {
 
         private void buttonPDOutValidP1_Click(object sender, System.EventArgs e) {
             // true marks the output process data on this port as valid.
-            CIW.PD_out_set(_portTabPage.Port, true);
+            CIW.PD_out_set(_portTabPage.Port, true, _processDataOutStream.Stream);
         }
 
         private void buttonPDOutInValidP1_Click(object sender, System.EventArgs e) {
             // false marks the output process data as invalid.
-            CIW.PD_out_set(_portTabPage.Port, false);
+            CIW.PD_out_set(_portTabPage.Port, false, _processDataOutStream.Stream);
         }
 
         /// <summary>

@@ -9,12 +9,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using BrightIdeasSoftware;
 using IO_Link_Control_Tool.Classes;
-using IO_Link_Control_Tool.Forms.Common;
-using PortTabPage.Classes;
 using SolvoTra.IOLink.IODD.Helper;
 using SolvoTra.IOLink.IODD.Models;
 using SolvoTra.IOLink.IODD.Types;
-using SolvoTra.SerialIn.IOLMaster;
 using SolvoTra.SerialInterfaceWrapper;
 using IO_Link_Control_Tool.PortTabPage.Classes;
 using WeifenLuo.WinFormsUI.Docking;
@@ -28,11 +25,6 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         private PortTabPage _portTabPage;
         private bool needUpdate;
         private bool _isOfflineParametrisation;
-        /// <summary>
-        /// Validity of the data storage content held in DataStorageContent.
-        /// </summary>
-        public enum DataStorageState {invalid, active, noDS}
-
         public DataStorageState DataStorageValidity { get; set; }
 
         public void StartProgressAnimation()
@@ -381,7 +373,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 try
                 {
                     if (e_isduanswer == IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_SUCCESS)                        
-                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadPositive, data);                   
+                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadPositive, data, 0, 0);                   
                 }
                 catch { }
                 return;
@@ -414,7 +406,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             _dpoHandler.ReceiveReadSubindex(data[0]);                           
                             if (_dpoHandler.Finished)
                             {
-                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.ReadPositive, _dpoHandler.GetData());
+                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.ReadPositive, _dpoHandler.GetData(), 0, 0);
                                 IsdeSucceseeded();
                                 _dpoHandler.Acknowledge();
                             }
@@ -423,7 +415,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                         {
                             try
                             {
-                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadPositive, data);
+                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadPositive, data, 0, 0);
                             }
                             catch { }
                             IsdeSucceseeded();
@@ -438,14 +430,14 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             _dpoHandler.ReceiveWriteSubindex();                        
                             if(_dpoHandler.Finished)
                             {
-                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.WritePositive, null);
+                                _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.WritePositive, null, 0, 0);
                                 IsdeSucceseeded();
                                 _dpoHandler.Acknowledge();
                             }
                         }                                                   
                         else
                         {
-                            try { _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.WritePositive, null); }
+                            try { _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.WritePositive, null, 0, 0); }
                             catch { }
                             IsdeSucceseeded();
                         }
@@ -460,9 +452,9 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 try
                 {
                     if (isduRequest.direction == MainWindow.ISDUDirection_t.E_READ)
-                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadNegative, data);
+                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadNegative, data, errorCode, additionalCode);
                     else if (isduRequest.direction == MainWindow.ISDUDirection_t.E_WRITE)
-                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.WriteNegative, null);
+                        _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.WriteNegative, null, errorCode, additionalCode);
                 }
                 catch { }
                 ErrorReceived(errorCode, additionalCode);

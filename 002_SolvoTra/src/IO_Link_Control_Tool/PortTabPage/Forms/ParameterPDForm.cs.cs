@@ -12,18 +12,15 @@ using Ionic.Zip;
 using BrightIdeasSoftware;
 using SolvoTra.CommunicationInterfaceWrapper;
 using SolvoTra.IOLink.IODD;
-using SolvoTra.IOLink.IODD.BitmapResource;
 using SolvoTra.IOLink.IODD.Datatypes;
-using SolvoTra.IOLink.IODD.Helpers;
 using SolvoTra.IOLink.IODD.Models;
 using SolvoTra.IOLink.IODD.Types;
 using SolvoTra.SerialInterfaceWrapper;
+using static SolvoTra.SerialInterfaceWrapper.IOL_enumerations;
 
 using WeifenLuo.WinFormsUI.Docking;
 
 using IO_Link_Control_Tool.Forms;
-using PortTabPage.Classes;
-using MainWindow = IO_Link_Control_Tool.Forms.MainWindow;
 
 namespace IO_Link_Control_Tool.PortTabPage.Forms
 {

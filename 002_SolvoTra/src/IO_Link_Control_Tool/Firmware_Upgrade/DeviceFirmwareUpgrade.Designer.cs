@@ -1,6 +1,6 @@
-namespace IO_Link_Control_Tool.Firmware_Upgrade
+namespace IO_Link_Control_Tool
 {
-    partial class FirmwareDownloadForm
+    partial class DeviceFirmwareUpgrade
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -18,7 +18,7 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FirmwareDownloadForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeviceFirmwareUpgrade));
             this.tabControlWizard = new System.Windows.Forms.TabControl();
             this.tabPageStep1 = new System.Windows.Forms.TabPage();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
@@ -82,7 +82,6 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
             this.isduBox = new System.Windows.Forms.GroupBox();
             this.isduMessagesRichTextBox = new System.Windows.Forms.RichTextBox();
             this.panel6 = new System.Windows.Forms.Panel();
-            this.buttonAbort = new System.Windows.Forms.Button();
             this.buttonStartFirmwareDownload = new System.Windows.Forms.Button();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.tabControlWizard.SuspendLayout();
@@ -791,7 +790,6 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
             // panel6
             // 
             this.panel6.BackColor = System.Drawing.SystemColors.Control;
-            this.panel6.Controls.Add(this.buttonAbort);
             this.panel6.Controls.Add(this.buttonStartFirmwareDownload);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel6.Location = new System.Drawing.Point(0, 350);
@@ -799,17 +797,6 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(587, 30);
             this.panel6.TabIndex = 1;
-            // 
-            // buttonAbort
-            // 
-            this.buttonAbort.Enabled = false;
-            this.buttonAbort.Location = new System.Drawing.Point(420, 3);
-            this.buttonAbort.Name = "buttonAbort";
-            this.buttonAbort.Size = new System.Drawing.Size(75, 23);
-            this.buttonAbort.TabIndex = 1;
-            this.buttonAbort.Text = "Abort";
-            this.buttonAbort.UseVisualStyleBackColor = true;
-            this.buttonAbort.Click += new System.EventHandler(this.buttonAbort_Click);
             // 
             // buttonStartFirmwareDownload
             // 
@@ -828,17 +815,17 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
             this.imageList.Images.SetKeyName(0, "ok.png");
             this.imageList.Images.SetKeyName(1, "notok.png");
             // 
-            // FirmwareDownloadForm
+            // DeviceFirmwareUpgrade
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(595, 406);
             this.Controls.Add(this.tabControlWizard);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Name = "FirmwareDownloadForm";
+            this.Name = "DeviceFirmwareUpgrade";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Firmware Upgrade";
-            this.Load += new System.EventHandler(this.FirmwareDownloadForm_Load);
+            this.Load += new System.EventHandler(this.DeviceFirmwareUpgrade_Load);
             this.tabControlWizard.ResumeLayout(false);
             this.tabPageStep1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
@@ -933,7 +920,6 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.Button buttonAbort;
         private System.Windows.Forms.Button buttonStartFirmwareDownload;
         private System.Windows.Forms.GroupBox isduBox;
         private System.Windows.Forms.RichTextBox isduMessagesRichTextBox;
