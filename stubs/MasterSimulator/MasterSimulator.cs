@@ -36,17 +36,87 @@ namespace MasterSimulator
         public readonly HashSet<int> Writable = new HashSet<int>();
         public readonly DateTime Started = DateTime.Now;
 
+        /// <summary>Records and arrays: index to [subindex, bit offset, bit length] of each item.</summary>
+        public readonly Dictionary<int, int[][]> Layouts = new Dictionary<int, int[][]>
+        {
+            { 70, new[] { new[] { 1, 0, 8 }, new[] { 2, 8, 16 }, new[] { 3, 24, 1 } } },
+            { 71, new[] { new[] { 1, 24, 8 }, new[] { 2, 16, 8 }, new[] { 3, 8, 8 }, new[] { 4, 0, 8 } } }
+        };
+
+        /// <summary>
+        /// The parameters of the sample IODD (stubs/MasterSimulator/SampleVendor-SampleSensor-20261201-IODD1.1.xml)
+        /// with their default values.
+        /// </summary>
         public SimDevice()
         {
+            SetDefaults();
+            foreach (int index in new[] { 0x02, 0x18, 64, 65, 66, 67, 68, 70, 71 })
+            {
+                Writable.Add(Key(index, 0));
+            }
+        }
+
+        public void SetDefaults()
+        {
             SetText(0x10, VendorName);
+            SetText(0x11, "Simulated vendor");
             SetText(0x12, ProductName);
             SetText(0x13, ProductId);
+            SetText(0x14, "Simulated distance sensor");
             SetText(0x15, SerialNumber);
             SetText(0x16, "HW1");
             SetText(0x17, "FW1");
             SetText(0x18, "***");
-            Writable.Add(Key(0x18, 0));
-            Writable.Add(Key(0x02, 0));
+            Parameters[Key(0x24, 0)] = new byte[] { 0 };
+            Parameters[Key(64, 0)] = new byte[] { 0x01, 0xF4 };
+            Parameters[Key(65, 0)] = new byte[] { 0, 0 };
+            Parameters[Key(66, 0)] = new byte[] { 0 };
+            Parameters[Key(67, 0)] = new byte[] { 0x3F, 0xC0, 0, 0 };
+            SetText(68, "Hall A");
+            Parameters[Key(69, 0)] = new byte[] { 0x12, 0x34, 0x56, 0x78 };
+            Parameters[Key(70, 0)] = new byte[] { 0x01, 0xFF, 0xFB, 0x04 };
+            Parameters[Key(71, 0)] = new byte[] { 1, 2, 3, 4 };
+        }
+
+        /// <summary>Reads a parameter, a record item or an array element (subindex &gt; 0 of a layout).</summary>
+        public bool TryRead(int index, int subindex, out byte[] value)
+        {
+            int[] item;
+            byte[] whole;
+            if (subindex == 0 || !TryItem(index, subindex, out item) || !Parameters.TryGetValue(Key(index, 0), out whole))
+            {
+                return Parameters.TryGetValue(Key(index, subindex), out value);
+            }
+            ulong bits = 0;
+            foreach (byte b in whole) bits = (bits << 8) | b;
+            bits = (bits >> item[1]) & ((1UL << item[2]) - 1);
+            value = new byte[(item[2] + 7) / 8];
+            for (int i = 0; i < value.Length; i++) value[value.Length - 1 - i] = (byte)(bits >> (8 * i));
+            return true;
+        }
+
+        /// <summary>Writes a parameter, or an item into its record or array.</summary>
+        public void Write(int index, int subindex, byte[] data)
+        {
+            int[] item;
+            byte[] whole;
+            if (subindex == 0 || !TryItem(index, subindex, out item) || !Parameters.TryGetValue(Key(index, 0), out whole))
+            {
+                Parameters[Key(index, subindex)] = data;
+                return;
+            }
+            ulong bits = 0, value = 0, mask = ((1UL << item[2]) - 1) << item[1];
+            foreach (byte b in whole) bits = (bits << 8) | b;
+            foreach (byte b in data) value = (value << 8) | b;
+            bits = (bits & ~mask) | ((value << item[1]) & mask);
+            for (int i = 0; i < whole.Length; i++) whole[whole.Length - 1 - i] = (byte)(bits >> (8 * i));
+        }
+
+        private bool TryItem(int index, int subindex, out int[] item)
+        {
+            int[][] layout;
+            item = Layouts.TryGetValue(index, out layout) ? layout.FirstOrDefault(x => x[0] == subindex) : null;
+            return item != null;
         }
 
         public static int Key(int index, int subindex)
@@ -158,6 +228,10 @@ namespace MasterSimulator
             else if (command == 0x80)
             {
                 BootMode = 0;
+            }
+            else if (command == 0x82)
+            {
+                SetDefaults();
             }
             return 0;
         }
@@ -717,7 +791,7 @@ namespace MasterSimulator
                 if (index == 0) value = device.DirectParameterPage();
                 else if (index == 0x28) value = device.PdIn();
                 else if (index == 0x29) value = port.PdOut;
-                else if (!device.Parameters.TryGetValue(key, out value)) { error = 0x80; additional = 0x11; }
+                else if (!device.TryRead(index, f[6], out value)) { error = 0x80; additional = 0x11; }
                 if (value != null && value.Length == 0) { value = null; error = 0x80; additional = 0x11; }
             }
             else if (!device.Writable.Contains(key) && !device.Writable.Contains(SimDevice.Key(index, 0)))
@@ -727,7 +801,7 @@ namespace MasterSimulator
             }
             else if (index != 0x02)
             {
-                device.Parameters[key] = data;
+                device.Write(index, f[6], data);
             }
 
             if (error != 0)

@@ -47,7 +47,7 @@ namespace IO_Link_Control_Tool.Tests
         [Fact]
         public void IoddImportedFoundByDeviceAndDeleted()
         {
-            _catalog.ImportToCatalog(IoddTests.DataFile("SampleVendor-SampleSensor-20261201-IODD1.1.xml"));
+            _catalog.ImportToCatalog(IoddTests.SampleIodd());
             Assert.True(_catalog.IsImported);
             Element element = SampleElement();
             Assert.True(File.Exists(element.IoddPath));
@@ -64,7 +64,7 @@ namespace IO_Link_Control_Tool.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "ioddfinder");
             Directory.CreateDirectory(Path.Combine(folder, "888_66051"));
-            File.Copy(IoddTests.DataFile("SampleVendor-SampleSensor-20261201-IODD1.1.xml"), Path.Combine(folder, "888_66051", "SampleVendor-SampleSensor-20261201-IODD1.1.xml"), true);
+            File.Copy(IoddTests.SampleIodd(), Path.Combine(folder, "888_66051", "SampleVendor-SampleSensor-20261201-IODD1.1.xml"), true);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -22,6 +22,12 @@ namespace IO_Link_Control_Tool.Tests
             return Path.Combine(Path.GetDirectoryName(source), "Data", name);
         }
 
+        /// <summary>The sample IODD of the simulator's device.</summary>
+        public static string SampleIodd([CallerFilePath] string source = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(source), "..", "..", "stubs", "MasterSimulator", "SampleVendor-SampleSensor-20261201-IODD1.1.xml");
+        }
+
         public static string StandardsFolder
         {
             get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(IoddTests).Assembly.CodeBase).LocalPath), "Standards"); }
@@ -34,7 +40,7 @@ namespace IO_Link_Control_Tool.Tests
                 IODDHandler_t.ParseStandardDefinition(Path.Combine(StandardsFolder, "IODD-StandardDefinitions1.1.xml"), Path.Combine(StandardsFolder, "IODD-StandardDefinitions1.0.1.xml"), Path.Combine(StandardsFolder, "IODD-StandardUnitDefinitions1.1.xml"));
             }
             string error;
-            IOLinkDeviceDescription_t iodd = IODDHandler_t.Parse(DataFile("SampleVendor-SampleSensor-20261201-IODD1.1.xml"), out error);
+            IOLinkDeviceDescription_t iodd = IODDHandler_t.Parse(SampleIodd(), out error);
             Assert.True(iodd != null, error);
             return iodd;
         }
@@ -119,7 +125,7 @@ namespace IO_Link_Control_Tool.Tests
         {
             ParseSample();
             string path = Path.Combine(Path.GetTempPath(), "Broken-Device-IODD1.1.xml");
-            File.WriteAllText(path, File.ReadAllText(DataFile("SampleVendor-SampleSensor-20261201-IODD1.1.xml")).Replace("<UserInterface>", "<UserInterfaceMissing>").Replace("</UserInterface>", "</UserInterfaceMissing>"));
+            File.WriteAllText(path, File.ReadAllText(SampleIodd()).Replace("<UserInterface>", "<UserInterfaceMissing>").Replace("</UserInterface>", "</UserInterfaceMissing>"));
             string error;
             Assert.ThrowsAny<Exception>(() => IODDHandler_t.Parse(path, out error));
             Assert.Null(IODDHandler_t.Parse(DataFile("master_firmware.hex"), out error));

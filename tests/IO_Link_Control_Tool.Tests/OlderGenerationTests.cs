@@ -135,7 +135,7 @@ namespace IO_Link_Control_Tool.Tests
             {
                 root = Path.GetDirectoryName(root);
             }
-            string sample = Path.Combine(root, "tests", "IO_Link_Control_Tool.Tests", "Data", "SampleVendor-SampleSensor-20261201-IODD1.1.xml");
+            string sample = IoddTests.SampleIodd();
             string standards = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SolvoTra GmbH", "IO-Link", "Standards");
             string standardDefinitions = Path.Combine(standards, "IODD-StandardDefinitions1.1.xml");
             string kept = File.Exists(standardDefinitions) ? File.ReadAllText(standardDefinitions) : null;
