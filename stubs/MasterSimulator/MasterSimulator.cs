@@ -404,6 +404,7 @@ namespace MasterSimulator
 
         private readonly object _lock = new object();
         private TcpListener _listener;
+        private UdpClient _locate;
         private Thread _thread;
         private volatile bool _running;
 
@@ -433,6 +434,43 @@ namespace MasterSimulator
         {
             _running = false;
             _listener.Stop();
+            if (_locate != null)
+            {
+                _locate.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers LTIPLocate's search [BE EF 51] on UDP port 1235 of this (loopback) address with
+        /// [BE EF][product name, MAC and IP setting][0][XOR].
+        /// </summary>
+        public void StartLocate(IPAddress address)
+        {
+            _locate = new UdpClient();
+            _locate.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            _locate.Client.Bind(new IPEndPoint(address, 1235));
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                        byte[] request = _locate.Receive(ref from);
+                        if (request.Length != 3 || request[0] != 0xBE || request[1] != 0xEF || request[2] != 0x51) continue;
+                        List<byte> answer = new List<byte> { 0xBE, 0xEF };
+                        lock (_lock)
+                        {
+                            answer.AddRange(Encoding.ASCII.GetBytes(string.Format("{0}, MAC {1}, {2}", ProductName,
+                                BitConverter.ToString(MacAddress), FixIp ? "fixed IP " + new IPAddress(IpAddress) : "DHCP")));
+                        }
+                        answer.Add(0);
+                        answer.Add(answer.Aggregate((byte)0, (x, b) => (byte)(x ^ b)));
+                        _locate.Send(answer.ToArray(), answer.Count, from);
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -862,7 +900,7 @@ namespace MasterSimulator
     {
         /// <summary>
         /// MasterSimulator [tcp port, default 5000] [number of ports, default 4] [--short-isdu]
-        /// Console commands: "event PORT CODE" (CODE hex, port from 0), "quit".
+        /// Console commands: "event PORT CODE [QUALIFIER]" (hex, port from 0), "phy ASIC BITS" (hex), "quit".
         /// </summary>
         public static void Main(string[] args)
         {
@@ -873,16 +911,24 @@ namespace MasterSimulator
             string product = args.FirstOrDefault(a => a.StartsWith("--product="));
             if (product != null) master.ProductName = product.Substring("--product=".Length);
             master.Start(tcpPort);
+            // --locate=127.0.0.2 answers the network search (Master > Find masters) on that address.
+            string locate = args.FirstOrDefault(a => a.StartsWith("--locate="));
+            if (locate != null) master.StartLocate(IPAddress.Parse(locate.Substring("--locate=".Length)));
             Console.WriteLine("Master simulator with {0} ports on 127.0.0.1:{1}", ports, master.TcpPort);
 
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length == 3 && words[0] == "event")
+                if (words.Length >= 3 && words[0] == "event")
                 {
-                    master.RaiseEvent(int.Parse(words[1]), Convert.ToUInt16(words[2], 16));
+                    master.RaiseEvent(int.Parse(words[1]), Convert.ToUInt16(words[2], 16), (words.Length > 3) ? Convert.ToByte(words[3], 16) : (byte)0xF4);
                     Console.WriteLine("event queued");
+                }
+                else if (words.Length == 3 && words[0] == "phy")
+                {
+                    master.RaisePhyEvent(byte.Parse(words[1]), Convert.ToUInt16(words[2], 16));
+                    Console.WriteLine("PHY event queued");
                 }
             }
             if (line == null)

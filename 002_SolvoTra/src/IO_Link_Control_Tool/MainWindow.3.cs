@@ -328,6 +328,7 @@ namespace IO_Link_Control_Tool
 
                         this.buttonDisconnect.Enabled = true;
                         this.toolStripButtonDisconnect.Enabled = true;
+                        this.toolStripButtonSetEMCTesterMode.Enabled = true;
                         this.toolStripButtonContinueGUI.Enabled = false;
                         this.toolStripButtonPauseGUI.Enabled = true;
 

@@ -325,7 +325,14 @@ namespace IO_Link_Control_Tool
             DialogResult result = sfd.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(sfd.FileName))
             {                
+                try
+                {
                     OpenProject(sfd.FileName,ref aliasValidDevice);   
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Opening the configuration failed. Error message:\n" + ex.Message);
+                }
             }
         }
 

@@ -339,10 +339,15 @@ namespace SolvoTra.SerialInterface
         #region UDP listener
 
         /// <summary>
-        /// Starts the UDP listener on listenIpAddress:listenPort.
+        /// Starts the UDP listener on listenIpAddress:listenPort. An address or port it can't bind
+        /// to throws here, to the caller, and not on the listener thread.
         /// </summary>
         public static void Listening_Start()
         {
+            using (System.Net.Sockets.Socket probe = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp))
+            {
+                probe.Bind(new System.Net.IPEndPoint(listenIpAddress, listenPort));
+            }
             listenerIsActive = true;
             _listenerThread = new Thread(_startUDPlistener);
             _listenerThread.IsBackground = true;
