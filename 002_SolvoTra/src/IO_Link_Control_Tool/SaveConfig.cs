@@ -54,7 +54,8 @@ namespace IO_Link_Control_Tool
         /// </summary>
         public UDPListenerConfig_t(IPAddress _listenToIP, int _listenigPort)
         {
-            this._listenToIP = _listenToIP;
+            // A copy: under Mono IPAddress.Any and IPAddress.Loopback are read-only instances that can't be serialized.
+            this._listenToIP = new IPAddress(_listenToIP.GetAddressBytes());
             this._listenigPort = _listenigPort;
         }
     }
