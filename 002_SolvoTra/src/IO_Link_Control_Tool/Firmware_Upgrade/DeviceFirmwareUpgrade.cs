@@ -655,6 +655,9 @@ namespace IO_Link_Control_Tool
             {
                 panel1.BeginInvoke(new Action(() =>
                     {
+                        // Focus leaves the page first: under Mono, removing the page that holds the
+                        // focus repaints the tab control before its selection is reset, which throws.
+                        tabControlWizard.Focus();
                         tabControlWizard.TabPages.Clear();
                         tabControlWizard.TabPages.Add(tabPage);
                         _currentTabPage = tabPage;
@@ -663,6 +666,7 @@ namespace IO_Link_Control_Tool
             }
             else
             {
+                tabControlWizard.Focus();
                 tabControlWizard.TabPages.Clear();
                 tabControlWizard.TabPages.Add(tabPage);
                 _currentTabPage = tabPage;
