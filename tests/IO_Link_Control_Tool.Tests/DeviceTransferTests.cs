@@ -44,7 +44,7 @@ namespace IO_Link_Control_Tool.Tests
         /// <summary>
         /// A firmware package (.iolfw): the description XML and the binary image, zipped.
         /// </summary>
-        private static string Package(string hardwareKey, byte[] image)
+        internal static string Package(string hardwareKey, byte[] image)
         {
             string path = Path.Combine(Path.GetTempPath(), "firmware-" + hardwareKey + ".iolfw");
             File.Delete(path);
