@@ -229,6 +229,10 @@ namespace MasterSimulator
             {
                 BootMode = 0;
             }
+            else if (command == 0x05)
+            {
+                UploadRequest = true;
+            }
             else if (command == 0x82)
             {
                 SetDefaults();
@@ -313,6 +317,18 @@ namespace MasterSimulator
             return ~crc;
         }
 
+        /// <summary>Indices in the data storage (the sample IODD's rw parameters); ParamDownloadStore (0x05) requests an upload.</summary>
+        public readonly int[] DataStorageIndices = { 0x18, 64, 65, 66, 67, 68, 70, 71 };
+        public bool UploadRequest;
+
+        /// <summary>
+        /// The data storage content: [index BE16][subindex 0][length][value] per parameter.
+        /// </summary>
+        public byte[] DataStorage()
+        {
+            return DataStorageIndices.SelectMany(i => new byte[] { (byte)(i >> 8), (byte)i, 0, (byte)Parameters[Key(i, 0)].Length }.Concat(Parameters[Key(i, 0)])).ToArray();
+        }
+
         /// <summary>
         /// Direct parameter page 1 (index 0).
         /// </summary>
@@ -341,6 +357,9 @@ namespace MasterSimulator
         public byte DiSensorType, DoSensorType;     // MAX14819 SIO sensor types (0x51)
         /// <summary>SIO settings: C/Q input, C/Q output, I/Q input, I/Q output (input: mode | current &lt;&lt; 4 | threshold &lt;&lt; 6; output: mode | slope &lt;&lt; 4).</summary>
         public readonly byte[] Sio = { 0x11, 0x01, 0x11, 0x01 };
+        /// <summary>The master's data storage of the port (null: none) and its "changed" status flag.</summary>
+        public byte[] DataStorage;
+        public bool DataStorageChanged;
 
         public byte PdInLength { get { return Configuration[7]; } }
         public byte PdInIqLength { get { return Configuration[9]; } }
@@ -646,7 +665,8 @@ namespace MasterSimulator
                     return Frame(f[0], (byte)p);
                 case 0x20: return CompleteInfo(port, p);
                 case 0x21: return Frame(0x21, 0, 2);
-                case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x20, 0x21, 0x22, 0x2B, 0x2C, 0x2D);
+                case 0x22: return Frame(0x22, 0x00, 0x02, 0x03, 0x04, 0x05, 0x0A, 0x0B, 0x0C, 0x0D, 0x0E, 0x19, 0x20, 0x21, 0x22, 0x2B, 0x2C, 0x2D);
+                case 0x19: return DataStorageShort(port, f);
                 case 0x10:
                     FirmwareUpgradeMode = true;
                     FirmwareType = f[2];
@@ -672,6 +692,11 @@ namespace MasterSimulator
                 case 0x60:
                     EmcMode = true;
                     return Frame(0x60, 0);
+                // PD loopback [port][mode]: the port's PD-in mirrors its PD-out.
+                case 0x61:
+                    if (port == null) return null;
+                    port.Loopback = f[3] != 0;
+                    return Frame(0x61, (byte)p, f[3]);
                 // SIO configuration of C/Q and I/Q: [port][status][CQ in][CQ out][IQ in][IQ out].
                 case 0x2B:
                     if (port == null) return null;
@@ -732,6 +757,13 @@ namespace MasterSimulator
                 {
                     port.EventUnacknowledged = false;
                 }
+                // Backup: with data storage activated and upload enabled, the device's upload request is served.
+                if (port.Operate && port.Device.UploadRequest && port.Configuration[36] == 1 && port.Configuration[38] == 0)
+                {
+                    port.DataStorage = port.Device.DataStorage();
+                    port.DataStorageChanged = true;
+                    port.Device.UploadRequest = false;
+                }
                 if ((control & 0x08) != 0) port.PdOutValid = true;
                 if ((control & 0x04) != 0) port.PdOutValid = false;
 
@@ -750,12 +782,17 @@ namespace MasterSimulator
                     st0 |= 0x08;
                 }
                 if (!port.Operate && port.IoLinkMode) st0 |= 0x10;
+                if (port.DataStorageChanged) st0 |= 0x01;
                 status.Add(st0);
                 status.Add((byte)((port.Fault << 4) | port.IsduState));
 
                 byte[] pdIn = new byte[port.PdInLength + port.PdInIqLength];
                 byte[] value = port.Loopback ? port.PdOut : (port.Operate ? port.Device.PdIn() : new byte[0]);
+                // In SIO the device drives C/Q (DI mode) with switch state 1 and I/Q with switch state 2.
+                byte[] sensor = (port.Power && port.Device != null) ? port.Device.PdIn() : null;
+                if (sensor != null && port.OperatingMode == 2) value = new[] { (byte)((sensor[sensor.Length - 1] >> 1) & 1) };
                 Array.Copy(value, pdIn, Math.Min(value.Length, pdIn.Length));
+                if (sensor != null && port.PdInIqLength > 0) pdIn[port.PdInLength] = (byte)(sensor[sensor.Length - 1] & 1);
                 pdInStream.AddRange(pdIn);
             }
             // The PHY-event master reports its waiting PHY events in the last octet.
@@ -833,6 +870,28 @@ namespace MasterSimulator
             port.EventUnacknowledged = true;
             byte q = (byte)ev[1];
             return Frame(0x0C, (byte)p, 0, q, (byte)(q & 0x07), (byte)((q >> 4) & 0x03), (byte)(q >> 6), (byte)(ev[0] >> 8), (byte)ev[0], (byte)port.Events.Count);
+        }
+
+        /// <summary>
+        /// Data storage read [port][command][offset BE16][length BE16]: 3 validity (clears the
+        /// "changed" flag), 1 size, 2 a block [offset BE16][length BE16][data].
+        /// </summary>
+        private byte[] DataStorageShort(SimPort port, byte[] f)
+        {
+            if (port == null) return null;
+            byte p = f[2];
+            byte[] ds = port.DataStorage ?? new byte[0];
+            switch (f[3])
+            {
+                case 3:
+                    port.DataStorageChanged = false;
+                    return Frame(0x19, p, 0, (byte)(port.DataStorage != null ? 1 : 0));
+                case 1: return Frame(0x19, p, 0, (byte)(ds.Length >> 8), (byte)ds.Length);
+                case 2:
+                    int offset = (f[4] << 8) | f[5], length = Math.Min((f[6] << 8) | f[7], Math.Max(0, ds.Length - offset));
+                    return Frame(0x19, new byte[] { p, 0, (byte)(offset >> 8), (byte)offset, (byte)(length >> 8), (byte)length }.Concat(ds.Skip(offset).Take(length)).ToArray());
+                default: return Frame(0x19, p, 1);
+            }
         }
 
         private byte[] CompleteInfo(SimPort port, int p)

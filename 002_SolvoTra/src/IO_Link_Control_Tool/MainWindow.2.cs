@@ -744,9 +744,6 @@ namespace IO_Link_Control_Tool
                                 {
                                     if (CIW.Datastorage_get(portNumber, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RET.OK)
                                     {
-                                        // enable data storage buttons and indicate validity
-                                        PortTabPages[portNumber].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
-
                                         if (buffer.Length != 0)
                                         {
                                             if (PortTabPages[portNumber].DeviceSelected)
@@ -758,6 +755,8 @@ namespace IO_Link_Control_Tool
 
                                         }
 
+                                        // enable data storage buttons and indicate validity (this refreshes the list, so after the data)
+                                        PortTabPages[portNumber].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
                                     }
                                 }
                                 catch
@@ -844,9 +843,6 @@ namespace IO_Link_Control_Tool
 
                 if (CIW.Datastorage_get(port, ref buffer, ref sizeInByte, ref uploadRequested) == CIW.E_CIW_RET.OK)
                 {
-                    // enable data storage buttons and indicate validity
-                    PortTabPages[port].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
-
                     if (buffer.Length != 0)
                     {
                         if (PortTabPages[port].DeviceSelected)
@@ -854,6 +850,9 @@ namespace IO_Link_Control_Tool
                             PortTabPages[port].IoddModel.SetDataStorageData(buffer, uploadRequested);
                         }
                     }
+
+                    // enable data storage buttons and indicate validity (this refreshes the list, so after the data)
+                    PortTabPages[port].ParametrizationForm.SetDataStorageValidity(true, uploadRequested);
                 }
             }
 

@@ -811,6 +811,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             this.tabControlProcessDataLayout.SelectedIndex = 0;
             this.tabControlProcessDataLayout.Size = new System.Drawing.Size(1123, 258);
             this.tabControlProcessDataLayout.TabIndex = 0;
+            this.tabControlProcessDataLayout.TabStop = false;
             // 
             // tabPagePdInOut
             // 

@@ -232,9 +232,9 @@ namespace SolvoTra.IOLink.IODD.Types
                     StdVariableRef_t stdVariableRef = new StdVariableRef_t(childNode, ioddVersion);
 
                     #region 1.1 patch
-                    // For 1.1 files every standard variable is excluded from data storage; for
-                    // others only indices 12, 24 and 48 stay included.
-                    if (ioddVersion == IODDVersion.Version11)
+                    // For 1.0 files every standard variable is excluded from data storage; for
+                    // 1.1 only indices 12, 24 and 48 stay included.
+                    if (ioddVersion != IODDVersion.Version11)
                     {
                         stdVariableRef.Variable.ExcludedFromDataStorage = true;
                     }
@@ -258,7 +258,8 @@ namespace SolvoTra.IOLink.IODD.Types
                     Variable_t var = new Variable_t(childNode, datatypeCollection);
 
                     #region 1.1 patch
-                    if (ioddVersion == IODDVersion.Version11)
+                    // Only 1.1 devices have a data storage; a 1.1 variable keeps its IODD flag.
+                    if (ioddVersion != IODDVersion.Version11)
                     {
                         var.ExcludedFromDataStorage = true;
                     }
