@@ -66,10 +66,10 @@ namespace IO_Link_Control_Tool.Tests
             Until(() => Label(control, "labelDSOP1") == "Yes" && Label(control, "labelDSFP1") == "NOFAULT" && Label(control, "labelDSVIDP1") == "0x0378" && !Field<Button>(control, "buttonChangeStateP1DI").Enabled);
         }
 
-        /// <summary>Opens a modal dialog by its button and runs the action on it once it shows.</summary>
-        private void InDialog<T>(object form, string button, Action<T> action) where T : Form
+        /// <summary>Opens a modal dialog by a click and runs the action on it once it shows.</summary>
+        private void InDialog<T>(Action open, Action<T> action) where T : Form
         {
-            _window.BeginInvoke(new Action(() => Field<Button>(form, button).PerformClick()));
+            _window.BeginInvoke(open);
             Until(() => Application.OpenForms.OfType<T>().Any(x => x.Visible));
             Ui(() => action(Application.OpenForms.OfType<T>().First()));
             Until(() => !Application.OpenForms.OfType<T>().Any(x => x.Visible));
@@ -91,7 +91,7 @@ namespace IO_Link_Control_Tool.Tests
         public void DataStorageUploadShowsTheStoredValues()
         {
             Connect();
-            InDialog<PortConfigurationForm>(Page.DeviceControlForm, "buttonAdvanceConfiguration", dialog =>
+            InDialog<PortConfigurationForm>(() => Field<Button>(Page.DeviceControlForm, "buttonAdvanceConfiguration").PerformClick(), dialog =>
             {
                 Field<ComboBox>(dialog, "comboBoxBackupLevel").SelectedIndex = 1;
                 Field<Button>(dialog, "buttonOk").PerformClick();
@@ -112,12 +112,130 @@ namespace IO_Link_Control_Tool.Tests
             Assert.Equal(System.Drawing.Color.Gray, Cell(16, "olvColumnDSValue").ForeColor);
         }
 
+        /// <summary>The texts of the rows of a list (name: value), as shown.</summary>
+        private string Rows(object form, string list, int column = 1)
+        {
+            return Ui(() => string.Join(", ", Field<ListView>(form, list).Items.Cast<ListViewItem>().Select(x => x.Text + ": " + x.SubItems[column].Text)));
+        }
+
+        /// <summary>PD-in shows the raw value and its IODD fields: distance bits 15..2, switch states bits 1 and 0.</summary>
+        private bool Decoded()
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(Rows(Page.ParametrizationForm, "objectListViewPDin"), "^Raw data: 0x(..) 0x(..) ?, Process data in: , Distance: (\\d+), Switch state 1: (\\w+), Switch state 2: (\\w+)$");
+            int raw = m.Success ? Convert.ToInt32(m.Groups[1].Value + m.Groups[2].Value, 16) : -1;
+            return m.Success && m.Groups[3].Value == (raw >> 2).ToString() && m.Groups[4].Value == ((raw & 2) != 0).ToString().ToLower() && m.Groups[5].Value == ((raw & 1) != 0).ToString().ToLower();
+        }
+
+        [Fact]
+        public void ProcessDataInDecodedOutEditedLoopedBackAndSio()
+        {
+            Connect();
+            SelectDeviceAndOperate();
+            ParameterPDForm form = Page.ParametrizationForm;
+            Ui(() => form.objectListViewPDin.ExpandAll());
+            // The distance is bits 15..2 of the raw value, the switch states bits 1 and 0.
+            Until(Decoded);
+
+            // PD-out edited in its list, sent valid; then marked invalid.
+            Ui(() =>
+            {
+                BrightIdeasSoftware.TreeListView list = form.objectListViewPDout;
+                list.GetType().BaseType.GetMethod("StartCellEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { list.Items[1], 1 });
+                list.Controls.OfType<TextBox>().Single().Text = "7";
+                list.Focus();
+            });
+            Until(() => _master.Ports[0].PdOut.SequenceEqual(new byte[] { 7 }) && _master.Ports[0].PdOutValid);
+            Press(form, "buttonPDOutInValidP1");
+            Until(() => !_master.Ports[0].PdOutValid);
+
+            Press(form, "buttonPlotProcessData");
+            Assert.True(Ui(() => Page.ProcessDataVisualizationForm.Visible));
+
+            // Loopback (EMC test mode): PD-in mirrors PD-out.
+            Ui(() => Page.SetEmcTestMode(true));
+            Press(form, "buttonPDLoopbackON");
+            Until(() => Rows(form, "objectListViewPDin").StartsWith("Raw data: 0x07 0x00"));
+            Press(form, "buttonPDLoobackOFF");
+
+            // SIO: the DI tab shows C/Q, which the device drives with switch state 1.
+            Press(Page.DeviceControlForm, "buttonChangeStateP1Inactive");
+            Until(() => _master.Ports[0].OperatingMode == 0 && Field<Button>(Page.DeviceControlForm, "buttonChangeStateP1DI").Enabled);
+            Press(Page.DeviceControlForm, "buttonChangeStateP1DI");
+            Until(() => Label(form, "lblPDinDI") == (((_master.Ports[0].Device.PdIn()[1] & 2) != 0) ? "HIGH (1)" : "LOW (0)"));
+
+            // Back to IO-Link: decoded again.
+            Press(Page.DeviceControlForm, "buttonChangeStateP1Inactive");
+            Until(() => _master.Ports[0].OperatingMode == 0 && Field<Button>(Page.DeviceControlForm, "buttonChangeStateP1").Enabled);
+            Press(Page.DeviceControlForm, "buttonChangeStateP1");
+            Operating();
+            Ui(() => form.objectListViewPDin.ExpandAll());
+            Until(Decoded);
+            Assert.Null(_uiError);
+        }
+
+        [Fact]
+        public void EventsShownWithTheirNamesAcknowledgedAndCleared()
+        {
+            Connect();
+            SelectDeviceAndOperate();
+            EventsForm events = Page.EventForm;
+            _master.RaiseEvent(0, 0x8CA0, 0xE4);
+            _master.RaiseEvent(0, 0x4000);
+            // A master event (source bit set): its name from the master's standard events.
+            _master.RaiseEvent(0, 0xFF22, 0xFC);
+            Until(() => Rows(events, "listViewEvents", 6).Split(',').Length == 3);
+            Assert.Equal("00:00: Sample threshold exceeded, 00:00: Temperature fault, 00:00: Device communication lost",
+                System.Text.RegularExpressions.Regex.Replace(Rows(events, "listViewEvents", 6), "\\d+:\\d+:\\d+", "00:00"));
+            Assert.Equal("36000 Event appears Warning Device application", Ui(() => string.Join(" ", Field<ListView>(events, "listViewEvents").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(4).Select(x => x.Text))));
+            Assert.Equal("Master application", Ui(() => Field<ListView>(events, "listViewEvents").Items[2].SubItems[4].Text));
+            Until(() => !_master.Ports[0].EventUnacknowledged && _master.Ports[0].Events.Count == 0);
+            Assert.Equal("Events (3)", Ui(() => events.Text));
+
+            // Master ▸ Remove master cleans the port.
+            Click("toolStripButtonDisconnect");
+            Click("removeMasterToolStripMenuItem1");
+            Until(() => Field<ListView>(events, "listViewEvents").Items.Count == 0);
+            Assert.Equal("-", Label(Page.DeviceControlForm, "labelDPDeviceP1"));
+        }
+
+        [Fact]
+        public void SioSettingsQueriedReadAndSet()
+        {
+            Connect();
+            InDialog<IO_Link_Control_Tool.Forms.PortSIOConfigurationForm>(() => Field<ToolStripItem>("sIOSettingsToolStripMenuItem").PerformClick(), dialog =>
+            {
+                UserControl port = Field<System.Collections.Generic.List<IO_Link_Control_Tool.User_Controls.PortSIOConfigurationControl>>(dialog, "_portSIOConfigurationControls")[0];
+                ComboBox mode = Field<ComboBox>(port, "comboBoxCQInputMode"), slope = Field<ComboBox>(port, "comboBoxIQSlope");
+                // The master's choices (all), its settings: C/Q and I/Q digital input, high current, standard threshold, output, strong slope.
+                Assert.Equal("NO_DIGITAL_INPUT DIGITAL_INPUT DIGITAL_INPUT_QUALIFIED", string.Join(" ", mode.Items.Cast<object>()));
+                Assert.Equal(SolvoTra.SerialInterface.E_DI_MODE_t.DIGITAL_INPUT, mode.SelectedItem);
+                Assert.Equal(SolvoTra.SerialInterface.E_DO_SLOPE_t.STRONG_ACTUATOR_SLOPE, slope.SelectedItem);
+
+                mode.SelectedItem = SolvoTra.SerialInterface.E_DI_MODE_t.DIGITAL_INPUT_QUALIFIED;
+                slope.SelectedItem = SolvoTra.SerialInterface.E_DO_SLOPE_t.WEAK_ACTUATOR_SLOPE;
+                Field<Button>(dialog, "ButtonConfigure").PerformClick();
+                Assert.Equal(new byte[] { 0x12, 0x01, 0x11, 0x11 }, _master.Ports[0].Sio);
+                mode.SelectedIndex = 0;
+                Field<Button>(dialog, "ButtonUpdate").PerformClick();
+                Assert.Equal(SolvoTra.SerialInterface.E_DI_MODE_t.DIGITAL_INPUT_QUALIFIED, mode.SelectedItem);
+                Field<Button>(dialog, "ButtonClose").PerformClick();
+            });
+        }
+
         [Fact]
         public void PortPowerModesAndStateLabelsFollowTheMaster()
         {
             Connect();
             DeviceControlForm control = Page.DeviceControlForm;
             SelectDeviceAndOperate();
+
+            // I/Q as digital input: its tab shows the line, which the device drives with switch state 2.
+            InDialog<IQBehaviorForm>(() => Field<Button>(control, "buttonIQBehavior").PerformClick(), dialog =>
+            {
+                Field<RadioButton>(dialog, "radioButtonDigitalInput").Checked = true;
+                Field<Button>(dialog, "buttonApply").PerformClick();
+            });
+            Until(() => _master.Ports[0].Configuration[40] == 1 && Label(Page.ParametrizationForm, "lblIQinDI") == (((_master.Ports[0].Device.PdIn()[1] & 1) != 0) ? "HIGH (1)" : "LOW (0)"));
 
             // The focus in the PD-in list while the layout changes (Mono's TabControl).
             Ui(() => Page.ParametrizationForm.objectListViewPDin.Focus());

@@ -606,7 +606,8 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             { 
                 SetOfflineMode();
                 SetDefaultProcessDataLayout();
-                ClearProcessDataStreams();
+                // false: the IODD's process data rows stay for the next operate.
+                ClearProcessDataStreams(false);
                 StopProgressAnimation();
                 ChangeUserInterfaceState(false);
                 return;
@@ -616,7 +617,8 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             {
                 SetOfflineMode();
                 SetDefaultProcessDataLayout();
-                ClearProcessDataStreams();
+                // false: the IODD's process data rows stay for the next operate.
+                ClearProcessDataStreams(false);
                 StopProgressAnimation();
                 ChangeUserInterfaceState(false);
                 return;
