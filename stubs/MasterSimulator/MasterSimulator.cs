@@ -921,7 +921,7 @@ namespace MasterSimulator
     {
         /// <summary>
         /// MasterSimulator [tcp port, default 5000] [number of ports, default 4] [--short-isdu]
-        /// Console commands: "event PORT CODE" (CODE hex, port from 0), "quit".
+        /// Console commands: "event PORT CODE" (CODE hex, port from 0), "port PORT" (its state), "quit".
         /// </summary>
         public static void Main(string[] args)
         {
@@ -942,6 +942,12 @@ namespace MasterSimulator
                 {
                     master.RaiseEvent(int.Parse(words[1]), Convert.ToUInt16(words[2], 16));
                     Console.WriteLine("event queued");
+                }
+                else if (words.Length == 2 && words[0] == "port")
+                {
+                    SimPort p = master.Ports[int.Parse(words[1])];
+                    Console.WriteLine("power {0} mode {1} operate {2} PD-out {3} valid {4} events {5} unacknowledged {6} DS {7} SIO {8}", p.Power, p.OperatingMode, p.Operate,
+                        BitConverter.ToString(p.PdOut), p.PdOutValid, p.Events.Count, p.EventUnacknowledged, p.DataStorage == null ? "-" : BitConverter.ToString(p.DataStorage), BitConverter.ToString(p.Sio));
                 }
             }
             if (line == null)

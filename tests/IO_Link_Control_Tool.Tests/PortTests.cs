@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using SolvoTra.CommunicationInterfaceWrapper;
 using IO_Link_Control_Tool.PortTabPage.Forms;
 using Xunit;
 
@@ -250,6 +251,45 @@ namespace IO_Link_Control_Tool.Tests
             Press(control, "buttonChangeStateP1DI");
             Until(() => Label(control, "labelP1State") == "Digital input (DI)" && _master.Ports[0].OperatingMode == 2);
             Assert.Null(_uiError);
+        }
+    }
+}
+
+namespace IO_Link_Control_Tool.Tests
+{
+    /// <summary>
+    /// Rules the port tab page rests on: the data storage telegrams and which parameters the
+    /// data storage holds.
+    /// </summary>
+    public class PortRuleTests : SimulatorTest
+    {
+        [Fact]
+        public void DataStorageReadInBlocksWithItsValidity()
+        {
+            ushort size = 0;
+            bool valid = true;
+            byte[] data = null;
+            Assert.Equal(CIW.E_CIW_RET.OK, CIW.Datastorage_get(0, ref data, ref size, ref valid));
+            Assert.False(valid);
+            Assert.Empty(data);
+
+            // An image over one block (246 octets) comes whole; the "changed" flag is then cleared.
+            byte[] image = Enumerable.Range(0, 600).Select(x => (byte)x).ToArray();
+            _master.Ports[0].DataStorage = image;
+            _master.Ports[0].DataStorageChanged = true;
+            Assert.Equal(CIW.E_CIW_RET.OK, CIW.Datastorage_get(0, ref data, ref size, ref valid));
+            Assert.True(valid);
+            Assert.Equal(image, data);
+            Assert.False(_master.Ports[0].DataStorageChanged);
+        }
+
+        [Fact]
+        public void DataStorageHoldsTheIoddsParametersOfAVersion11Device()
+        {
+            SolvoTra.IOLink.IODD.Types.VariableCollection_t variables = IoddTests.ParseSample().VariableCollection;
+            Assert.False(variables.GetVariable(64).ExcludedFromDataStorage);
+            Assert.False(variables.GetVariable(24).ExcludedFromDataStorage);
+            Assert.True(variables.GetVariable(16).ExcludedFromDataStorage);
         }
     }
 }
