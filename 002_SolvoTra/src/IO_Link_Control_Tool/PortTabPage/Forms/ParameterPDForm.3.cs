@@ -798,7 +798,11 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             List<object> parameters = new List<object>();
             foreach (object model in this.treeListViewParameters.SelectedObjects)
             {
-                if (model is SolvoTra.IOLink.IODD.Models.AbstractParameterBase_t)
+                // A button is a parameter model too (that can neither be read nor written), so it
+                // is taken before the parameter test.
+                if (includeButton && model is SolvoTra.IOLink.IODD.Models.ButtonModel_t)
+                    parameters.Add(model);
+                else if (model is SolvoTra.IOLink.IODD.Models.AbstractParameterBase_t)
                 {
                     SolvoTra.IOLink.IODD.Models.AbstractParameterBase_t param = (SolvoTra.IOLink.IODD.Models.AbstractParameterBase_t)model;
 
@@ -808,8 +812,6 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                     }
 
                 }
-                else if (includeButton && model is SolvoTra.IOLink.IODD.Models.ButtonModel_t)
-                    parameters.Add(model);
                 else
                 {
                     // Any row that is neither a parameter nor an included button must implement

@@ -549,6 +549,8 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             this.toolStripTextBoxSearch.Margin = new System.Windows.Forms.Padding(1, 0, 1, 1);
             this.toolStripTextBoxSearch.Name = "toolStripTextBoxSearch";
             this.toolStripTextBoxSearch.Size = new System.Drawing.Size(152, 23);
+            // Mono sizes the hosted text box to nothing (1 pixel) unless it has a minimum width.
+            this.toolStripTextBoxSearch.TextBox.MinimumSize = new System.Drawing.Size(152, 0);
             this.toolStripTextBoxSearch.Leave += new System.EventHandler(this.toolStripTextBox1_Leave);
             this.toolStripTextBoxSearch.Click += new System.EventHandler(this.toolStripTextBox1_Click);
             this.toolStripTextBoxSearch.TextChanged += new System.EventHandler(this.toolStripTextBoxSearch_TextChanged);

@@ -472,6 +472,9 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         /// </summary>
         public void ParametrizationFinished()
         {
+            // The offline writes have all been answered: later answers must not drop offline
+            // changes made since.
+            _isOfflineParametrisation = false;
             StopProgressAnimation();
             ChangeParametrisationViewState(true);
             if(_rebuildMenuStructure)

@@ -821,7 +821,6 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             else
             {
                 onTheFlyToolStripMenuItem.Checked = false;
-                SetOfflineMode();
             }
         }
     }
