@@ -34,6 +34,8 @@ namespace MasterSimulator
         /// <summary>Parameter values by index and subindex (0 = the whole parameter).</summary>
         public readonly Dictionary<int, byte[]> Parameters = new Dictionary<int, byte[]>();
         public readonly HashSet<int> Writable = new HashSet<int>();
+        /// <summary>Indices whose ISDU requests the device leaves unanswered (busy, until the master gives up).</summary>
+        public readonly HashSet<int> Unanswered = new HashSet<int>();
         public readonly DateTime Started = DateTime.Now;
 
         /// <summary>Records and arrays: index to [subindex, bit offset, bit length] of each item.</summary>
@@ -781,6 +783,11 @@ namespace MasterSimulator
             if (device == null)
             {
                 error = 0x80; additional = 0x00;
+            }
+            else if (device.Unanswered.Contains(index))
+            {
+                port.IsduState = 1;
+                return Frame(0x0A, (byte)Array.IndexOf(Ports, port));
             }
             else if (device.Special(read, index, data, ref value, ref additional))
             {

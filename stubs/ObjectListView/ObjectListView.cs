@@ -296,7 +296,9 @@ namespace BrightIdeasSoftware
                 Items.AddRange(items);
                 foreach (OLVListItem item in items)
                     item.Selected = selected.Contains(item.RowObject);
-                if (topIndex > 0 && topIndex < items.Length)
+                // Only while the rows from there on overflow the list, as a real list keeps no empty
+                // space below: Mono would leave the first rows scrolled out with no scroll bar.
+                if (topIndex > 0 && topIndex < items.Length && (items.Length - topIndex) * items[0].Bounds.Height > ClientSize.Height)
                     TopItem = items[topIndex];
             }
             ResizeFillingColumns();
