@@ -31,6 +31,12 @@ namespace IODD_PARSER_V2
         public MenuRoleModel_t MaintenanceMenuModel = new MenuRoleModel_t();
         public MenuRoleModel_t SpecialistMenuModel = new MenuRoleModel_t();
 
+        /// <summary>
+        /// The defaultValue of each simple variable and record item that gives one, for
+        /// FillVariableValueWithDefaultData.
+        /// </summary>
+        private readonly List<KeyValuePair<SimpleDatatypeT_t, string>> _defaultValues = new List<KeyValuePair<SimpleDatatypeT_t, string>>();
+
         public List<Variable_t_v11> v11_variable
         {
             get { return Variable_Collection.v11_variables; }
@@ -121,6 +127,254 @@ namespace IODD_PARSER_V2
             return Variable_Collection.FindVariable(id);
         }
 
+        #region Values of the variables
+        /// <summary>
+        /// The standard variable of an index, or else the device variable; null if neither exists.
+        /// </summary>
+        public Variable_t_v11 GetVariableByIndex(ushort index)
+        {
+            StdVariable_v11_t standardVariable = GetStdVariableByIndex(index);
+            return (standardVariable != null) ? standardVariable.std_variable : GetDeviceVariableByIndex(index);
+        }
+
+        public StdVariable_v11_t GetStdVariableByIndex(ushort index)
+        {
+            return v11_stdvariable.FirstOrDefault(x => IndexOf(x.std_variable) == index);
+        }
+
+        public Variable_t_v11 GetDeviceVariableByIndex(ushort index)
+        {
+            return v11_variable.FirstOrDefault(x => IndexOf(x) == index);
+        }
+
+        /// <summary>
+        /// Puts the default values of the description into the current values.
+        /// </summary>
+        public void FillVariableValueWithDefaultData()
+        {
+            foreach (KeyValuePair<SimpleDatatypeT_t, string> defaultValue in _defaultValues)
+            {
+                defaultValue.Key.currentValue = defaultValue.Value;
+            }
+        }
+
+        /// <summary>
+        /// Takes octets read from (or written to) the device as the current value of index and
+        /// subindex; subindex 0 of a record or an array takes all its items.
+        /// </summary>
+        public void FillVariableValueWithReceivedData(byte[] data, int length, ushort index, ushort subindex)
+        {
+            Variable_t_v11 variable = GetVariableByIndex(index);
+            if (variable == null)
+            {
+                return;
+            }
+            byte[] raw = data.Take(length).ToArray();
+            if (subindex != 0 || variable.data_type.datatype != E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
+            {
+                SimpleDatatypeT_t type = ItemType(variable, subindex);
+                if (type != null)
+                {
+                    SetItemValue(variable, subindex, type.RawToString(raw));
+                }
+                return;
+            }
+            ComplexDatatypeT_t complex = variable.data_type.complexdatatypet;
+            if (complex.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
+            {
+                foreach (RecordItem_t item in complex.recordt.record_item)
+                {
+                    SimpleDatatypeT_t type = item.simpledatatype;
+                    type.currentValue = type.RawToString(SimpleDatatypeT_t.GetBits(raw, item.bitoffset, type.GetBitLength()));
+                }
+                return;
+            }
+            ArrayT_t array = complex.arrayt;
+            int elementBits = array.simpledatatype.GetBitLength();
+            for (int i = 0; i < array.count; i++)
+            {
+                array.currentValue[i] = array.simpledatatype.RawToString(SimpleDatatypeT_t.GetBits(raw, (array.count - 1 - i) * elementBits, elementBits));
+            }
+        }
+
+        /// <summary>
+        /// The current value of index and subindex as the device takes it; with processData, the
+        /// output process data of the process data index. Null for an unknown index or subindex.
+        /// </summary>
+        public byte[] GetRawVariableCurrentValue(ushort index, ushort subindex, bool processData)
+        {
+            if (processData)
+            {
+                Process_Data_inout_t output = (index < Process_Data_Collection.processdata.Count) ? Process_Data_Collection.processdata[index].processdataout : null;
+                if (output == null)
+                {
+                    return null;
+                }
+                if (output.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE)
+                {
+                    return output.datatype.simpledatatypet.ToRaw(output.datatype.simpledatatypet.currentValue, true);
+                }
+                return new Variable_t_v11 { data_type = output.datatype }.GetRawVariableCurrentValue();
+            }
+            Variable_t_v11 variable = GetVariableByIndex(index);
+            if (variable == null)
+            {
+                return null;
+            }
+            if (subindex == 0)
+            {
+                return variable.GetRawVariableCurrentValue();
+            }
+            SimpleDatatypeT_t type = ItemType(variable, subindex);
+            return (type == null) ? null : type.ToRaw(GetItemValue(variable, subindex), true);
+        }
+
+        /// <summary>
+        /// Sets the current value of index and subindex; with processData, of the output process
+        /// data of the process data index, subindex counting its record items from 1. False, and
+        /// nothing set, when the text is no value of the datatype.
+        /// </summary>
+        public bool SetCurrentValue(ushort index, ushort subindex, string value, bool processData)
+        {
+            Variable_t_v11 variable;
+            if (processData)
+            {
+                Process_Data_inout_t output = (index < Process_Data_Collection.processdata.Count) ? Process_Data_Collection.processdata[index].processdataout : null;
+                if (output == null)
+                {
+                    return false;
+                }
+                variable = new Variable_t_v11 { data_type = output.datatype };
+                if (output.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX && output.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
+                {
+                    List<RecordItem_t> items = output.datatype.complexdatatypet.recordt.record_item;
+                    if (subindex < 1 || subindex > items.Count)
+                    {
+                        return false;
+                    }
+                    subindex = items[subindex - 1].subindex;
+                }
+                else if (output.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE)
+                {
+                    subindex = 0;
+                }
+            }
+            else
+            {
+                variable = GetVariableByIndex(index);
+                if (variable == null)
+                {
+                    return false;
+                }
+            }
+            SimpleDatatypeT_t type = ItemType(variable, subindex);
+            if (type == null)
+            {
+                return false;
+            }
+            try
+            {
+                type.ToRaw(value, true);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
+            SetItemValue(variable, subindex, value);
+            return true;
+        }
+
+        /// <summary>
+        /// The current value of index and subindex as text; empty where it is unknown.
+        /// </summary>
+        public string GetVariableValue(ushort index, ushort subindex)
+        {
+            Variable_t_v11 variable = GetVariableByIndex(index);
+            return (variable == null || ItemType(variable, subindex) == null) ? string.Empty : Convert.ToString(GetItemValue(variable, subindex), CultureInfo.InvariantCulture);
+        }
+
+        public int GetVariableBitLength(ushort index, ushort subindex)
+        {
+            Variable_t_v11 variable = GetVariableByIndex(index);
+            SimpleDatatypeT_t type = (variable == null) ? null : ItemType(variable, subindex);
+            return (type == null) ? 0 : type.GetBitLength();
+        }
+
+        /// <summary>
+        /// The variables the menus of the role show, each once, that pass the filter and to which
+        /// the menus leave the right ('R' or 'W').
+        /// </summary>
+        public List<Variable_t_v11> GetRestrictedParameters(MenuSet_t menuset, Func<Variable_t_v11, bool> filter, char right)
+        {
+            List<Variable_t_v11> parameters = new List<Variable_t_v11>();
+            foreach (string id in UserInterface.GetEnabledVariablesUserRole(menuset.User).Distinct())
+            {
+                Variable_t_v11 variable = Variable_Collection.FindVariable(id);
+                if (variable != null && filter(variable) && UserInterface.FindVariable_AccessRightRestriction(menuset, variable, right))
+                {
+                    parameters.Add(variable);
+                }
+            }
+            return parameters;
+        }
+
+        private static int IndexOf(Variable_t_v11 variable)
+        {
+            ushort index;
+            return ushort.TryParse(variable.index, NumberStyles.Integer, CultureInfo.InvariantCulture, out index) ? index : -1;
+        }
+
+        /// <summary>
+        /// The datatype of subindex 0 of a simple variable, of a record item or of an array
+        /// element (subindex 1 to count); null where the variable has no such subindex.
+        /// </summary>
+        private static SimpleDatatypeT_t ItemType(Variable_t_v11 variable, ushort subindex)
+        {
+            if (variable.data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE)
+            {
+                return (subindex == 0) ? variable.data_type.simpledatatypet : null;
+            }
+            if (variable.data_type.datatype != E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
+            {
+                return null;
+            }
+            ComplexDatatypeT_t complex = variable.data_type.complexdatatypet;
+            if (complex.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
+            {
+                RecordItem_t item = complex.recordt.record_item.FirstOrDefault(x => x.subindex == subindex);
+                return (item == null) ? null : item.simpledatatype;
+            }
+            return (subindex >= 1 && subindex <= complex.arrayt.count) ? complex.arrayt.simpledatatype : null;
+        }
+
+        private static bool IsArrayElement(Variable_t_v11 variable, ushort subindex)
+        {
+            return subindex != 0 && variable.data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX
+                && variable.data_type.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAYT;
+        }
+
+        private static object GetItemValue(Variable_t_v11 variable, ushort subindex)
+        {
+            return IsArrayElement(variable, subindex) ? variable.data_type.complexdatatypet.arrayt.currentValue[subindex - 1] : ItemType(variable, subindex).currentValue;
+        }
+
+        private static void SetItemValue(Variable_t_v11 variable, ushort subindex, object value)
+        {
+            if (IsArrayElement(variable, subindex))
+            {
+                variable.data_type.complexdatatypet.arrayt.currentValue[subindex - 1] = value;
+            }
+            else
+            {
+                ItemType(variable, subindex).currentValue = value;
+            }
+        }
+        #endregion
+
         #region Reading the description
         private void ReadBasic(XmlNode root, XmlNode profileBody, XmlNode deviceFunction, Dictionary<string, string> texts)
         {
@@ -195,11 +449,39 @@ namespace IODD_PARSER_V2
                     standardVariable.id = id;
                     standardVariable.std_variable = ReadVariable(definition, standardTexts, Child(standardVariables.ParentNode, "DatatypeCollection"));
                     RestrictStandardVariable(standardVariable.std_variable, node, texts);
+                    standardVariable.stdrecorditemrefs = Children(node, "StdRecordItemRef")
+                        .Select(x => new StdRecordItemRef_t { subindex = Attribute(x, "subindex"), defaultvalue = Attribute(x, "defaultValue") }).ToList();
+                    AddDefaultValues(standardVariable.std_variable, node, "StdRecordItemRef");
                     Variable_Collection.v11_stdvariables.Add(standardVariable);
                 }
                 else if (node.LocalName == "Variable" || node.LocalName == "DirectParameterOverlay")
                 {
-                    Variable_Collection.v11_variables.Add(ReadVariable(node, texts, datatypes));
+                    Variable_t_v11 variable = ReadVariable(node, texts, datatypes);
+                    AddDefaultValues(variable, node, "RecordItemInfo");
+                    Variable_Collection.v11_variables.Add(variable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Notes the defaultValue of a simple variable, or those of its record items given by the
+        /// itemElement children (RecordItemInfo, StdRecordItemRef).
+        /// </summary>
+        private void AddDefaultValues(Variable_t_v11 variable, XmlNode node, string itemElement)
+        {
+            string defaultValue = Attribute(node, "defaultValue");
+            if (defaultValue != null && variable.data_type.datatype == E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE)
+            {
+                _defaultValues.Add(new KeyValuePair<SimpleDatatypeT_t, string>(variable.data_type.simpledatatypet, defaultValue));
+            }
+            foreach (XmlNode item in Children(node, itemElement))
+            {
+                string subindex = Attribute(item, "subindex");
+                defaultValue = Attribute(item, "defaultValue");
+                SimpleDatatypeT_t type = (subindex == null || defaultValue == null) ? null : ItemType(variable, Convert.ToUInt16(subindex));
+                if (type != null && !IsArrayElement(variable, Convert.ToUInt16(subindex)))
+                {
+                    _defaultValues.Add(new KeyValuePair<SimpleDatatypeT_t, string>(type, defaultValue));
                 }
             }
         }

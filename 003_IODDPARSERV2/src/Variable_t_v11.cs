@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IODD_PARSER_V2
 {
@@ -86,6 +87,17 @@ namespace IODD_PARSER_V2
     {
         public string id;
         public Variable_t_v11 std_variable;
+
+        /// <summary>
+        /// The single values the StdVariableRef adds. The reader puts them into the datatype of
+        /// std_variable already (RestrictStandardVariable), so this list stays empty.
+        /// </summary>
+        public List<SingleValue_t> singlevalues = new List<SingleValue_t>();
+
+        /// <summary>
+        /// The record items the StdVariableRef gives a default value (StdRecordItemRef).
+        /// </summary>
+        public List<StdRecordItemRef_t> stdrecorditemrefs = new List<StdRecordItemRef_t>();
 
         public Variable_t_v11 GetVariableV11()
         {

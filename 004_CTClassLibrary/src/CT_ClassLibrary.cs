@@ -71,6 +71,11 @@ namespace CT_ClassLibrary
         public ISDUReqType_t reqtype;
         private Mutex _mutex;
         public List<ISDUReq_t> isdureqs;
+        /// <summary>
+        /// Sends the head request: CT.SerialInterface.RequestISDU unless the queue was built with
+        /// another interface to the master.
+        /// </summary>
+        private ISDURequestCallback _sendRequest = (port, direction, index, subindex, data, getinfo) => SerialInterface.RequestISDU(port, direction, index, subindex, data);
         // constructor
         public ISDUqueue_t(ushort p)
         {
@@ -78,6 +83,13 @@ namespace CT_ClassLibrary
             this.ongoing = false;
             this.isdureqs = new List<ISDUReq_t>();
             this._mutex = new Mutex();
+        }
+        /// <summary>
+        /// A queue whose requests go out through sendRequest, e.g. ObdaNia for Form1.
+        /// </summary>
+        public ISDUqueue_t(ushort p, ISDURequestCallback sendRequest) : this(p)
+        {
+            this._sendRequest = sendRequest;
         }
         // method
         public void ISDURequest(ushort index,
@@ -115,7 +127,7 @@ namespace CT_ClassLibrary
                 // queued.
                 if (!this.ongoing && this.isdureqs.Count > 0) // first command in the list is not ongoing
                 {
-                    ret = SerialInterface.RequestISDU(port,
+                    ret = _sendRequest(port,
                                               this.isdureqs[0].direction == ISDUDirection_t.E_READ ? E_ISDUDIRECTION_t.READ : E_ISDUDIRECTION_t.WRITE,
                                               this.isdureqs[0].index,
                                               (byte)this.isdureqs[0].subindex,

@@ -3462,6 +3462,29 @@ namespace ObdaNia
             WRITE                               = 0x0,
             READ                                = 0x1
         }
+
+        /// <summary>
+        /// Bits of the event word of a GETMASTERPHYEVENT answer; several can be set at once.
+        /// </summary>
+        [Flags]
+        public enum E_MASTERPHYEVENTS_t:UInt16
+        {
+            E_OVERTEMP_SHUTDOWN                 = 0x0001,
+            E_OVERTEMP_WARNING                  = 0x0002,
+            E_UVLO                              = 0x0004,
+            E_UVLO_VDD                          = 0x0008,
+            E_UV_VDD                            = 0x0010,
+            E_0V_VDD                            = 0x0020,
+            E_TOC_1L                            = 0x0040,
+            E_TOC_2L                            = 0x0080,
+            E_TOC_3L                            = 0x0100,
+            E_TOC_4L                            = 0x0200,
+            E_TOC_1CQ                           = 0x0400,
+            E_TOC_2CQ                           = 0x0800,
+            E_TOC_3CQ                           = 0x1000,
+            E_TOC_4CQ                           = 0x2000,
+            E_PHYEVENTS_LONPWRCHG               = 0x4000
+        }
         #endregion
 
         #endregion

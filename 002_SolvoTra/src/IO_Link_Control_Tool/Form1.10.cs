@@ -43,9 +43,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP5.Rows[(dataGridViewPDInP5.Rows.Count - 1)].Cells[1].ReadOnly = true;
                 // Only a record-type complex input gets a row for each item. A complex input of
                 // any other kind adds no rows below its header.
-                if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP5.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -103,9 +103,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP5.Rows.Add(new object[] { "Process data output", "-", "-" });
                 dataGridViewPDInP5.Rows[(dataGridViewPDInP5.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP5.Rows[(dataGridViewPDInP5.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -118,12 +118,12 @@ namespace IO_Link_Control_Tool
                             }
                             if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue != null)
                             {
-                                value = deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue;
+                                value = deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.GetStringCurrentValue();
                             }
                             // Boolean items are shown as "false" or "true" only when the stored
                             // value is exactly "0" or "1". Any other text, including "-", is shown
                             // unchanged.
-                            if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                            if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value == "0")
                                 {
@@ -152,9 +152,9 @@ namespace IO_Link_Control_Tool
                     // cell shows "-".
                     if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue != null)
                     {
-                        value = deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue;
+                        value = deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
                     }
-                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                    if (deviceSelectorP5.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value == "0")
                         {
@@ -193,9 +193,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP6.Rows.Add(new object[] { "Process data input", "-", "-" });
                 dataGridViewPDInP6.Rows[(dataGridViewPDInP6.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP6.Rows[(dataGridViewPDInP6.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -241,9 +241,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP6.Rows.Add(new object[] { "Process data output", "-", "-" });
                 dataGridViewPDInP6.Rows[(dataGridViewPDInP6.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP6.Rows[(dataGridViewPDInP6.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -255,10 +255,10 @@ namespace IO_Link_Control_Tool
                             }
                             if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue != null)
                             {
-                                value = deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue;
+                                value = deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.GetStringCurrentValue();
                             }
                             // Only the exact values "0" and "1" are mapped to false and true.
-                            if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                            if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value == "0")
                                 {
@@ -284,9 +284,9 @@ namespace IO_Link_Control_Tool
                     }
                     if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue != null)
                     {
-                        value = deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue;
+                        value = deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
                     }
-                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                    if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value == "0")
                         {
@@ -324,9 +324,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP7.Rows.Add(new object[] { "Process data input", "-", "-" });
                 dataGridViewPDInP7.Rows[(dataGridViewPDInP7.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP7.Rows[(dataGridViewPDInP7.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -372,9 +372,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP7.Rows.Add(new object[] { "Process data output", "-", "-" });
                 dataGridViewPDInP7.Rows[(dataGridViewPDInP7.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP7.Rows[(dataGridViewPDInP7.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -386,10 +386,10 @@ namespace IO_Link_Control_Tool
                             }
                             if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue != null)
                             {
-                                value = deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue;
+                                value = deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.GetStringCurrentValue();
                             }
                             // Only the exact values "0" and "1" are mapped to false and true.
-                            if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                            if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value == "0")
                                 {
@@ -415,9 +415,9 @@ namespace IO_Link_Control_Tool
                     }
                     if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue != null)
                     {
-                        value = deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue;
+                        value = deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
                     }
-                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                    if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value == "0")
                         {
@@ -455,9 +455,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP8.Rows.Add(new object[] { "Process data input", "-", "-" });
                 dataGridViewPDInP8.Rows[(dataGridViewPDInP8.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP8.Rows[(dataGridViewPDInP8.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -503,9 +503,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP8.Rows.Add(new object[] { "Process data output", "-", "-" });
                 dataGridViewPDInP8.Rows[(dataGridViewPDInP8.Rows.Count - 1)].Cells[0].Style = style;
                 dataGridViewPDInP8.Rows[(dataGridViewPDInP8.Rows.Count - 1)].Cells[1].ReadOnly = true;
-                if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.T_DATA_TYPE_COMPLEX_t)
+                if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.T_COMPLEX_DATA_TYPE_RECORD_t)
+                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int A = 0; A < deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item.Count; A++)
                         {
@@ -517,10 +517,10 @@ namespace IO_Link_Control_Tool
                             }
                             if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue != null)
                             {
-                                value = deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.currentValue;
+                                value = deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.GetStringCurrentValue();
                             }
                             // Only the exact values "0" and "1" are mapped to false and true.
-                            if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                            if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.complexdatatypet.recordt.record_item[A].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value == "0")
                                 {
@@ -545,9 +545,9 @@ namespace IO_Link_Control_Tool
                     }
                     if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue != null)
                     {
-                        value = deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.currentValue;
+                        value = deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
                     }
-                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.T_SIMPLE_DATA_TYPE_BOOLEAN_t)
+                    if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value == "0")
                         {

@@ -7,23 +7,11 @@ namespace IO_Link_Control_Tool
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// These selectors are static, so every Form1 instance shares them. Each fill method reads
-        /// its selector without a null check, so the selector must be assigned before the method is
-        /// called.
-        /// </summary>
-        public static FormDeviceSelector deviceSelectorP4;
-        public static FormDeviceSelector deviceSelectorP5;
-        public static FormDeviceSelector deviceSelectorP6;
-        public static FormDeviceSelector deviceSelectorP7;
-        public static FormDeviceSelector deviceSelectorP8;
-
         private TreeView treeViewParametersP8;
         private TreeView treeViewParametersP7;
         private TreeView treeViewParametersP6;
         private TreeView treeViewParametersP5;
         private TreeView treeViewParametersP4;
-        private DataGridViewTextBoxColumn name;
 
         /// <summary>
         /// Rebuilds port 4's tree as the standard parameters followed by the device-specific ones,

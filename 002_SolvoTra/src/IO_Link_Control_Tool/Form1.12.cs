@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.IO.Ports;
 using System.IO.Compression;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.PowerPacks;
 
 namespace IO_Link_Control_Tool
 {
@@ -40,7 +39,7 @@ namespace IO_Link_Control_Tool
 				// also carries record defaults and named values that are used further down, so
 				// stdVariable must stay set alongside variable.
 				if (index <= 0x30) {
-					stdVariable = this.deviceSelectorP1.GetV11StdVariableByIndexes(index);
+					stdVariable = deviceSelectorP1.GetV11StdVariableByIndexes(index);
 
 					if (stdVariable != null) {
 						variable = stdVariable.std_variable;
@@ -50,7 +49,7 @@ namespace IO_Link_Control_Tool
 				// On this port an index up to 0x30 that has no standard entry still falls back to
 				// the device-specific variable lookup.
 				if (variable == null) {
-					variable = this.deviceSelectorP1.GetV11VariableByIndexes(index);
+					variable = deviceSelectorP1.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 1) {
 				index = Convert.ToUInt16(treeViewParametersP2.SelectedNode.Text.Substring(3, 4), 16);
@@ -136,9 +135,9 @@ namespace IO_Link_Control_Tool
 				rw += (rw.Length == 1) ? "O" : "";
 				string datatype = "";
 				switch (variable.data_type.datatype) {
-					case E_DATA_TYPE_t.DT_ComplexDataType:
+					case E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX:
 						switch (variable.data_type.complexdatatypet.complexdatatype) {
-							case E_COMPLEXDATA_TYPE_t.DT_RecordT:
+							case E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT:
 								//# Write structure header
 								datatype = "RecordT";
 								// The header row of a record always uses subindex 0. The later
@@ -184,28 +183,28 @@ namespace IO_Link_Control_Tool
 									else
 										name = "-";
 									switch (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype) {
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_BooleanT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
 											datatype = "BooleanT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_UIntegerT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
 											datatype = "UIntegerT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_IntegerT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
 											datatype = "IntegerT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_Float32T:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
 											datatype = "Float32T";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_OctetStringT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
 											datatype = "OctetStringT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_StringT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_STRINGT:
 											datatype = "StringT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_TimeT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
 											datatype = "TimeT";
 											break;
-										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_TimeSpanT:
+										case IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
 											datatype = "TimeSpanT";
 											break;
 									}
@@ -225,7 +224,7 @@ namespace IO_Link_Control_Tool
 									} else {
 										// Without standard references, the item's own current
 										// value is shown instead.
-										val = variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.currentValue;
+										val = variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.GetStringCurrentValue();
 									}
 									if (port == 0) {
 										// subindex.ToString("D2") pads to two digits, so subindex
@@ -250,7 +249,7 @@ namespace IO_Link_Control_Tool
 									// drop-down in place of its plain value cell. Each entry reads
 									// "(value) name", for example "(5) Off", and a value without a
 									// name reads "(5) -".
-									if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.DT_UIntegerT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.uintegert.singlevalues.Count > 0) {
+									if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == IODD_PARSER_V2.E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.uintegert.singlevalues.Count > 0) {
 										DataGridViewComboBoxCell dataGridViewComboBoxCell = new DataGridViewComboBoxCell();
 										for (int sv = 0; sv <= variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.uintegert.singlevalues.Count - 1; sv++) {
 											string spval = "-";
@@ -299,7 +298,7 @@ namespace IO_Link_Control_Tool
 										} else if (port == 7) {
 											this.dataGridViewParametersP8.Rows[(this.dataGridViewParametersP8.Rows.Count - 1)].Cells[4] = dataGridViewComboBoxCell;
 										}
-									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.DT_IntegerT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.integert.singlevalues.Count > 0) {
+									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.integert.singlevalues.Count > 0) {
 										DataGridViewComboBoxCell dataGridViewComboBoxCell = new DataGridViewComboBoxCell();
 										for (int sv = 0; sv <= variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.integert.singlevalues.Count - 1; sv++) {
 											var spval = "-";
@@ -327,7 +326,7 @@ namespace IO_Link_Control_Tool
 										} else if (port == 7) {
 											this.dataGridViewParametersP8.Rows[(this.dataGridViewParametersP8.Rows.Count - 1)].Cells[4] = dataGridViewComboBoxCell;
 										}
-									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.DT_Float32T && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.float32t.singlevalues.Count > 0) {
+									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.float32t.singlevalues.Count > 0) {
 										DataGridViewComboBoxCell dataGridViewComboBoxCell = new DataGridViewComboBoxCell();
 										for (int sv = 0; sv <= variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.float32t.singlevalues.Count - 1; sv++) {
 											var spval = "-";
@@ -355,7 +354,7 @@ namespace IO_Link_Control_Tool
 										} else if (port == 7) {
 											this.dataGridViewParametersP8.Rows[(this.dataGridViewParametersP8.Rows.Count - 1)].Cells[4] = dataGridViewComboBoxCell;
 										}
-									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.DT_BooleanT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.booleant.singlevalues.Count > 0) {
+									} else if (variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT && variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.booleant.singlevalues.Count > 0) {
 										DataGridViewComboBoxCell dataGridViewComboBoxCell = new DataGridViewComboBoxCell();
 										for (int sv = 0; sv <= variable.data_type.complexdatatypet.recordt.record_item[j].simpledatatype.booleant.singlevalues.Count - 1; sv++) {
 											var spval = "-";
@@ -408,7 +407,7 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_COMPLEXDATA_TYPE_t.DT_ArrayT:
+							case E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_ARRAYT:
 								// An array has the same layout as a record: a read-only header row
 								// at subindex 0, followed by one row per element.
 								datatype = "ArrayT";
@@ -464,32 +463,32 @@ namespace IO_Link_Control_Tool
 									subindex = (byte)(j + 1);
 									name = (j + 1).ToString() + ". item";
 									switch (variable.data_type.complexdatatypet.arrayt.simpledatatype.simpledatatype) {
-										case E_SIMPLEDATA_TYPE_t.DT_BooleanT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
 											datatype = "BooleanT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_UIntegerT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
 											datatype = "UIntegerT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_IntegerT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
 											datatype = "IntegerT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_StringT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_STRINGT:
 											datatype = "StringT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_OctetStringT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
 											datatype = "OctetstringT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_Float32T:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
 											datatype = "Float32T";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_TimeSpanT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
 											datatype = "TimespanT";
 											break;
-										case E_SIMPLEDATA_TYPE_t.DT_TimeT:
+										case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
 											datatype = "TimeT";
 											break;
 									}
-									string val = variable.data_type.complexdatatypet.arrayt.currentValue[j];
+									string val = Convert.ToString(variable.data_type.complexdatatypet.arrayt.currentValue[j]);
 									if (port == 0) {
 										this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 									} else if (port == 1) {
@@ -534,12 +533,12 @@ namespace IO_Link_Control_Tool
 						break;
 					// A simple variable is shown as a single row with subindex 0. The name and
 					// access computed above are used unchanged.
-					case E_DATA_TYPE_t.DT_SimpleDataType:
+					case E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE:
 						switch (variable.data_type.simpledatatypet.simpledatatype) {
-							case E_SIMPLEDATA_TYPE_t.DT_UIntegerT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
 								datatype = "UIntegerT";
 								subindex = 0;
-								string val = variable.data_type.simpledatatypet.currentValue;
+								string val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -616,10 +615,10 @@ namespace IO_Link_Control_Tool
 								}
 
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_IntegerT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
 								datatype = "IntegerT";
 								subindex = 0;
-								val = variable.data_type.simpledatatypet.currentValue;
+								val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -688,11 +687,11 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_Float32T:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
 								// The float type label used for a simple variable is "FloatT".
 								datatype = "FloatT";
 								subindex = 0;
-								val = variable.data_type.simpledatatypet.currentValue;
+								val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -755,10 +754,10 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_BooleanT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
 								datatype = "BooleanT";
 								subindex = 0;
-								val = variable.data_type.simpledatatypet.currentValue;
+								val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -821,10 +820,10 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_TimeT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
 								datatype = "TimeT";
 								subindex = 0;
-								val = variable.data_type.simpledatatypet.currentValue;
+								val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -881,10 +880,10 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_TimeSpanT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
 								datatype = "TimeSpanT";
 								subindex = 0;
-								val = variable.data_type.simpledatatypet.currentValue;
+								val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								} else if (port == 1) {
@@ -936,7 +935,7 @@ namespace IO_Link_Control_Tool
 									}
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_StringT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_STRINGT:
 								datatype = "StringT";
 								subindex = 0;
 								// For strings and octet strings, the value of the standard
@@ -945,9 +944,9 @@ namespace IO_Link_Control_Tool
 								// drop-down is offered for these types.
 								val = "-";
 								if (stdVariable != null) {
-									val = stdVariable.std_variable.data_type.simpledatatypet.currentValue;
+									val = stdVariable.std_variable.data_type.simpledatatypet.GetStringCurrentValue();
 								} else {
-									val = variable.data_type.simpledatatypet.currentValue;
+									val = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								}
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
@@ -967,14 +966,14 @@ namespace IO_Link_Control_Tool
 									this.dataGridViewParametersP8.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, val);
 								}
 								break;
-							case E_SIMPLEDATA_TYPE_t.DT_OctetStringT:
+							case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
 								datatype = "OctetStringT";
 								subindex = 0;
 								string sval = "-";
 								if (stdVariable != null) {
-									sval = stdVariable.std_variable.data_type.simpledatatypet.currentValue;
+									sval = stdVariable.std_variable.data_type.simpledatatypet.GetStringCurrentValue();
 								} else {
-									sval = variable.data_type.simpledatatypet.currentValue;
+									sval = variable.data_type.simpledatatypet.GetStringCurrentValue();
 								}
 								if (port == 0) {
 									this.dataGridViewParametersP1.Rows.Add(subindex.ToString(("D2")), name, rw, datatype, sval);

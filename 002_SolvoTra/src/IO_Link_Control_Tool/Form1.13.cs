@@ -3,10 +3,12 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ObdaNia;
-using MultiportTest;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Windows.Forms.DataVisualization.Charting;
 using SerialInterface = ObdaNia.ObdaNia;
+using CT_ClassLibrary;
+using MasterPHYEvents_t = IO_Link_Control_Tool.MainWindow.MasterPHYEvents_t;
+using E_MASTER_PHY_EVENTS_t = IO_Link_Control_Tool.MainWindow.E_MASTER_PHY_EVENTS_t;
+using IOL_enumerations = SolvoTra.SerialInterfaceWrapper.IOL_enumerations;
 
 
 
@@ -153,7 +155,7 @@ namespace IO_Link_Control_Tool
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox1 o = new AboutBox1();
+            AboutBox o = new AboutBox();
             o.ShowDialog();            
         }
 
@@ -168,11 +170,11 @@ namespace IO_Link_Control_Tool
             // Only COM and UART errors produce a message box; any other error id is ignored here.
             switch ((ObdaNia.ObdaNia.E_ERRORID_t)errorType)
             {
-                case ObdaNia.ObdaNia.E_ERRORID_t.E_COM:
+                case ObdaNia.ObdaNia.E_ERRORID_t.E_ERRORID_CANTCONNECTTOTHEMASTER:
                     MessageBox.Show("Can't connect to the IO-Link Master", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 
-                case ObdaNia.ObdaNia.E_ERRORID_t.E_UART:
+                case ObdaNia.ObdaNia.E_ERRORID_t.E_ERRORID_CANTOPENSERIALPORT:
                     MessageBox.Show("Can't open serial port", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
             }
@@ -337,13 +339,13 @@ namespace IO_Link_Control_Tool
                     break;
             }
 
-            switch ((SerialInterface.E_EVENTINSTANCE_t)instance)
+            switch ((IOL_enumerations.E_EVENT_INSTANCE)instance)
             {
-                case SerialInterface.E_EVENTINSTANCE_t.E_EVENT_UNKNOWN:
+                case IOL_enumerations.E_EVENT_INSTANCE.UNKNOWN:
                     sinstance = "Unknown";
                     break;
 
-                case SerialInterface.E_EVENTINSTANCE_t.E_APPLICATION:
+                case IOL_enumerations.E_EVENT_INSTANCE.APPLICATION:
                     sinstance = "Application";
                     break;
 
@@ -660,7 +662,7 @@ namespace IO_Link_Control_Tool
                 {
                     // On an LT port this overrides whatever the user chose in the inspection level
                     // combo box.
-                    _inspectionlevel = SerialInterface.E_INSPECTIONLEVEL_t.E_TYPE_1_V10;
+                    _inspectionlevel = SerialInterface.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
 
                 UInt16 _vendorid;
@@ -709,13 +711,13 @@ namespace IO_Link_Control_Tool
                         _mincycletime = _mcycletime;
                 }
                 // In the case of SIO, PDout is equal to 1 for backup/restore oriented function
-                if ((_operatingMode == SerialInterface.E_OPERATINGMODE_t.E_SIO) && (_pdIn < 1))
+                if ((_operatingMode == SerialInterface.E_OPERATINGMODE_t.DI) && (_pdIn < 1))
                 {
                     _pdIn = 1;
                 }
 
                 // PDin is always bigger then 1 to allow read of master events without device connected
-                if ((_operatingMode == SerialInterface.E_OPERATINGMODE_t.E_INACTIVE) && (_pdOut < 1))
+                if ((_operatingMode == SerialInterface.E_OPERATINGMODE_t.DO) && (_pdOut < 1))
                 {
                     _pdOut = 1;
                 }

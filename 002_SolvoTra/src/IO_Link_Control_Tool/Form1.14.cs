@@ -7,27 +7,23 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using IODD_PARSER_V2;
 using ObdaNia;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {
     public partial class Form1 : Form
     {
-        public static FormDeviceSelector deviceSelectorP1, deviceSelectorP2, deviceSelectorP3, deviceSelectorP4, deviceSelectorP5, deviceSelectorP6, deviceSelectorP7, deviceSelectorP8;
-        private System.Windows.Forms.DataGridView dataGridViewParametersP8;
         private System.Windows.Forms.TextBox textBoxParameterCustomDataP8;
         private System.Windows.Forms.TextBox textBoxParameterCustomSubIndexP8;
         private System.Windows.Forms.TextBox textBoxParameterCustomIndexP8;
         private System.Windows.Forms.CheckBox checkBoxParameterCustomP8;
-        private System.Windows.Forms.TreeView treeViewParametersP8;
         private System.Windows.Forms.RichTextBox richTextBoxParametersStatusP8;
         private System.Windows.Forms.Button buttonSendPDOutP8;
         private System.Windows.Forms.TextBox textBoxProcessDataOutP8;
         private System.Windows.Forms.DataGridView dataGridViewPDInP8;
-        private System.Windows.Forms.DataGridView dataGridViewParametersP7;
         private System.Windows.Forms.TextBox textBoxParameterCustomSubIndexP7;
         private System.Windows.Forms.TextBox textBoxParameterCustomIndexP7;
         private System.Windows.Forms.CheckBox checkBoxParameterCustomP7;
-        private System.Windows.Forms.TreeView treeViewParametersP7;
         private System.Windows.Forms.RichTextBox richTextBoxParametersStatusP7;
         private System.Windows.Forms.Label labelP7State;
         private System.Windows.Forms.Button buttonChangeStateP7DO;
@@ -73,7 +69,6 @@ namespace IO_Link_Control_Tool
         private System.Windows.Forms.DataGridViewTextBoxColumn rightsP8;
         private System.Windows.Forms.DataGridViewTextBoxColumn typeP8;
         private System.Windows.Forms.DataGridViewTextBoxColumn valueP8;
-        private System.Windows.Forms.DataGridViewTextBoxColumn subindex;
         private System.Windows.Forms.RadioButton radioButtonPDOutLowP1;
         private System.Windows.Forms.RadioButton radioButtonPDOutHighP1;
         private System.Windows.Forms.RadioButton radioButtonPDOutLowP8;
@@ -91,12 +86,10 @@ namespace IO_Link_Control_Tool
         private System.Windows.Forms.RadioButton radioButtonPDOutHighP3;
         private System.Windows.Forms.RadioButton radioButtonPDOutHighP2;
 
-        private ISDUqueue_t[] _isduqueue;
         // PD IN SIO ON variables
-        private static bool[] _pdInSIOOn;
-        private static bool[] _LTSelected;
-        private static byte[] _wakeUpPort;
-        private static byte[] _pdColletcion;
+        private static bool[] _pdInSIOOn = new bool[8];
+        private static byte[] _wakeUpPort = new byte[8];
+        private static byte[] _pdColletcion = new byte[8];
         
 
         private void OperateP7()
@@ -127,7 +120,7 @@ namespace IO_Link_Control_Tool
                 // Force inspection level to type 1, if there is a port class B connected to the port
                 if (_LTSelected[ui_Port])
                 {
-                    e_InspectionLevel = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.INSP_TYPE1;
+                    e_InspectionLevel = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
                 ushort ui_VendorID;
                 UInt32 ui_DeviceID;
@@ -163,12 +156,12 @@ namespace IO_Link_Control_Tool
                     ui_LengthOD = 0;
                 }
                 // If Output is selected without a device being connected, at least allow 1 bytes of OD length
-                if (e_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DO && ui_LengthOD < 1)
+                if (e_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && ui_LengthOD < 1)
                 {
                     ui_LengthOD = 1;
                 }
                 // If DI is selected without a device being connected, at least allow 1 bytes of CQ length
-                if (e_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DI && ui_LengthCQ < 1)
+                if (e_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && ui_LengthCQ < 1)
                 {
                     ui_LengthCQ = 1;
                 }
@@ -610,7 +603,7 @@ namespace IO_Link_Control_Tool
             // output.
             if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return;
-            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DO);
+            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
         }
 
         /// <summary>
@@ -730,12 +723,12 @@ namespace IO_Link_Control_Tool
 
         private void buttonChangeStateP1DI_Click(object sender, EventArgs e)
         {
-            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DI);
+            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
         }
 
         private void buttonChangeStateP1Inactive_Click(object sender, EventArgs e)
         {
-            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DEACTIVATED);
+            changePortState(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
         }
 
         /// <summary>
@@ -747,20 +740,20 @@ namespace IO_Link_Control_Tool
             ushort ui_PDLengthCQ = 0;
             ushort ui_PDLengthOD = 0;
             // If Output is selected without a device being connected, at least allow 1 bytes of OD length
-            if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DO && ui_PDLengthOD < 1)
+            if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && ui_PDLengthOD < 1)
             {
                 ui_PDLengthOD = 1;
                 _pdInSIOOn[port] = true;
             }
             // If DI is selected without a device being connected, at least allow 1 bytes of CQ length
-            else if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DI && ui_PDLengthCQ < 1)
+            else if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && ui_PDLengthCQ < 1)
             {
                 ui_PDLengthCQ = 1;
                 _pdInSIOOn[port] = true;
             }
             // If DI or DO PDLenth are checked and assigned, it should be done here, similar to as IOL
-            if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DI ||
-                e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPMODE_DO)
+            if (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI ||
+                e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
             {
                 ObdaNia.ObdaNia.SetPDLength(port, ui_PDLengthCQ, ui_PDLengthOD);
             }

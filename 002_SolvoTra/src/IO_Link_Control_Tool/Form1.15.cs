@@ -21,11 +21,11 @@ namespace IO_Link_Control_Tool
 			ObdaNia.ObdaNia.E_OPERATINGMODE_t OperatingMode = e_OPERATINGMODE_t;
 			// These defaults are sent as they are unless a device is selected on the port. In that
 			// case the data-storage combo boxes override the three data-storage values.
-			ObdaNia.ObdaNia.E_PORTCYCLE_t PortCycle = ObdaNia.ObdaNia.E_PORTCYCLE_t.E_PORTCYCLE_MANUAL;
-			ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t InspectLevel = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.E_INSPLEVELTYPCOMP;
-			ObdaNia.ObdaNia.E_DSACTIVATIONSTATE_t DsActivationState = ObdaNia.ObdaNia.E_DSACTIVATIONSTATE_t.E_DSDEACT_DEFAULT;
-			ObdaNia.ObdaNia.E_DSENABLE_t DownLoadEnable = ObdaNia.ObdaNia.E_DSENABLE_t.E_DSENABLE_YES;
-			ObdaNia.ObdaNia.E_DSENABLE_t UploadEnable = ObdaNia.ObdaNia.E_DSENABLE_t.E_DSENABLE_YES;
+			ObdaNia.ObdaNia.E_PORTCYCLE_t PortCycle = ObdaNia.ObdaNia.E_PORTCYCLE_t.FIXEDVALUE;
+			ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t InspectLevel = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.TYPECOMP;
+			ObdaNia.ObdaNia.E_DSACTIVATIONSTATE_t DsActivationState = ObdaNia.ObdaNia.E_DSACTIVATIONSTATE_t.DSDISABLED;
+			ObdaNia.ObdaNia.E_DSENABLE_t DownLoadEnable = ObdaNia.ObdaNia.E_DSENABLE_t.ENABLE;
+			ObdaNia.ObdaNia.E_DSENABLE_t UploadEnable = ObdaNia.ObdaNia.E_DSENABLE_t.ENABLE;
 			// Function, vendor and device IDs stay 0 and DevID stays empty unless the selected
 			// device supplies vendor and device IDs.
 			uint FunctionId = 0;
@@ -129,7 +129,7 @@ namespace IO_Link_Control_Tool
 
 			}
 
-			if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO && PdOutLength < 1) //if port is in DO mode, out pd length is 1 even if the device has out pd size = 0
+			if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PdOutLength < 1) //if port is in DO mode, out pd length is 1 even if the device has out pd size = 0
 			{
 				PdOutLength = 1;
 				// _pdInSIOOn is indexed by the 0-based port, so it needs at least eight entries.
@@ -137,7 +137,7 @@ namespace IO_Link_Control_Tool
 				// mode.
 				_pdInSIOOn[port] = true;
 			}
-			else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI && PdInLength < 1) //if port is in DI mode, in pd length is 1 even if the device has in pd size = 0
+			else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PdInLength < 1) //if port is in DI mode, in pd length is 1 even if the device has in pd size = 0
 			{
 				PdInLength = 1;
 				_pdInSIOOn[port] = true;
@@ -149,7 +149,7 @@ namespace IO_Link_Control_Tool
 
 			// An inactive port gets no process-data length or PD settings. Only the configuration
 			// record and the mode itself are sent for it.
-			if (!(OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE))
+			if (!(OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE))
 			{
 				// The lengths are pushed here and again inside SetCnfPar. Both calls see the same
 				// values, including the forced length of 1.
@@ -166,7 +166,7 @@ namespace IO_Link_Control_Tool
 			// to one port's button rules has to be repeated in all eight.
 			if (port == (ushort)0)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
                 {
 					// When the data-storage label reads "Yes", an inactive request only limits the
 					// buttons to Inactive. The state label and tree node keep their previous text,
@@ -192,7 +192,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP1.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP1Inactive.Enabled = true;
 					buttonChangeStateP1DI.Enabled = false;
@@ -204,7 +204,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(0, E_PORTSTATE_t.DI);
 
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP1Inactive.Enabled = true;
 					buttonChangeStateP1DI.Enabled = false;
@@ -228,7 +228,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)1)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP2.Text != "Yes")
 					{
@@ -248,7 +248,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP2.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP2Inactive.Enabled = true;
 					buttonChangeStateP2DI.Enabled = false;
@@ -257,7 +257,7 @@ namespace IO_Link_Control_Tool
 					labelP2State.Text = "Digital input (DI)";
 					SetStateTreeView(1, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP2Inactive.Enabled = true;
 					buttonChangeStateP2DI.Enabled = false;
@@ -278,7 +278,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)2)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP3.Text != "Yes")
 					{
@@ -298,7 +298,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP3.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP3Inactive.Enabled = true;
 					buttonChangeStateP3DI.Enabled = false;
@@ -307,7 +307,7 @@ namespace IO_Link_Control_Tool
 					labelP3State.Text = "Digital input (DI)";
 					SetStateTreeView(2, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP3Inactive.Enabled = true;
 					buttonChangeStateP3DI.Enabled = false;
@@ -330,7 +330,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)3)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP4.Text != "Yes")
 					{
@@ -350,7 +350,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP4.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP4Inactive.Enabled = true;
 					buttonChangeStateP4DI.Enabled = false;
@@ -359,7 +359,7 @@ namespace IO_Link_Control_Tool
 					labelP4State.Text = "Digital input (DI)";
 					SetStateTreeView(3, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP4Inactive.Enabled = true;
 					buttonChangeStateP4DI.Enabled = false;
@@ -381,7 +381,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)4)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP5.Text != "Yes")
 					{
@@ -401,7 +401,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP5.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP5Inactive.Enabled = true;
 					buttonChangeStateP5DI.Enabled = false;
@@ -410,7 +410,7 @@ namespace IO_Link_Control_Tool
 					labelP5State.Text = "Digital input (DI)";
 					SetStateTreeView(4, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP5Inactive.Enabled = true;
 					buttonChangeStateP5DI.Enabled = false;
@@ -431,7 +431,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)5)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP6.Text != "Yes")
 					{
@@ -451,7 +451,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP6.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP6Inactive.Enabled = true;
 					buttonChangeStateP6DI.Enabled = false;
@@ -460,7 +460,7 @@ namespace IO_Link_Control_Tool
 					labelP6State.Text = "Digital input (DI)";
 					SetStateTreeView(5, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP6Inactive.Enabled = true;
 					buttonChangeStateP6DI.Enabled = false;
@@ -481,7 +481,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)6)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP7.Text != "Yes")
 					{
@@ -501,7 +501,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP7.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP7Inactive.Enabled = true;
 					buttonChangeStateP7DI.Enabled = false;
@@ -510,7 +510,7 @@ namespace IO_Link_Control_Tool
 					labelP7State.Text = "Digital input (DI)";
 					SetStateTreeView(6, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP7Inactive.Enabled = true;
 					buttonChangeStateP7DI.Enabled = false;
@@ -531,7 +531,7 @@ namespace IO_Link_Control_Tool
 			}
 			else if (port == (ushort)7)
 			{
-				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE)
+				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
 					if (labelDSOP8.Text != "Yes")
 					{
@@ -551,7 +551,7 @@ namespace IO_Link_Control_Tool
 						buttonChangeStateP8.Enabled = false;
 					}
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI)
 				{
 					buttonChangeStateP8Inactive.Enabled = true;
 					buttonChangeStateP8DI.Enabled = false;
@@ -560,7 +560,7 @@ namespace IO_Link_Control_Tool
 					labelP8State.Text = "Digital input (DI)";
 					SetStateTreeView(7, E_PORTSTATE_t.DI);
 				}
-				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+				else if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 				{
 					buttonChangeStateP8Inactive.Enabled = true;
 					buttonChangeStateP8DI.Enabled = false;
@@ -585,7 +585,7 @@ namespace IO_Link_Control_Tool
 
 			// Output control is enabled only in DO. Every other mode, inactive included, turns it
 			// off, so leaving DO always disables it.
-			if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO)
+			if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO)
 			{
 				setPDOutControl(port, true);
 			}
@@ -649,7 +649,7 @@ namespace IO_Link_Control_Tool
 
 			// The button number is 1-based and the port argument is 0-based, so button P2 passes
 			// 1.
-			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP3DO_Click(object sender, EventArgs e)
@@ -657,7 +657,7 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP4DO_Click(object sender, EventArgs e)
@@ -665,7 +665,7 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP5DO_Click(object sender, EventArgs e)
@@ -673,7 +673,7 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP6DO_Click(object sender, EventArgs e)
@@ -681,7 +681,7 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP7DO_Click(object sender, EventArgs e)
@@ -689,7 +689,7 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP8DO_Click(object sender, EventArgs e)
@@ -697,80 +697,80 @@ namespace IO_Link_Control_Tool
 			if (MessageBox.Show("Please confirm that you wish to change the CQ state to DO.", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				return;
 
-			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DO);
+			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO);
 		}
 
 		private void buttonChangeStateP2DI_Click(object sender, EventArgs e)
 		{
 			// DI needs no confirmation, because it only reads the line.
-			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP3DI_Click(object sender, EventArgs e)
 		{
-			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP4DI_Click(object sender, EventArgs e)
 		{
-			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP5DI_Click(object sender, EventArgs e)
 		{
-			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP6DI_Click(object sender, EventArgs e)
 		{
-			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP7DI_Click(object sender, EventArgs e)
 		{
-			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP8DI_Click(object sender, EventArgs e)
 		{
-			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_DI);
+			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI);
 		}
 
 		private void buttonChangeStateP2Inactive_Click(object sender, EventArgs e)
 		{
 			// Inactive applies immediately. For a port whose data-storage label reads "Yes", it
 			// only limits the buttons (see changePortState).
-			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP3Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP4Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP5Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP6Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP7Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP8Inactive_Click(object sender, EventArgs e)
 		{
-			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_OPMODE_INACTIVE);
+			changePortState(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE);
 		}
 
 		private void buttonChangeStateP1OFF_Click(object sender, EventArgs e)

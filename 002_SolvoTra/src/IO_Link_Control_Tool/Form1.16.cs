@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using IODD_PARSER_V2;
 using ObdaNia;
 using IO_Link_Control_Tool;
+using IO_Link_Control_Tool.Forms;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {

@@ -174,12 +174,12 @@ namespace IO_Link_Control_Tool {
             {
                 MessageBox.Show("Entered parameter isn't valid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 string parameterUpNow = "-";
-                if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.datatype == E_DATA_TYPE_t.DATA_TYPE_RECORD_T)
+                if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
                     if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.complexdatatypet.recordt.record_item[PDIindex - 1].simpledatatype.currentValue != null)
-                        parameterUpNow = deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.complexdatatypet.recordt.record_item[PDIindex - 1].simpledatatype.currentValue;
+                        parameterUpNow = deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.complexdatatypet.recordt.record_item[PDIindex - 1].simpledatatype.GetStringCurrentValue();
 
-                    if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.complexdatatypet.recordt.record_item[PDIindex - 1].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOLEANT)
+                    if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.complexdatatypet.recordt.record_item[PDIindex - 1].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (parameterUpNow == "0")
                             parameterUpNow = "false";
@@ -190,9 +190,9 @@ namespace IO_Link_Control_Tool {
                 else
                 {
                     if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.simpledatatypet.currentValue != null)
-                        parameterUpNow = deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.simpledatatypet.currentValue;
+                        parameterUpNow = deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
 
-                    if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOLEANT)
+                    if (deviceSelector.Process_Data_Collection.processdata[PDIstartIndex].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (parameterUpNow == "0")
                             parameterUpNow = "false";

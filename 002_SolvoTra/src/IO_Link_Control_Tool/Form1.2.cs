@@ -3,11 +3,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using ObdaNia;
-using IODD;
 using IODD_PARSER_V2;
 using System.Xml.Serialization;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using E_ISDUANSWER_t = ObdaNia.ObdaNia.E_ISDUANSWER_t;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {
@@ -65,9 +64,9 @@ namespace IO_Link_Control_Tool
                         break; // case 7
                 } // switch (port)
 
-                // Only E_ANSWER_WRITE_OK counts as success here. Any other answer, including a
+                // Only WRTIEPOSITIVE counts as success here. Any other answer, including a
                 // read OK, shows the error text.
-                if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.WRTIEPOSITIVE)
                 {
                     if (ISDUStat != null)
                     {
@@ -92,7 +91,7 @@ namespace IO_Link_Control_Tool
                             ISDUStat.ScrollToCaret();
                         }));
                     } // if (ISDUStat != null)
-                } // if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                } // if (e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                 // Acknowledges the system-command answer on this port's queue. Unlike the other
                 // branches, no follow-up SendRequest is issued here.
                 _isduqueue[port].AnswerReceived();
@@ -275,7 +274,7 @@ namespace IO_Link_Control_Tool
                 // queued order.
                 if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOVID1)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // This is the first byte of the vendor ID. It is reset to 0 and then
                         // shifted up 8 bits, so the second byte lands in the low byte.
@@ -286,28 +285,12 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOVID2)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // Completes the 16-bit vendor ID. For example, bytes 0x01 then 0x2C give
                         // 0x012C = 300. If the first step failed, the high byte holds whatever was
                         // left in vendorid for this port.
                         vendorid[port] |= data[0];
-
-                        // The delegate reads vendorid[port] when it runs on the UI thread, not
-                        // when it is posted.
-                        ISDUStatus.BeginInvoke(new Action(delegate
-                        {
-                            // Looks the ID up in the loaded IODD vendor list. If several entries
-                            // match, the last one wins. If none match, the label keeps its
-                            // previous text.
-                            foreach (Vendor voltemp in _ioddframe.DocumentInfo.CreatedByVendor.Vendor)
-                            {
-                                if (voltemp.VendorID == vendorid[port])
-                                {
-                                    DeviceLabelVID.Text = "Vendor: " + voltemp.VendorName.Value;
-                                }
-                            } // foreach (Vendor voltemp in _ioddframe.DocumentInfo.CreatedByVendor.Vendor)
-                        }));
                     }
                     else
                     {
@@ -320,7 +303,7 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFODID1)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // This is the first of three device-ID bytes. It is reset, loaded, and
                         // shifted so that the next byte takes bits 0..7.
@@ -331,7 +314,7 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFODID2)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // The second byte is ORed in and then shifted again. After the third byte,
                         // the first byte ends up in bits 16..23.
@@ -341,40 +324,11 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFODID3)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // Completes the 24-bit device ID. For example, bytes 0x00, 0x01, 0x02 give
                         // 0x000102 = 258.
                         deviceid[port] |= data[0];
-
-                        ISDUStatus.BeginInvoke(new Action(delegate
-                        {
-                            IODD.DeviceVariant currdv = null;
-
-                            // The label is rebuilt from scratch. Every matching variant name is
-                            // appended with a trailing space, so several matches all show up.
-                            DeviceLabelDID.Text = "Device-ID: ";
-                            foreach (Profile profile in _ioddframe.ProfileBody.DeviceIdentity.Items)
-                            {
-                                // Only items that are DeviceIdentity are searched. Other profile
-                                // items are skipped.
-                                DeviceIdentity temp1 = profile as DeviceIdentity;
-                                if (temp1 != null)
-                                {
-                                    foreach (DeviceVariantCollection tempdvc in temp1.DeviceVariantCollection)
-                                    {
-                                        foreach (IODD.DeviceVariant tempdv in tempdvc.DeviceVariant)
-                                        {
-                                            if (tempdv.DeviceID == deviceid[port])
-                                            {
-                                                currdv = tempdv;
-                                                DeviceLabelDID.Text += tempdv.Name.Value + " ";
-                                            }
-                                        } // foreach (IODD.DeviceVariant tempdv in tempdvc.DeviceVariant)
-                                    } // foreach (DeviceVariantCollection tempdvc in temp1.DeviceVariantCollection)
-                                } // if (temp1 != null)
-                            } // foreach (Profile profile in _ioddframe.ProfileBody.DeviceIdentity.Items)
-                        }));
                     }
                     else
                     {
@@ -387,11 +341,11 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOPID)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         string productid;
 
-                        if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                        if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                         {
                             // The answer bytes are decoded with the system ANSI code page.
                             // Multi-byte or UTF-8 text may not display as sent.
@@ -418,11 +372,11 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOSN)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         string serialnumber;
 
-                        if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                        if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                         {
                             // The serial number is decoded with the same default code page as the
                             // other text fields.
@@ -449,11 +403,11 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOVN)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         string vendortext;
 
-                        if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                        if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                         {
                             vendortext = System.Text.Encoding.Default.GetString(data);
                         }
@@ -478,7 +432,7 @@ namespace IO_Link_Control_Tool
                 }
                 else if (_isduqueue[port].reqtype == ISDUReqType_t.E_GETINFOCT)
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         // The cycle time arrives as one encoded byte. The top 2 bits select the
                         // time base, and the low 6 bits are a multiplier.
@@ -529,11 +483,11 @@ namespace IO_Link_Control_Tool
                 {
                     // The product name is the last step of the info chain. The follow-up work
                     // below runs whether or not this read succeeded.
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                     {
                         string productname;
 
-                        if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK)
+                        if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE)
                         {
                             productname = System.Text.Encoding.Default.GetString(data);
                         }
@@ -607,8 +561,8 @@ namespace IO_Link_Control_Tool
                 // does the generic parameter handling below run.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         // The panel is re-enabled on both success and failure, so the user can
                         // issue the next request either way.
@@ -656,8 +610,8 @@ namespace IO_Link_Control_Tool
                 // status box used.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -696,8 +650,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P3 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -735,8 +689,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P4 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -774,8 +728,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P5 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -813,8 +767,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P6 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -852,8 +806,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P7 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 
@@ -891,8 +845,8 @@ namespace IO_Link_Control_Tool
                 // This branch is the same as the port 0 branch, using the P8 controls.
                 if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
                 {
-                    if (e_isduanswer == E_ISDUANSWER_t.E_ANSWER_READ_OK ||
-                        e_isduanswer == E_ISDUANSWER_t.E_ANSWER_WRITE_OK)
+                    if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
+                        e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
                     {
                         panel7.BeginInvoke(new Action(delegate { panel7.Enabled = true; }));
 

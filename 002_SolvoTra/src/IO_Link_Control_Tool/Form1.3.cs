@@ -3,11 +3,17 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using IODD_PARSER_V2;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 { 
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// These selectors are static, so every Form1 instance shares them. Each fill method reads
+        /// its selector without a null check, so the selector must be assigned before the method is
+        /// called.
+        /// </summary>
         public static FormDeviceSelector deviceSelectorP1;
         public static FormDeviceSelector deviceSelectorP2;
         public static FormDeviceSelector deviceSelectorP3;
@@ -44,11 +50,9 @@ namespace IO_Link_Control_Tool
         private DataGridViewTextBoxColumn subindex;
         private DataGridViewTextBoxColumn name;
 
-        private ISDUqueue_t[] _isduqueue;
+        private static bool[] _LTSelected = new bool[8];
 
-        private static bool[] _LTSelected;
-
-        private static byte[] _LTADCOffset;
+        private static byte[] _LTADCOffset = new byte[8];
 
         /// <summary>
         /// Routes a service reply on a port to the lamp, error-count and offset handling. Returns
@@ -73,7 +77,7 @@ namespace IO_Link_Control_Tool
                     {
                         // A write acknowledgement carries no data, so the lamp state shown is the
                         // value that was sent in the queued request.
-                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDUANSWER_POS)
+                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.WRTIEPOSITIVE)
                         {
                             this.actualizeLTLightState(port, _isduqueue[port].isdureqs[0].data);
                         }
@@ -82,7 +86,7 @@ namespace IO_Link_Control_Tool
                     }
                     else if (_isduqueue[port].reqtype == ISDUReqType_t.E_BULBSTATE)
                     {
-                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDURESPONSE_POS)
+                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.READPOSITIVE)
                         {
                             this.actualizeLTLightState(port, data);
                         }
@@ -99,7 +103,7 @@ namespace IO_Link_Control_Tool
                     {
                         // The error count is accepted only as exactly two bytes; any other length
                         // or a negative reply re-reads index 32.
-                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDURESPONSE_POS && data != null && data.Length == 2)
+                        if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.READPOSITIVE && data != null && data.Length == 2)
                         {
                             this.actualizeLTErrorState(port, data);
                         }
@@ -122,11 +126,11 @@ namespace IO_Link_Control_Tool
                         // parameter table is filled as well.
                         if (_isduqueue[port].isdureqs[0].index == 64)
                         {
-                            if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDURESPONSE_POS)
+                            if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.READPOSITIVE)
                             {
                                 this.actualizeLTLightState(port, data);
                             }
-                            else if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDUANSWER_POS)
+                            else if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.WRTIEPOSITIVE)
                             {
                                 this.actualizeLTLightState(port, _isduqueue[port].isdureqs[0].data);
                             }
@@ -135,9 +139,9 @@ namespace IO_Link_Control_Tool
                         {
                             // A positive read takes the first received byte. A write
                             // acknowledgement takes the first byte that was sent.
-                            if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDURESPONSE_POS)
+                            if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.READPOSITIVE)
                             { _LTADCOffset[port] = data[0]; }
-                            else if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDUANSWER_POS)
+                            else if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.WRTIEPOSITIVE)
                             {
                                 _LTADCOffset[port] = _isduqueue[port].isdureqs[0].data[0];
                             }
@@ -287,7 +291,7 @@ namespace IO_Link_Control_Tool
         {
             if (deviceSelector.DeviceSelected)
             {
-                if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.E_ISDURESPONSE_POS)
+                if (e_isduanswer == ObdaNia.ObdaNia.E_ISDUANSWER_t.READPOSITIVE)
                 {
                     deviceSelector.FillVariableValueWithReceivedData(dataRead, dataRead.Length, index, subindex);
                 }

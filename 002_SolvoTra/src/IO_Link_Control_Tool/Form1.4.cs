@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
-using Tools;
-using ClassIntent;
 using System.Xml.Schema;
 using IODD_PARSER_V2;
 using IO_Link_Control_Tool;
@@ -132,12 +130,12 @@ namespace IO_Link_Control_Tool
                                 {
                                     // Composite input is decoded item by item below. Anything else
                                     // is treated as one simple value read from bit 0.
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
                                         // Only record composites are shown. Other composite kinds
                                         // update nothing for this packet.
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // One pass per record item, in list order. Items past
                                             // the eighth find no case in the switch and are
@@ -162,7 +160,7 @@ namespace IO_Link_Control_Tool
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
                                                 // Boolean items come back as "0" for false. Any
                                                 // other text is shown as "true".
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     // Exactly "0" reads as false, so an empty or
                                                     // unexpected result also ends up as "true".
@@ -204,42 +202,42 @@ namespace IO_Link_Control_Tool
                                                                         // text comes from the device selector as it is at
                                                                         // that moment. The list must hold at least as many
                                                                         // entries as the record items shown, up to eight.
-                                                                        labelProcessDataInP1Name1.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[0].text;
+                                                                        labelProcessDataInP1Name1.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[0].name.name;
                                                                         labelProcessDataInP1Value1.Text = svalue; break;
                                                                     }
                                                                 case (2):
                                                                     {
-                                                                        labelProcessDataInP1Name2.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[1].text;
+                                                                        labelProcessDataInP1Name2.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[1].name.name;
                                                                         labelProcessDataInP1Value2.Text = svalue; break;
                                                                     }
                                                                 case (3):
                                                                     {
-                                                                        labelProcessDataInP1Name3.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[2].text;
+                                                                        labelProcessDataInP1Name3.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[2].name.name;
                                                                         labelProcessDataInP1Value3.Text = svalue; break;
                                                                     }
                                                                 case (4):
                                                                     {
-                                                                        labelProcessDataInP1Name4.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[3].text;
+                                                                        labelProcessDataInP1Name4.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[3].name.name;
                                                                         labelProcessDataInP1Value4.Text = svalue; break;
                                                                     }
                                                                 case (5):
                                                                     {
-                                                                        labelProcessDataInP1Name5.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                        labelProcessDataInP1Name5.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                         labelProcessDataInP1Value5.Text = svalue; break;
                                                                     }
                                                                 case (6):
                                                                     {
-                                                                        labelProcessDataInP1Name6.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                        labelProcessDataInP1Name6.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                         labelProcessDataInP1Value6.Text = svalue; break;
                                                                     }
                                                                 case (7):
                                                                     {
-                                                                        labelProcessDataInP1Name7.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                        labelProcessDataInP1Name7.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                         labelProcessDataInP1Value7.Text = svalue; break;
                                                                     }
                                                                 case (8):
                                                                     {
-                                                                        labelProcessDataInP1Name8.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                        labelProcessDataInP1Name8.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                         labelProcessDataInP1Value8.Text = svalue; break;
                                                                     }
 
@@ -273,7 +271,7 @@ namespace IO_Link_Control_Tool
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
                                         // Same boolean mapping as for record items: only "0" shows
                                         // as false.
-                                        if (deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -293,7 +291,7 @@ namespace IO_Link_Control_Tool
 
                                                     // The slot 1 name comes from the first list entry,
                                                     // so the list must not be empty.
-                                                    labelProcessDataInP1Name1.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[0].text;
+                                                    labelProcessDataInP1Name1.Text = deviceSelectorP1.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[0].name.name;
                                                     labelProcessDataInP1Value1.Text = svalue; 
 
 
@@ -424,12 +422,12 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
                                         // Only record composites are shown; other composite kinds
                                         // update nothing.
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth are decoded but have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -446,7 +444,7 @@ namespace IO_Link_Control_Tool
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
                                                 // Only "0" maps to false; any other text maps to
                                                 // true.
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -490,22 +488,22 @@ namespace IO_Link_Control_Tool
                                                                             // list, which is read when the delegate runs. The
                                                                             // list needs at least as many entries as the slot
                                                                             // number.
-                                                                            labelProcessDataInP2Name5.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP2Name5.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP2Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP2Name6.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP2Name6.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP2Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP2Name7.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP2Name7.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP2Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP2Name8.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP2Name8.Text = deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP2Value8.Text = svalue; break;
                                                                         }
 
@@ -536,7 +534,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP2.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -672,10 +670,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -690,7 +688,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -729,22 +727,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name, read from the
                                                                             // list when the delegate runs.
-                                                                            labelProcessDataInP3Name5.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP3Name5.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP3Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP3Name6.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP3Name6.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP3Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP3Name7.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP3Name7.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP3Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP3Name8.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP3Name8.Text = deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP3Value8.Text = svalue; break;
                                                                         }
 
@@ -775,7 +773,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP3.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -905,10 +903,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -923,7 +921,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -962,22 +960,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name from the list
                                                                             // when the delegate runs.
-                                                                            labelProcessDataInP4Name5.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP4Name5.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP4Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP4Name6.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP4Name6.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP4Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP4Name7.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP4Name7.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP4Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP4Name8.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP4Name8.Text = deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP4Value8.Text = svalue; break;
                                                                         }
 
@@ -1009,7 +1007,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP4.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -1140,10 +1138,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -1158,7 +1156,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -1197,22 +1195,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name from the list
                                                                             // when the delegate runs.
-                                                                            labelProcessDataInP5Name5.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP5Name5.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP5Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP5Name6.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP5Name6.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP5Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP5Name7.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP5Name7.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP5Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP5Name8.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP5Name8.Text = deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP5Value8.Text = svalue; break;
                                                                         }
 
@@ -1235,7 +1233,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP5.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -1354,10 +1352,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -1372,7 +1370,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -1411,22 +1409,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name from the list
                                                                             // when the delegate runs.
-                                                                            labelProcessDataInP6Name5.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP6Name5.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP6Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP6Name6.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP6Name6.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP6Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP6Name7.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP6Name7.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP6Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP6Name8.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP6Name8.Text = deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP6Value8.Text = svalue; break;
                                                                         }
 
@@ -1450,7 +1448,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP6.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -1575,10 +1573,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -1593,7 +1591,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -1632,22 +1630,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name from the list
                                                                             // when the delegate runs.
-                                                                            labelProcessDataInP7Name5.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP7Name5.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP7Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP7Name6.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP7Name6.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP7Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP7Name7.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP7Name7.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP7Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP7Name8.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP7Name8.Text = deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP7Value8.Text = svalue; break;
                                                                         }
 
@@ -1671,7 +1669,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP7.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";
@@ -1796,10 +1794,10 @@ namespace IO_Link_Control_Tool
                             {
                                 if (null != deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain)
                                 {
-                                    if (E_DATA_TYPE_t.COMPLEX_DATA_TYPE == deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
+                                    if (E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX == deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.datatype)
                                     {
 
-                                        if (E_COMPLEXDATA_TYPE_t.RECORD_T == deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
+                                        if (E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT == deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.complexdatatype)
                                         {
                                             // Items past the eighth have no slot.
                                             for (int rowNum = 0; rowNum < deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item.Count; rowNum++)
@@ -1814,7 +1812,7 @@ namespace IO_Link_Control_Tool
                                                 // Each item is read from the full buffer at its own
                                                 // bit offset.
                                                 svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(s_datatype, (byte[])pdin, bitoffset);
-                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                                if (s_datatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                                 {
                                                     if (svalue == "0")
                                                         svalue = "false";
@@ -1853,22 +1851,22 @@ namespace IO_Link_Control_Tool
                                                                         {
                                                                             // Slots 5 to 8 also set their name from the list
                                                                             // when the delegate runs.
-                                                                            labelProcessDataInP8Name5.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[4].text;
+                                                                            labelProcessDataInP8Name5.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[4].name.name;
                                                                             labelProcessDataInP8Value5.Text = svalue; break;
                                                                         }
                                                                     case (6):
                                                                         {
-                                                                            labelProcessDataInP8Name6.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[5].text;
+                                                                            labelProcessDataInP8Name6.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[5].name.name;
                                                                             labelProcessDataInP8Value6.Text = svalue; break;
                                                                         }
                                                                     case (7):
                                                                         {
-                                                                            labelProcessDataInP8Name7.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[6].text;
+                                                                            labelProcessDataInP8Name7.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[6].name.name;
                                                                             labelProcessDataInP8Value7.Text = svalue; break;
                                                                         }
                                                                     case (8):
                                                                         {
-                                                                            labelProcessDataInP8Name8.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.record_item_name_list[7].text;
+                                                                            labelProcessDataInP8Name8.Text = deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.complexdatatypet.recordt.record_item[7].name.name;
                                                                             labelProcessDataInP8Value8.Text = svalue; break;
                                                                         }
 
@@ -1892,7 +1890,7 @@ namespace IO_Link_Control_Tool
 
                                         // A simple input is read from bit 0.
                                         svalue = IODD_PARSER_V2.IODD_PARSER_V2.GetProcessDataRecordFromComplexRaw(deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet, (byte[])pdin, 0);
-                                        if (deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BOOL_T)
+                                        if (deviceSelectorP8.Process_Data_Collection.processdata[numVal].processdatain.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                         {
                                             if (svalue == "0")
                                                 svalue = "false";

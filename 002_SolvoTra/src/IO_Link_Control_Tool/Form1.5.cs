@@ -12,10 +12,8 @@ namespace IO_Link_Control_Tool
     using System.Windows.Forms.DataVisualization.Charting;
     using System.Windows.Forms.VisualStyles;
     using System.Resources;
-    using TemperatureProgressBar;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Xml.Serialization;
-    using Microsoft.VisualBasic.PowerPacks;
     using System.Linq;
     using System.IO.Ports;
 
@@ -32,7 +30,7 @@ namespace IO_Link_Control_Tool
 
             switch (simpledatatype.simpledatatype)
             {
-                case E_SIMPLEDATA_TYPE_t.SIMPLEDATA_BOOLEANT:
+                case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
                     {
                         ushort pdinbitoffset = bitoffset;
                         bool bitvalue = false;
@@ -53,7 +51,7 @@ namespace IO_Link_Control_Tool
                         { }
                         break;
                     }
-                case E_SIMPLEDATA_TYPE_t.SIMPLEDATA_UINTEGERT:
+                case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
                     {
                         ushort pdinbitoffset = bitoffset;
                         ushort pdinbitlength = simpledatatype.uintegert.bitlength;
@@ -95,7 +93,7 @@ namespace IO_Link_Control_Tool
                         result = pdinvalue.ToString();
                         break;
                     }
-                case E_SIMPLEDATA_TYPE_t.SIMPLEDATA_INTEGERT:
+                case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
                     {
                         ushort pdinbitoffset = bitoffset;
                         ushort pdinbitlength = simpledatatype.integert.bitlength;
@@ -141,7 +139,7 @@ namespace IO_Link_Control_Tool
                         result = pdinvalue.ToString();
                         break;
                     }
-                case E_SIMPLEDATA_TYPE_t.SIMPLEDATA_FLOAT32T:
+                case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
                     {
                         // The bit offset is not applied in this case. The value is read from the
                         // start of the reversed data.
@@ -465,17 +463,17 @@ namespace IO_Link_Control_Tool
 
             // Serial is the default. Only the two fixed entry names change it, and a missing
             // selection keeps the default.
-            ObdaNia.ObdaNia.E_COMINTERFACE_t comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.RS232_USB;
+            ObdaNia.ObdaNia.E_COMINTERFACE_t comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.SERIALPORT;
 
             try
             {
                 if (comboBoxCommPort.Items[comboBoxCommPort.SelectedIndex].ToString() == "TCP/IP")
                 {
-                    comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.TCP_IP;
+                    comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.TCPIP;
                 }
                 else if (comboBoxCommPort.Items[comboBoxCommPort.SelectedIndex].ToString() == "Aardvark")
                 {
-                    comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.Aardvark;
+                    comInterfaceType = ObdaNia.ObdaNia.E_COMINTERFACE_t.AARDVARK;
                 }
             }
             catch

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Windows.Forms.DataVisualization.Charting;
-using IconHandler;
-using IOLinkChart;
 using System.IO.Ports;
 using ObdaNia;
 using System.Runtime.CompilerServices;
@@ -22,7 +20,7 @@ namespace IO_Link_Control_Tool
         {
             if (numofports >= 1)
             {
-                // Any mode other than DI, DO and NoOperation is shown as IO-Link. In those modes,
+                // Any mode other than DI, DO and INACTIVE is shown as IO-Link. In those modes,
                 // and in DO, the start button is disabled; it stays enabled for DI and Inactive.
                 switch (ObdaNia.ObdaNia.OperatingModes[0])
                 {
@@ -42,7 +40,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP1DO.Enabled = false;
                         buttonChangeStateP1.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP1State.Text = "Inactive";
                         SetStateTreeView(0, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP1Inactive.Enabled = true;
@@ -81,7 +79,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP2DO.Enabled = false;
                         buttonChangeStateP2.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP2State.Text = "Inactive";
                         SetStateTreeView(1, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP2Inactive.Enabled = true;
@@ -119,7 +117,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP3DO.Enabled = false;
                         buttonChangeStateP3.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP3State.Text = "Inactive";
                         SetStateTreeView(2, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP3Inactive.Enabled = true;
@@ -157,7 +155,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP4DO.Enabled = false;
                         buttonChangeStateP4.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP4State.Text = "Inactive";
                         SetStateTreeView(3, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP4Inactive.Enabled = true;
@@ -195,7 +193,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP5DO.Enabled = false;
                         buttonChangeStateP5.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP5State.Text = "Inactive";
                         SetStateTreeView(4, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP5Inactive.Enabled = true;
@@ -233,7 +231,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP6DO.Enabled = false;
                         buttonChangeStateP6.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP6State.Text = "Inactive";
                         SetStateTreeView(5, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP6Inactive.Enabled = true;
@@ -271,7 +269,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP7DO.Enabled = false;
                         buttonChangeStateP7.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP7State.Text = "Inactive";
                         SetStateTreeView(6, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP7Inactive.Enabled = true;
@@ -309,7 +307,7 @@ namespace IO_Link_Control_Tool
                         buttonChangeStateP8DO.Enabled = false;
                         buttonChangeStateP8.Enabled = false;
                         break;
-                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation:
+                    case ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE:
                         labelP8State.Text = "Inactive";
                         SetStateTreeView(7, E_PORTSTATE_t.Inactive);
                         buttonChangeStateP8Inactive.Enabled = true;
@@ -581,10 +579,10 @@ namespace IO_Link_Control_Tool
                     CycleTime = 0;
                 };
                 // When the LT option is set for this port, the inspection level chosen in the
-                // combo is always overridden with Type_1_0.
+                // combo is always overridden with NOCHECK.
                 if(_LTSelected[port_num] == true)
                 {
-                    e_INSPECTIONLEVEL_t = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.Type_1_0;
+                    e_INSPECTIONLEVEL_t = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
 
                 ushort vendorid;
@@ -673,15 +671,15 @@ namespace IO_Link_Control_Tool
 
         /// <summary>
         /// Reconfigures every active port above the given one after that port's process-data length
-        /// has changed. Ports in NoOperation are skipped.
+        /// has changed. Ports in INACTIVE are skipped.
         /// </summary>
         private void calcPDSettings(ushort port, ObdaNia.ObdaNia.E_OPERATINGMODE_t e_operatingmode)
         {
             // For the IO-Link, DI and DO modes the higher ports are visited from the top port down
             // to port+1; for any other mode they are visited upward from port+1. The same ports
             // are reached either way, only the order differs.
-            if ((e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_Autostart) ||
-               (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_Manual) ||
+            if ((e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.SCANMODE) ||
+               (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE) ||
                (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO) ||
                (e_operatingmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI))
             {
@@ -689,7 +687,7 @@ namespace IO_Link_Control_Tool
                 // port at the last index the loop runs zero times.
                 for (int i = ObdaNia.ObdaNia.MasterInfo.numOfPorts - 1; i > port; i--)
                 {
-                    if (ObdaNia.ObdaNia.OperatingModes[i] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation)
+                    if (ObdaNia.ObdaNia.OperatingModes[i] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
                     {
                         ObdaNia.ObdaNia.SetCnfPar((ushort)(byte)i);
                     }
@@ -699,7 +697,7 @@ namespace IO_Link_Control_Tool
             {
                 for (int i = port + 1; i < ObdaNia.ObdaNia.MasterInfo.numOfPorts; i++)
                 {
-                    if (ObdaNia.ObdaNia.OperatingModes[i] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.NoOperation)
+                    if (ObdaNia.ObdaNia.OperatingModes[i] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
                     {
                         ObdaNia.ObdaNia.SetCnfPar((ushort)(byte)i);
                     }

@@ -180,7 +180,7 @@ namespace IO_Link_Control_Tool
             // this runs on both the selected and the cleared path. It must stay after SetPDLength
             // so the recalculation sees the new lengths.
             if (ObdaNia.ObdaNia.IsOperating == true)
-                calcPDSettings(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.modeIOLINK);
+                calcPDSettings(0, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
         }
 
         /// <summary>
@@ -730,7 +730,7 @@ namespace IO_Link_Control_Tool
             // Recalculation happens only while the interface is operating, after the lengths have
             // been set.
             if (ObdaNia.ObdaNia.IsOperating == true)
-                calcPDSettings(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.modeIOLINK);
+                calcPDSettings(1, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
         }
     }
 }

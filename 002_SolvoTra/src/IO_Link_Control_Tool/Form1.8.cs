@@ -2,7 +2,6 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Windows.Forms;
 using System.Linq;
 using System.Windows.Forms.DataVisualization;
@@ -222,7 +221,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(2, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
 
@@ -422,7 +421,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(3, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
 
@@ -618,7 +617,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(4, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
 
@@ -813,7 +812,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(5, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
 
@@ -1009,7 +1008,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(6, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
 
@@ -1201,7 +1200,7 @@ namespace IO_Link_Control_Tool
             if (ObdaNia.ObdaNia.IsOperating)
             {
                 // set maximum PD size
-                calcPDSettings(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.OPERATINGMODE_IOL_MASTER);
+                calcPDSettings(7, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
             }
         }
         #endregion

@@ -43,11 +43,11 @@ namespace IO_Link_Control_Tool
                 // The value cell of a header row is locked so the section title cannot be edited.
                 dataGridViewPDInP1.Rows[dataGridViewPDInP1.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    // A record whose complex type is not recordT adds no item rows here, so only
+                    // A record whose complex type is not E_DATA_TYPE_RECORDT adds no item rows here, so only
                     // the header shows.
-                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP1.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -108,9 +108,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP1.Rows[dataGridViewPDInP1.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP1.Rows[dataGridViewPDInP1.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -122,9 +122,9 @@ namespace IO_Link_Control_Tool
 
                             // A missing current value is shown as "-".
                             if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue != null)
-                                value2 = deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue;
+                                value2 = deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.GetStringCurrentValue();
 
-                            if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                            if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 // Only the exact strings "0" and "1" are mapped. Any other text,
                                 // including "-", is shown unchanged. For example, "1" becomes
@@ -146,9 +146,9 @@ namespace IO_Link_Control_Tool
                         value1 = deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.name.name;
 
                     if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue != null)
-                        value2 = deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue;
+                        value2 = deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
 
-                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                    if (deviceSelectorP1.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         // The same mapping as for record items: "0" becomes "false", "1" becomes
                         // "true", and anything else is left as it is.
@@ -185,9 +185,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP2.Rows[dataGridViewPDInP2.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP2.Rows[dataGridViewPDInP2.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -237,9 +237,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP2.Rows[dataGridViewPDInP2.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP2.Rows[dataGridViewPDInP2.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -250,9 +250,9 @@ namespace IO_Link_Control_Tool
                                 value1 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].name.name;
 
                             if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue != null)
-                                value2 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue;
+                                value2 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.GetStringCurrentValue();
 
-                            if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                            if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                             }
@@ -269,9 +269,9 @@ namespace IO_Link_Control_Tool
                         value1 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.name.name;
 
                     if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue != null)
-                        value2 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue;
+                        value2 = deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
 
-                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                    if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                     }
@@ -305,9 +305,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP3.Rows[dataGridViewPDInP3.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP3.Rows[dataGridViewPDInP3.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -357,9 +357,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP3.Rows[dataGridViewPDInP3.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP3.Rows[dataGridViewPDInP3.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -370,9 +370,9 @@ namespace IO_Link_Control_Tool
                                 value1 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].name.name;
 
                             if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue != null)
-                                value2 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue;
+                                value2 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.GetStringCurrentValue();
 
-                            if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                            if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                             }
@@ -389,9 +389,9 @@ namespace IO_Link_Control_Tool
                         value1 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.name.name;
 
                     if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue != null)
-                        value2 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue;
+                        value2 = deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
 
-                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                    if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                     }
@@ -425,9 +425,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP4.Rows[dataGridViewPDInP4.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP4.Rows[dataGridViewPDInP4.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -477,9 +477,9 @@ namespace IO_Link_Control_Tool
                 dataGridViewPDInP4.Rows[dataGridViewPDInP4.Rows.Count - 1].Cells[0].Style = cs;
                 dataGridViewPDInP4.Rows[dataGridViewPDInP4.Rows.Count - 1].Cells[1].ReadOnly = true;
 
-                if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.recordT)
+                if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
                 {
-                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.recordT)
+                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.complexdatatype == E_COMPLEXDATA_TYPE_t.E_DATA_TYPE_RECORDT)
                     {
                         for (int i = 0; i < deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item.Count; i++)
                         {
@@ -490,9 +490,9 @@ namespace IO_Link_Control_Tool
                                 value1 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].name.name;
 
                             if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue != null)
-                                value2 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.currentValue;
+                                value2 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.GetStringCurrentValue();
 
-                            if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                            if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                             {
                                 if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                             }
@@ -509,9 +509,9 @@ namespace IO_Link_Control_Tool
                         value1 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.name.name;
 
                     if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue != null)
-                        value2 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.currentValue;
+                        value2 = deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.GetStringCurrentValue();
 
-                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.BooleanT)
+                    if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdataout.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     {
                         if (value2 == "0") value2 = "false"; else if (value2 == "1") value2 = "true";
                     }

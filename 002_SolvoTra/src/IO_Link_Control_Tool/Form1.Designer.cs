@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {
@@ -29,7 +30,7 @@ namespace IO_Link_Control_Tool
                 //Set Inspection level to type1 if selected device is LT
                 if (_LTSelected[Port])
                 {
-                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.E_TYPE1;
+                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
 
                 UInt16 VID;
@@ -82,12 +83,12 @@ namespace IO_Link_Control_Tool
 
                 //Setup Configured length according to Operating Mode
                 //If SIO, set PDIN to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_SIO && PDInLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PDInLength < 1)
                 {
                     PDInLength = 1;
                 }
                 //If DI, set PDOUT to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_DI && PDOutLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PDOutLength < 1)
                 {
                     PDOutLength = 1;
                 }
@@ -318,7 +319,7 @@ namespace IO_Link_Control_Tool
                 //Set Inspection level to type1 if selected device is LT
                 if (_LTSelected[Port])
                 {
-                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.E_TYPE1;
+                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
 
                 UInt16 VID;
@@ -371,12 +372,12 @@ namespace IO_Link_Control_Tool
 
                 //Setup Configured length according to Operating Mode
                 //If SIO, set PDIN to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_SIO && PDInLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PDInLength < 1)
                 {
                     PDInLength = 1;
                 }
                 //If DI, set PDOUT to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_DI && PDOutLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PDOutLength < 1)
                 {
                     PDOutLength = 1;
                 }
@@ -434,7 +435,7 @@ namespace IO_Link_Control_Tool
                 //Set Inspection level to type1 if selected device is LT
                 if (_LTSelected[Port])
                 {
-                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.E_TYPE1;
+                    Inspection_Level = ObdaNia.ObdaNia.E_INSPECTIONLEVEL_t.NOCHECK;
                 }
 
                 UInt16 VID;
@@ -488,12 +489,12 @@ namespace IO_Link_Control_Tool
 
                 //Setup Configured length according to Operating Mode
                 //If SIO, set PDIN to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_SIO && PDInLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PDInLength < 1)
                 {
                     PDInLength = 1;
                 }
                 //If DI, set PDOUT to at least 1 byte
-                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_DI && PDOutLength < 1)
+                if (Operating_Mode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PDOutLength < 1)
                 {
                     PDOutLength = 1;
                 }

@@ -5,7 +5,8 @@ using System.Threading;
 using System.Collections.Generic;
 using IODD_PARSER_V2;
 using ObdaNia;
-using Microsoft.VisualBasic.PowerPacks;
+using CT_ClassLibrary;
+using MasterPHYEvents_t = IO_Link_Control_Tool.MainWindow.MasterPHYEvents_t;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Reflection;
 using System.Drawing;
@@ -106,7 +107,7 @@ namespace IO_Link_Control_Tool
                 _wakeUpPort[i] = 26;
                 _pdColletcion[i] = 0;
                 // Each queue is built with its port number, which ties its requests to that port.
-                _isduqueue[i] = new ISDUqueue_t((ushort)i);
+                _isduqueue[i] = new ISDUqueue_t((ushort)i, RequestISDU);
             }
             _LTParams[0] = panelLTParamsP1;
             _LTParams[1] = panelLTParamsP2;
@@ -393,10 +394,6 @@ namespace IO_Link_Control_Tool
             {
                 PortState_t portState = _portStates[port];
 
-                if (!portState.sioctr.InvokeRequired)
-                {
-                }
-
             });
             t1.Start();
         }
@@ -554,7 +551,7 @@ namespace IO_Link_Control_Tool
                     // run after the lengths have changed.
                     ObdaNia.ObdaNia.SetPDLength((ushort)port, pdInLength, pdOutLength);
                     ObdaNia.ObdaNia.SetCnfPar((ushort)port);
-                    calcPDSettings((ushort)port, ObdaNia.ObdaNia.E_OPERATINGMODE_t.eSDCARD);
+                    calcPDSettings((ushort)port, ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE);
                 }
             }
             else

@@ -4,9 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using IODD_standard;
-using Microsoft.VisualBasic.PowerPacks;
 using ObdaNia;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {
@@ -82,11 +81,11 @@ namespace IO_Link_Control_Tool
                 // These minimum-length adjustments must run after the device lengths are read and
                 // before SetPDLength, so that SetPDLength and SetCnfPar both receive the adjusted
                 // values.
-                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_AUTOSTART && PdOutLen < 1)
+                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PdOutLen < 1)
                 {
                     PdOutLen = 1; // if IO-Link mode is active Master requires at least 1 bytes length for PdOut
                 }
-                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_MANUALSTART && PdInLen < 1)
+                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PdInLen < 1)
                 {
                     PdInLen = 1; // if IO-Link mode is active Master requires at least 1 bytes length for PdIn
                 }
@@ -381,11 +380,11 @@ namespace IO_Link_Control_Tool
                     PdOutLen = 0;
                 }
 
-                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_AUTOSTART && PdOutLen < 1)
+                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DO && PdOutLen < 1)
                 {
                     PdOutLen = 1; // if IO-Link mode is active Master requires at least 1 bytes length for PdOut
                 }
-                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.IOL_MANUALSTART && PdInLen < 1)
+                if (opmode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.DI && PdInLen < 1)
                 {
                     PdInLen = 1; // if IO-Link mode is active Master requires at least 1 bytes length for PdIn
                 }

@@ -6,6 +6,7 @@ using System.Xml;
 using System.IO;
 using Ionic.Zip;
 using IO_Link_Control_Tool.Firmware_Upgrade;
+using BlobT = SolvoTra.Common.FirmwareDownload.BlobT;
 
 namespace IO_Link_Control_Tool
 {
@@ -56,7 +57,7 @@ namespace IO_Link_Control_Tool
 
         public IOLFirmware(String firmwareFilepath)
         {
-            string outputPath = Form1.EXTRACTFOLDER;
+            string outputPath = SolvoTra.Common.FirmwareDownload.IOLFirmware.ExtractFolder;
 
             XmlDocument firmWareDom = new XmlDocument();
             XmlReaderSettings settings = new XmlReaderSettings();

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using CT_ClassLibrary;
 
 namespace IO_Link_Control_Tool
 {
@@ -44,7 +45,7 @@ namespace IO_Link_Control_Tool
                 // from this non-UI thread. The comparison only holds when DisplayStatus writes
                 // E_FAULT.ToString() into that label, so a repeated fault does not re-enable the
                 // buttons on every report.
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP1.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP1.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     if (_wakeUpPort[0] == 25) _wakeUpPort[0] = 26;
                     // Setting 26 here covers both triggers, so the count of 25 never fires a
@@ -111,8 +112,8 @@ namespace IO_Link_Control_Tool
                         // report arrived. The node is only shown as Inactive when the port is in
                         // neither IO-Link nor SIOM_HS mode. Otherwise the tree keeps its last
                         // state.
-                        if ((ObdaNia.ObdaNia.OperatingModes[0] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_IO_Link) &&
-                        (ObdaNia.ObdaNia.OperatingModes[0] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_SIOM_HS))
+                        if ((ObdaNia.ObdaNia.OperatingModes[0] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE) &&
+                        (ObdaNia.ObdaNia.OperatingModes[0] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.SCANMODE))
                         {
                             SetStateTreeView(0, E_PORTSTATE_t.Inactive);
                         }
@@ -130,7 +131,7 @@ namespace IO_Link_Control_Tool
                 // than the three handled below are ignored.
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         // isdureqs[0] is taken as the request at the head of the queue. Only user
                         // requests get a line in the status box, while internal requests are read
@@ -141,16 +142,16 @@ namespace IO_Link_Control_Tool
                         // the message can appear after the read has already started.
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         // A negative reply is still read, so the master's answer slot is emptied
                         // in the same way as for a positive reply.
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP1.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
-                        // Unlike the two cases above, NEW_ISDU only leads to a read when a request
+                        // Unlike the two cases above, SERVICENOTAVAILABLE only leads to a read when a request
                         // is marked ongoing.
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -169,7 +170,7 @@ namespace IO_Link_Control_Tool
                 // Same one-time start-up count as for port 0. Each port has its own slot in
                 // _wakeUpPort.
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP2.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP2.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP2.BeginInvoke(new Action(() => { buttonSelectDeviceP2.Enabled = true; buttonChangeStateP2Inactive.Enabled = true; buttonChangeStateP2.Enabled = true; }));
@@ -249,17 +250,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP2.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP2.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -273,7 +274,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 2 (P3).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP3.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP3.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP3.BeginInvoke(new Action(() =>
@@ -350,17 +351,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP3.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP3.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -374,7 +375,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 3 (P4).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP4.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP4.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP4.BeginInvoke(new Action(() => { buttonSelectDeviceP4.Enabled = true; buttonChangeStateP4Inactive.Enabled = true; buttonChangeStateP4.Enabled = true; }));
@@ -440,17 +441,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP4.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP4.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -464,7 +465,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 4 (P5).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP5.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP5.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP5.BeginInvoke(new Action(() => { buttonSelectDeviceP5.Enabled = true; buttonChangeStateP5Inactive.Enabled = true; buttonChangeStateP5.Enabled = true; }));
@@ -530,17 +531,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP5.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP5.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -554,7 +555,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 5 (P6).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP6.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP6.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP6.BeginInvoke(new Action(() => { buttonSelectDeviceP6.Enabled = true; buttonChangeStateP6Inactive.Enabled = true; buttonChangeStateP6.Enabled = true; }));
@@ -620,17 +621,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP6.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP6.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -644,7 +645,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 6 (P7).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP7.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP7.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP7.BeginInvoke(new Action(() => { buttonSelectDeviceP7.Enabled = true; buttonChangeStateP7Inactive.Enabled = true; buttonChangeStateP7.Enabled = true; }));
@@ -710,17 +711,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP7.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP7.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
@@ -734,7 +735,7 @@ namespace IO_Link_Control_Tool
             {
                 // Port index 7 (P8).
                 if (_wakeUpPort[port] < 25) _wakeUpPort[port]++; // Under 25s not wake uped even if receiving a device
-                if ((E_FAULT != Form1.E_FAULT_t.NO_FAULT && labelDSFP8.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
+                if ((E_FAULT != Form1.E_FAULT_t.NOFAULT && labelDSFP8.Text != E_FAULT.ToString()) || _wakeUpPort[port] == 25)
                 {
                     _wakeUpPort[port] = 26;
                     groupBoxConnectedDeviceStateP8.BeginInvoke(new Action(() => { buttonSelectDeviceP8.Enabled = true; buttonChangeStateP8Inactive.Enabled = true; buttonChangeStateP8.Enabled = true; }));
@@ -795,8 +796,8 @@ namespace IO_Link_Control_Tool
                     // neither IO-Link nor SIOM_HS. Unlike port 0, this mode is read now on this
                     // thread, not inside the queued action. The tree node is set to Inactive
                     // regardless of mode.
-                    if ((ObdaNia.ObdaNia.OperatingModes[7] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_IO_Link) &&
-                    (ObdaNia.ObdaNia.OperatingModes[7] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.E_SIOM_HS))
+                    if ((ObdaNia.ObdaNia.OperatingModes[7] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.FIXEDMODE) &&
+                    (ObdaNia.ObdaNia.OperatingModes[7] != ObdaNia.ObdaNia.E_OPERATINGMODE_t.SCANMODE))
                     {
 
                         groupBoxDeviceParametersP8.BeginInvoke(new Action(() => DisableControls(port)));
@@ -811,17 +812,17 @@ namespace IO_Link_Control_Tool
                 _portStates[port].operate = PD_VALID;
                 if ((statusFlags[1] & 0xF) != 0)
                 {
-                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_POSITIVE_RESPONSE)
+                    if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.OK)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP8.AppendText("✓ " + "ISDU request positive, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ISDU_NO_DMA)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.ALERROR)
                     {
                         if (_isduqueue[port].ongoing && (_isduqueue[port].isdureqs[0].reqtype == ISDUReqType_t.E_USERREQUEST)) panel7.BeginInvoke(new Action(() => { richTextBoxParametersStatusP8.AppendText("✕ " + "ISDU request negative, read it " + "\n"); })); ;
                         ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }
-                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.NEW_ISDU)
+                    else if (E_OD_STAT == ObdaNia.ObdaNia.E_ISDUREQSTAT_t.SERVICENOTAVAILABLE)
                     {
                         if (_isduqueue[port].ongoing) ObdaNia.ObdaNia.ReadISDUAnswer(port);
                     }

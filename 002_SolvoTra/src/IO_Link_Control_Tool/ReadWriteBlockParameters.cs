@@ -43,8 +43,8 @@ namespace IO_Link_Control_Tool
             }
 
             /// <summary>
-            /// This is false while a request is pending. Afterwards it is true only for READ_OK or
-            /// WRITE_OK.
+            /// This is false while a request is pending. Afterwards it is true only for READPOSITIVE or
+            /// WRTIEPOSITIVE.
             /// </summary>
             public bool FinishedWithSuccess
             {
@@ -52,7 +52,7 @@ namespace IO_Link_Control_Tool
                 {
                     if (_ongoing == false)
                     {
-                        if (_e_isduanswer == CT.SerialInterface.E_ISDUANSWER_t.READ_OK || _e_isduanswer == CT.SerialInterface.E_ISDUANSWER_t.WRITE_OK)
+                        if (_e_isduanswer == CT.SerialInterface.E_ISDUANSWER_t.READPOSITIVE || _e_isduanswer == CT.SerialInterface.E_ISDUANSWER_t.WRTIEPOSITIVE)
                         {
                             return true;
                         }
@@ -172,7 +172,7 @@ namespace IO_Link_Control_Tool
             this._iodd = _iodd;
             this.port = port;
             this.e_readwriteparameters = (e_readwriteparameters == Form1.E_READPARAMETERS_t.E_READPARAMETERS) ? 
-                CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_READ : CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_WRITE;
+                CT.SerialInterface.E_ISDUDIRECTION_t.READ : CT.SerialInterface.E_ISDUDIRECTION_t.WRITE;
 
 
             // Only parameters readable, or writable, within the given menu set are transferred.
@@ -264,7 +264,7 @@ namespace IO_Link_Control_Tool
         {
             byte[] data = new byte[1];
             string s_paramString;
-            if (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_READ)
+            if (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.READ)
             {
 
                 if (start == true)
@@ -298,7 +298,7 @@ namespace IO_Link_Control_Tool
             // A system command is always a write to index 2, subindex 0, carrying one byte: 1 or 2
             // to start or end an upload, 3 or 4 to start or end a download. Per-request logging is
             // off, so only this method's Done or Error line appears.
-            bool ret = ReadWriteISDU(port, 2, CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_WRITE, data, false);
+            bool ret = ReadWriteISDU(port, 2, CT.SerialInterface.E_ISDUDIRECTION_t.WRITE, data, false);
 
             if (ret == true)
             {
@@ -322,7 +322,7 @@ namespace IO_Link_Control_Tool
 
         private bool ReadWriteISDU(byte port, ushort index, CT.SerialInterface.E_ISDUDIRECTION_t e_isdudirection, byte[] data, bool showLog)
         {
-            string s_readOrWrite = (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_READ) ? "reading" : "writing";
+            string s_readOrWrite = (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.READ) ? "reading" : "writing";
 
             bool ret = isduAnswer.StartNewRequest(port, e_isdudirection, index, 0, data);
             if (ret == true)
@@ -345,7 +345,7 @@ namespace IO_Link_Control_Tool
                         {
                             
                            
-                            if (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.E_ISDU_READ)
+                            if (e_isdudirection == CT.SerialInterface.E_ISDUDIRECTION_t.READ)
                             {
                                 // update the IODD parser values
                                 IODD.FillVariableValueWithReceivedData(isduAnswer.Data, isduAnswer.Data.Length, index, 0);  
@@ -365,7 +365,7 @@ namespace IO_Link_Control_Tool
                         if (showLog)
                         {
                             ShowLog("ISDU request finished with error:\n");
-                            ShowLog("Error message: " + Form1.getErrorDescription(isduAnswer.ErrorCodeByte, isduAnswer.AdditionalCode) +
+                            ShowLog("Error message: " + Classes.Utility.GetErrorDescription(isduAnswer.ErrorCodeByte, isduAnswer.AdditionalCode) +
                                 "(Errorcode: " + isduAnswer.ErrorCode + ")" + "\n");
                         }
                     }

@@ -51,11 +51,11 @@ namespace IO_Link_Control_Tool
         {
             // No decoding happens until SetPDINbyte has supplied bytes.
             if (pd_in == null) return;
-            if(processDataIn.datatype.datatype == E_DATA_TYPE_t.E_SIMPLEDATATYPE_T)
+            if(processDataIn.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_SIMPLE)
             {
                 switch(processDataIn.datatype.simpledatatypet.simpledatatype)
                 {
-                    case E_SIMPLEDATA_TYPE_t.E_BOOLEANT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
                         Int32 integerv = 0;
                         try
                         {
@@ -71,7 +71,7 @@ namespace IO_Link_Control_Tool
 
                         }
                         break;
-                    case E_SIMPLEDATA_TYPE_t.E_UINTEGERT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
                         UInt64 uintegerv =0 ;
                         try
                         {
@@ -84,7 +84,7 @@ namespace IO_Link_Control_Tool
 
                         }
                         break;
-                    case E_SIMPLEDATA_TYPE_t.E_INTEGERT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
                         Int64 integervv = 0;
                         try
                         {
@@ -97,7 +97,7 @@ namespace IO_Link_Control_Tool
 
                         }
                         break;
-                    case E_SIMPLEDATA_TYPE_t.E_FLOATT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
                         float floatv = 0;
                         try
                         {
@@ -112,7 +112,7 @@ namespace IO_Link_Control_Tool
                         break;
                     // Octet strings and strings are not decoded, so their slot keeps its previous
                     // value.
-                    case E_SIMPLEDATA_TYPE_t.E_OCTETSTRINGT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
                         try
                         {
                         }
@@ -120,7 +120,7 @@ namespace IO_Link_Control_Tool
                         {
                         }
                         break;
-                    case E_SIMPLEDATA_TYPE_t.E_STRINGT:
+                    case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_STRINGT:
                         try
                         {
                         }
@@ -138,7 +138,7 @@ namespace IO_Link_Control_Tool
                 {
                     switch(processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype)
                     {
-                        case E_SIMPLEDATA_TYPE_t.E_BOOLEANT:
+                        case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
                             UInt16 boffset = processDataIn.datatype.complexdatatypet.recordt.record_item[i].bitoffset;
                             Int32 integerv = 0;
                             try
@@ -152,7 +152,7 @@ namespace IO_Link_Control_Tool
 
                             }
                             break;
-                        case E_SIMPLEDATA_TYPE_t.E_UINTEGERT:
+                        case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
                             UInt16 boffsetu = processDataIn.datatype.complexdatatypet.recordt.record_item[i].bitoffset;
                             UInt64 uintegerv = 0;
                             try
@@ -166,7 +166,7 @@ namespace IO_Link_Control_Tool
 
                             }
                             break;
-                        case E_SIMPLEDATA_TYPE_t.E_INTEGERT:
+                        case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
                             UInt16 boffseti = processDataIn.datatype.complexdatatypet.recordt.record_item[i].bitoffset;
                             Int64 integervv = 0;
                             try
@@ -180,7 +180,7 @@ namespace IO_Link_Control_Tool
 
                             }
                             break;
-                        case E_SIMPLEDATA_TYPE_t.E_FLOATT:
+                        case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
                             UInt16 boffsetf = processDataIn.datatype.complexdatatypet.recordt.record_item[i].bitoffset;
                             float floatv = 0;
                             try
@@ -232,7 +232,7 @@ namespace IO_Link_Control_Tool
         /// </summary>
         private void InitializePD()
         {
-            if (processDataIn.datatype.datatype == E_DATA_TYPE_t.E_COMPLEXDATATYPE_T)
+            if (processDataIn.datatype.datatype == E_DATA_TYPE_t.E_DATA_TYPE_COMPLEX)
             {
                 process_data_number = processDataIn.datatype.complexdatatypet.recordt.record_item.Count;
                 process_data_values = new Object[process_data_number];
@@ -242,13 +242,13 @@ namespace IO_Link_Control_Tool
                 {
                     // An item of any type other than these four keeps the default type,
                     // E_BOOLEAN_T, since that is enum value 0.
-                    if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_BOOLEANT)
+                    if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                         types[i] = E_ProcessDataVisualization.E_BOOLEAN_T;
-                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_UINTEGERT)
+                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT)
                         types[i] = E_ProcessDataVisualization.E_UINTEGER_T;
-                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_INTEGERT)
+                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT)
                         types[i] = E_ProcessDataVisualization.E_INTEGER_T;
-                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_FLOATT)
+                    else if (processDataIn.datatype.complexdatatypet.recordt.record_item[i].simpledatatype.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T)
                         types[i] = E_ProcessDataVisualization.E_FLOAT_T;
                     names[i] = processDataIn.datatype.complexdatatypet.recordt.record_item[i].name.name;
                 }
@@ -259,13 +259,13 @@ namespace IO_Link_Control_Tool
                 process_data_values = new Object[process_data_number];
                 types = new E_ProcessDataVisualization[process_data_number];
                 names = new string[process_data_number];
-                if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_BOOLEANT)
+                if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                     types[0] = E_ProcessDataVisualization.E_BOOLEAN_T;
-                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_UINTEGERT)
+                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT)
                     types[0] = E_ProcessDataVisualization.E_UINTEGER_T;
-                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_INTEGERT)
+                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT)
                     types[0] = E_ProcessDataVisualization.E_INTEGER_T;
-                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_FLOATT)
+                else if (processDataIn.datatype.simpledatatypet.simpledatatype == E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T)
                     types[0] = E_ProcessDataVisualization.E_FLOAT_T;
                 // A simple data type has no item name, so a fixed label is used.
                 names[0] = "SimpleProcessData";

@@ -28,7 +28,7 @@ namespace IO_Link_Control_Tool
     {
         #region VARIABLE_DEFINITION_SECTION
         private IOLinkDeviceDescription_t _iodd; //IODD instance
-        private IOLFirmware _iolFirmware; //IOL FW parser instance
+        private SolvoTra.Common.FirmwareDownload.IOLFirmware _iolFirmware; //IOL FW parser instance
         private string _firmwareFilePath;
 
         private TabPage _currentTabPage; 
@@ -70,8 +70,8 @@ namespace IO_Link_Control_Tool
                 {                    
                     openedFileTextBox.Text = openFileDialog.FileName;
                     // The package is unpacked into the "extract" folder of the settings' location.
-                    IOLFirmware.InitializeZipLib();
-                    _iolFirmware = new IOLFirmware(openFileDialog.FileName, Path.Combine(MainWindow.ApplicationSettings.IolfwExtractionLocation, "extract"));
+                    SolvoTra.Common.FirmwareDownload.IOLFirmware.InitializeZipLib();
+                    _iolFirmware = new SolvoTra.Common.FirmwareDownload.IOLFirmware(openFileDialog.FileName, Path.Combine(MainWindow.ApplicationSettings.IolfwExtractionLocation, "extract"));
                     _firmwareFilePath = openFileDialog.FileName;
                     UpdateFWTextBoxes();
                     this.buttonStep1Next.Enabled = true;
