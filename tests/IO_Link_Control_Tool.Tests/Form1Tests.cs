@@ -18,27 +18,9 @@ namespace IO_Link_Control_Tool.Tests
         {
             MasterSimulator.Master master = new MasterSimulator.Master(4);
             master.Start(0);
-            Form1 form = null;
-            Exception failure = null;
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Thread uiThread = new Thread(() =>
-            {
-                Application.ThreadException += (sender, e) =>
-                {
-                    failure = failure ?? e.Exception;
-                    shown.Set();
-                };
-                form = new Form1();
-                form.Shown += (sender, e) => shown.Set();
-                Application.Run(form);
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.Start();
+            Form1 form = ProgramTest.Open(() => new Form1());
             try
             {
-                Assert.True(shown.WaitOne(60000), "Form1 did not open");
-                Assert.Null(failure);
-
                 string masterInfo = (string)form.Invoke((Func<string>)(() =>
                 {
                     // Form1 starts with the 8 port master selected and its master menu items
@@ -57,16 +39,11 @@ namespace IO_Link_Control_Tool.Tests
 
                 Assert.Contains("product name: SimMaster", masterInfo);
                 Assert.Equal(4, (int)form.Invoke((Func<int>)(() => Field<TabControl>(form, "tabControl").TabPages.Count)));
-                Assert.Null(failure);
             }
             finally
             {
-                if (form != null && form.IsHandleCreated)
-                {
-                    // Closing disconnects from the master and stops Form1's LT demo thread.
-                    form.Invoke((Action)(() => form.Close()));
-                }
-                uiThread.Join(30000);
+                // Closing disconnects from the master and stops Form1's LT demo thread.
+                ProgramTest.Close(form);
                 master.Stop();
             }
         }

@@ -8,45 +8,71 @@ using Xunit;
 namespace IO_Link_Control_Tool.Tests
 {
     /// <summary>
-    /// The program as Program.Main starts it: MainWindow in its own message loop, driven through its
-    /// own controls and handlers, against the master simulator.
+    /// The program as Program.Main starts it: MainWindow on a message loop, driven through its own
+    /// controls and handlers, against the master simulator.
     /// </summary>
     public abstract class ProgramTest : IDisposable
     {
         protected readonly MasterSimulator.Master _master = new MasterSimulator.Master(4);
         protected MainWindow _window;
-        private readonly Thread _uiThread;
+
+        /// <summary>
+        /// One message loop for the windows of all tests: with a loop per test, Mono's X11 driver
+        /// let one loop take the events another one waited for, and a window hung.
+        /// </summary>
+        private static Control _loop;
+
+        /// <summary>The first exception on the message loop since the window opened (Program.Main hands them to a handler).</summary>
+        internal static Exception Failure;
 
         protected ProgramTest()
         {
             InstallStandardDefinitions();
             _master.Start(0);
-            ManualResetEvent shown = new ManualResetEvent(false);
-            Exception failure = null;
-            _uiThread = new Thread(() =>
+            _window = Open(() => new MainWindow());
+        }
+
+        /// <summary>Creates a window on the message loop and shows it, as Application.Run does.</summary>
+        internal static T Open<T>(Func<T> create) where T : Form
+        {
+            if (_loop == null)
             {
-                // As Program.Main, an exception on the message loop goes to a handler: here the test's.
-                Application.ThreadException += (sender, e) =>
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
                 {
-                    failure = failure ?? e.Exception;
-                    shown.Set();
-                };
-                try
-                {
-                    _window = new MainWindow();
-                    _window.Shown += (sender, e) => shown.Set();
-                    Application.Run(_window);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                    shown.Set();
-                }
-            });
-            _uiThread.SetApartmentState(ApartmentState.STA);
-            _uiThread.Start();
-            Assert.True(shown.WaitOne(60000), "the main window did not open");
-            Assert.Null(failure);
+                    Application.ThreadException += (sender, e) => Failure = Failure ?? e.Exception;
+                    _loop = new Control();
+                    IntPtr handle = _loop.Handle;
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Failure = null;
+            ManualResetEvent shown = new ManualResetEvent(false);
+            T form = (T)_loop.Invoke((Func<T>)(() =>
+            {
+                T created = create();
+                created.Shown += (sender, e) => shown.Set();
+                created.Show();
+                return created;
+            }));
+            Assert.True(shown.WaitOne(60000), "the window did not open");
+            Assert.Null(Failure);
+            return form;
+        }
+
+        /// <summary>Closes the window; no exception may have reached the message loop meanwhile.</summary>
+        internal static void Close(Form form)
+        {
+            if (!form.IsDisposed)
+            {
+                form.Invoke((Action)form.Close);
+            }
+            Assert.Null(Failure);
         }
 
         /// <summary>
@@ -109,12 +135,14 @@ namespace IO_Link_Control_Tool.Tests
 
         public void Dispose()
         {
-            if (_window.IsHandleCreated)
+            try
             {
-                Ui(() => _window.Close());
+                Close(_window);
             }
-            _uiThread.Join(30000);
-            _master.Stop();
+            finally
+            {
+                _master.Stop();
+            }
         }
     }
 
