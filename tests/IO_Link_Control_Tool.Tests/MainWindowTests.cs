@@ -367,11 +367,16 @@ namespace IO_Link_Control_Tool.Tests
             Click("observerToolStripMenuItem");
             Assert.Equal(2, roots());
 
-            Click("pinEventsToolStripMenuItem");
-            Click("pinEventsToolStripMenuItem");
-            Assert.Equal(WeifenLuo.WinFormsUI.Docking.DockState.DockBottomAutoHide, Ui(() => _window.PortTabPages[0].EventForm.DockState));
-            Click("pinDeviceControlToolStripMenuItem");
-            Assert.Equal(WeifenLuo.WinFormsUI.Docking.DockState.DockLeft, Ui(() => _window.PortTabPages[0].DeviceControlForm.DockState));
+            // The items start as the settings file says; each click pins or unpins as the item's check then says.
+            for (int click = 0; click < 2; click++)
+            {
+                Click("pinEventsToolStripMenuItem");
+                Assert.Equal(Ui(() => Field<ToolStripMenuItem>("pinEventsToolStripMenuItem").Checked) ? WeifenLuo.WinFormsUI.Docking.DockState.DockBottom : WeifenLuo.WinFormsUI.Docking.DockState.DockBottomAutoHide,
+                    Ui(() => _window.PortTabPages[0].EventForm.DockState));
+                Click("pinDeviceControlToolStripMenuItem");
+                Assert.Equal(Ui(() => Field<ToolStripMenuItem>("pinDeviceControlToolStripMenuItem").Checked) ? WeifenLuo.WinFormsUI.Docking.DockState.DockLeft : WeifenLuo.WinFormsUI.Docking.DockState.DockLeftAutoHide,
+                    Ui(() => _window.PortTabPages[0].DeviceControlForm.DockState));
+            }
         }
 
         [Fact]

@@ -33,10 +33,13 @@ namespace IO_Link_Control_Tool.Tests
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SolvoTra GmbH", "IO-Link", "Devices"));
             catalog.CheckCatalog();
             catalog.LoadCatalog();
-            if (!catalog.Vendors.SelectMany(x => x.Elements).Any(x => x.VendorId == "888" && x.DeviceId == "66051"))
+            // An import left by an earlier run may hold an older sample: it is replaced.
+            Element sample = catalog.Vendors.SelectMany(x => x.Elements).FirstOrDefault(x => x.VendorId == "888" && x.DeviceId == "66051");
+            if (sample != null)
             {
-                catalog.ImportToCatalog(IoddTests.SampleIodd());
+                catalog.DeleteFromCatalog(sample);
             }
+            catalog.ImportToCatalog(IoddTests.SampleIodd());
             return true;
         }
 
