@@ -243,51 +243,65 @@ static int wait_status(uint8_t port, int st1_mask, int match)
     return 0;
 }
 
-static void *cycle_thread(void *unused)
+/* One cycle: the STAT exchange and the callbacks it raises; NULL once the connection is lost. */
+static void *cycle(void *unused)
 {
     uint8_t pd[PD_MAX];
-    while (s_running)
+    pthread_mutex_lock(&s_lock);
+    int ok = stat_exchange();
+    pthread_mutex_unlock(&s_lock);
+    if (!ok)
     {
+        if (s_lost_cb)
+        {
+            s_lost_cb();
+        }
+        return NULL;
+    }
+    for (uint8_t p = 0; p < s_ports; p++)
+    {
+        port_t *port = &s_port[p];
         pthread_mutex_lock(&s_lock);
-        int ok = stat_exchange();
+        int fault = port->st1 >> 4, event = (port->st0 & 0x20) != 0, valid = (port->st0 & 0x40) != 0;
+        int length = port->in_len + port->in_iq;
+        int fault_new = fault != port->seen_fault && fault != 0;
+        int event_new = event && !port->seen_event;
+        int pd_new = valid != port->seen_valid || memcmp(port->pd_in, port->seen_pd_in, length) != 0;
+        port->seen_fault = fault;
+        port->seen_event = event;
+        port->seen_valid = valid;
+        memcpy(port->seen_pd_in, port->pd_in, length);
+        memset(pd, 0, sizeof(pd));
+        memcpy(pd, port->pd_in, length);
         pthread_mutex_unlock(&s_lock);
-        if (!ok)
+        if (fault_new && s_fault_cb)
         {
-            if (s_lost_cb)
-            {
-                s_lost_cb();
-            }
-            return NULL;
+            s_fault_cb(p, fault);
         }
-        for (uint8_t p = 0; p < s_ports; p++)
+        if (event_new && s_event_cb)
         {
-            port_t *port = &s_port[p];
-            pthread_mutex_lock(&s_lock);
-            int fault = port->st1 >> 4, event = (port->st0 & 0x20) != 0, valid = (port->st0 & 0x40) != 0;
-            int length = port->in_len + port->in_iq;
-            int fault_new = fault != port->seen_fault && fault != 0;
-            int event_new = event && !port->seen_event;
-            int pd_new = valid != port->seen_valid || memcmp(port->pd_in, port->seen_pd_in, length) != 0;
-            port->seen_fault = fault;
-            port->seen_event = event;
-            port->seen_valid = valid;
-            memcpy(port->seen_pd_in, port->pd_in, length);
-            memset(pd, 0, sizeof(pd));
-            memcpy(pd, port->pd_in, length);
-            pthread_mutex_unlock(&s_lock);
-            if (fault_new && s_fault_cb)
-            {
-                s_fault_cb(p, fault);
-            }
-            if (event_new && s_event_cb)
-            {
-                s_event_cb(p);
-            }
-            if (pd_new && s_pd_in_cb)
-            {
-                s_pd_in_cb(p, valid, (uint8_t)length, pd);
-            }
+            s_event_cb(p);
         }
+        if (pd_new && s_pd_in_cb)
+        {
+            s_pd_in_cb(p, valid, (uint8_t)length, pd);
+        }
+    }
+    return (void *)1;
+}
+
+/*
+ * Each cycle runs on a thread of its own that ends with it: a thread that has called into managed
+ * code is waited for by Mono when the program's main returns, so this one never calls into it.
+ */
+static void *cycle_thread(void *unused)
+{
+    void *ok = (void *)1;
+    while (s_running && ok)
+    {
+        pthread_t one;
+        pthread_create(&one, NULL, cycle, NULL);
+        pthread_join(one, &ok);
         usleep(s_cycle_ms * 1000);
     }
     return NULL;

@@ -41,8 +41,8 @@ namespace IO_Link_Control_Tool.Tests
                 using (Process demo = Process.Start(start))
                 {
                     Task<string> read = demo.StandardOutput.ReadToEndAsync();
-                    // connect, port power off/on, IO-Link, read 0x18, write "HELLO" to it, read it back, disconnect
-                    demo.StandardInput.Write("c\nn\nm\np\ni\nr\n24\n0\ni\nw\n24\n0\ns\nHELLO\ni\nr\n24\n0\nd\nq\n");
+                    // connect, port power off/on, IO-Link, read 0x18, write "HELLO" to it, read it back, quit while connected
+                    demo.StandardInput.Write("c\nn\nm\np\ni\nr\n24\n0\ni\nw\n24\n0\ns\nHELLO\ni\nr\n24\n0\nq\n");
                     demo.StandardInput.Close();
                     bool exited = demo.WaitForExit(30000);
                     if (!exited)
@@ -54,7 +54,7 @@ namespace IO_Link_Control_Tool.Tests
                 }
 
                 Assert.DoesNotContain("ERROR", output);
-                Assert.Equal(9, output.Split(new[] { "SUCCESS!" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(8, output.Split(new[] { "SUCCESS!" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("num_of_ports:  4", output);
                 Assert.Contains("vendor_name:   SimVendor", output);
                 Assert.Contains("product_name:               SimSensor", output);
