@@ -3,6 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using IODD_Catalog;
 using SolvoTra.IODDCatalog;
 using Xunit;
@@ -49,6 +52,16 @@ namespace IO_Link_Control_Tool.Tests
         {
             _catalog.ImportToCatalog(IoddTests.SampleIodd());
             Assert.True(_catalog.IsImported);
+            // A refused file after it is not imported; its error box is closed as a user does.
+            Task refused = Task.Run(() => _catalog.ImportToCatalog(IoddTests.DataFile("master_firmware.hex")));
+            for (int i = 0; i < 100 && !refused.IsCompleted; i++)
+            {
+                Thread.Sleep(100);
+                Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.IsHandleCreated && x.Visible);
+                box?.BeginInvoke((Action)box.Close);
+            }
+            Assert.True(refused.IsCompleted);
+            Assert.False(_catalog.IsImported);
             Element element = SampleElement();
             Assert.True(File.Exists(element.IoddPath));
             Assert.True(Search());

@@ -329,8 +329,13 @@ namespace IO_Link_Control_Tool.Tests
         public void SettingsAndConnectionWrittenAtExit()
         {
             Connect();
-            Answer(On<SettingsForm>(d => Field<CheckBox>(d, "checkBoxPinEvents").Checked = true, "buttonOK"));
-            Click("settingsToolStripMenuItem");
+            MainWindow.ApplicationSettings.MaximDISettings[0] = MAX14819.E_SIO_DI_SENSORTYPE.NPN;
+            // A sensor-type cell left empty (Mono's drop-down editor writes an empty text back) keeps its setting.
+            Answer(On<SettingsForm>(d => (Field<DataGridView>(d, "dataGridViewMaxim").Rows[0].Cells[1].Value = "") != null && (Field<CheckBox>(d, "checkBoxPinEvents").Checked = true), "buttonOK"));
+            MAX14819.E_SIO_DI_SENSORTYPE[] before = MainWindow.ApplicationSettings.MaximDISettings;
+            Ui(() => _window.BeginInvoke((Action)Field<ToolStripItem>("settingsToolStripMenuItem").PerformClick));
+            Wait(() => MainWindow.ApplicationSettings.MaximDISettings != before);
+            Assert.Equal(MAX14819.E_SIO_DI_SENSORTYPE.NPN, MainWindow.ApplicationSettings.MaximDISettings[0]);
             Click("exitToolStripMenuItem");
             Assert.False(_window.IsConnected);
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SolvoTra GmbH");

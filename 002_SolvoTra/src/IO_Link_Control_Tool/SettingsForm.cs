@@ -105,8 +105,10 @@ namespace IO_Link_Control_Tool
             MAX14819.E_SIO_DO_SENSORTYPE[] doSettings = new MAX14819.E_SIO_DO_SENSORTYPE[MaximumNumberOfPorts];
             for (int port = 0; port < MaximumNumberOfPorts; port++)
             {
-                diSettings[port] = (MAX14819.E_SIO_DI_SENSORTYPE)Enum.Parse(typeof(MAX14819.E_SIO_DI_SENSORTYPE), (string)dataGridViewMaxim.Rows[port].Cells[1].Value);
-                doSettings[port] = (MAX14819.E_SIO_DO_SENSORTYPE)Enum.Parse(typeof(MAX14819.E_SIO_DO_SENSORTYPE), (string)dataGridViewMaxim.Rows[port].Cells[2].Value);
+                // A cell left empty keeps the value the setting had.
+                string di = dataGridViewMaxim.Rows[port].Cells[1].Value as string, dO = dataGridViewMaxim.Rows[port].Cells[2].Value as string;
+                diSettings[port] = string.IsNullOrEmpty(di) ? settings.MaximDISettings[port] : (MAX14819.E_SIO_DI_SENSORTYPE)Enum.Parse(typeof(MAX14819.E_SIO_DI_SENSORTYPE), di);
+                doSettings[port] = string.IsNullOrEmpty(dO) ? settings.MaximDOSettings[port] : (MAX14819.E_SIO_DO_SENSORTYPE)Enum.Parse(typeof(MAX14819.E_SIO_DO_SENSORTYPE), dO);
             }
             settings.MaximDISettings = diSettings;
             settings.MaximDOSettings = doSettings;

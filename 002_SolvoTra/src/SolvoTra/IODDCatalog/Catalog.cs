@@ -184,6 +184,7 @@ namespace SolvoTra.IODDCatalog
 
         public void ImportToCatalog(string ioddPath)
         {
+            _isImported = false;
             #region checking
             if (ioddValidation != IoddImportValidation.None)
             {
