@@ -739,6 +739,13 @@ namespace IO_Link_Control_Tool
             {
                 components.Dispose();
             }
+            if (disposing && _tabPages != null)
+            {
+                foreach (TabPage tabPage in _tabPages)
+                {
+                    tabPage.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
