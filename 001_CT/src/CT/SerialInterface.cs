@@ -868,6 +868,11 @@ namespace CT
                 _portSetting[i] = new PortSettings();
             }
 
+            _dataStorage = new SerialInterface.DataStorage_t[MAXNUMBEROFPORTS];
+            for (UInt16 i = 0; i < MAXNUMBEROFPORTS; i++)
+            {
+                _dataStorage[i] = new DataStorage_t(i);
+            }
             _processDataIn = new byte[MAXNUMBEROFPORTS][];
             for (int i = 0; i < MAXNUMBEROFPORTS; i++)
             {
@@ -898,7 +903,10 @@ namespace CT
             catch
             {
                 Disconnect();
-                _connectionLostCallback();
+                if (_connectionLostCallback != null)
+                {
+                    _connectionLostCallback();
+                }
                 return false;
             }
         }
@@ -937,6 +945,7 @@ namespace CT
                     _serialPort.Open();
 
                     _isTCPIP = false;
+                    _isAardvark = false;
 
                     return true;
                 }
@@ -976,6 +985,7 @@ namespace CT
                     return false;
                 }
                 _isTCPIP = true;
+                _isAardvark = false;
                 return true;
             }
             else if (comInterface == E_COMINTERFACE_t.AARDVARK)
@@ -3222,7 +3232,7 @@ namespace CT
                         _operatingmodes[port_r] = e_operatingmode;
                         _portSetting[port_r].e_operatingmode = e_operatingmode;
                         _portSetting[port_r].e_portcycle = e_portcycle;
-                        _portSetting[port_r].cycletime = cycletime;
+                        _portSetting[port_r].cycletime = (uint)cycletime * 100;
                         _portSetting[port_r].vendorID = vendorID;
                         _portSetting[port_r].deviceID = deviceID;
                         _portSetting[port_r].serialnumber = new string(serialnumber);
@@ -4246,9 +4256,15 @@ namespace CT
                 {
 
                     _statusBytesMutex.WaitOne();
-                    _statusBytes[port][0] = _commBuffer.answerBuffer[interleavedShift + 2 + port * 2];
-                    _statusBytes[port][1] = _commBuffer.answerBuffer[interleavedShift + 3 + port * 2];
-                    _statusBytesMutex.ReleaseMutex();
+                    try
+                    {
+                        _statusBytes[port][0] = _commBuffer.answerBuffer[interleavedShift + 2 + port * 2];
+                        _statusBytes[port][1] = _commBuffer.answerBuffer[interleavedShift + 3 + port * 2];
+                    }
+                    finally
+                    {
+                        _statusBytesMutex.ReleaseMutex();
+                    }
                     if (_statusCallback != null)
                     {
                         byte[] status = new byte[2];
@@ -4902,11 +4918,11 @@ namespace CT
 
             IPEndPoint localEP = new IPEndPoint(listenIpAddress, listenPort);
             byte[] receivedata = new byte[255];
-            listenerSocket.Bind(localEP);
-            IPEndPoint client = new IPEndPoint(localEP.Address, 0);
-            EndPoint Remote = (EndPoint)(client);
             try
             {
+                listenerSocket.Bind(localEP);
+                IPEndPoint client = new IPEndPoint(localEP.Address, 0);
+                EndPoint Remote = (EndPoint)(client);
                 while (listenerIsActive)
                 {
                     int rcvLen = listenerSocket.ReceiveFrom(receivedata, ref Remote);
@@ -4915,6 +4931,10 @@ namespace CT
 
                     byte inputcommand = GetInputCommand(telegram[0]);
                     byte portNumber = GetPortNumber(telegram[0]);
+                    if (inputcommand == 2 && portNumber >= MAXNUMBEROFPORTS)
+                    {
+                        continue;
+                    }
                     switch (inputcommand)
                     {
                         case 1: //spt_master_info
