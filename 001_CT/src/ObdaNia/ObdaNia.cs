@@ -243,6 +243,7 @@ namespace ObdaNia
                     _serialPort.Open();
 
                     isTCPIP = false;
+                    _isAardvark = false;
 
                     return true;
                 }
@@ -276,6 +277,7 @@ namespace ObdaNia
                         _backgroundWorkerTCPRX = new Thread(backgroundWorkerTCPRX);
                         _backgroundWorkerTCPRX.Start();
                         isTCPIP = true;
+                        _isAardvark = false;
                     }
                     else
                     {
@@ -816,8 +818,8 @@ namespace ObdaNia
         public static bool SetCnfPar(UInt16 port)
         {
             Byte[]          telegram    = new byte[40];
-            // The cached cycle time may come from GETCNFPAR, where it is the raw 16-bit field of
-            // the answer, not the value originally passed in.
+            // The cached cycle time may come from GETCNFPAR, where it is rebuilt from the 16-bit
+            // field of the answer, not the value originally passed in.
             UInt32          cycletimebuf = _portSetting[port].cycletime;
 
             telegram[0] = (byte)E_FNCID_t.E_FNCID_SETCNFPAR;
@@ -1912,8 +1914,8 @@ namespace ObdaNia
                     E_OPERATINGMODE_t e_operatingmode = (E_OPERATINGMODE_t)_commBuffer.answerBuffer[3];
                     E_PORTCYCLE_t e_portcycle = (E_PORTCYCLE_t)_commBuffer.answerBuffer[4];
 
-                    // Bytes 5–6 hold a big-endian 16-bit value that is stored as the port's cycle
-                    // time.
+                    // Bytes 5–6 hold a big-endian 16-bit value in units of 100, stored as the
+                    // port's cycle time.
                     UInt16 bufferLength = _commBuffer.answerBuffer[5];
                     bufferLength <<= 8;
                     bufferLength |= _commBuffer.answerBuffer[6];
@@ -1948,7 +1950,7 @@ namespace ObdaNia
 
                     _portSetting[tempPort].e_operatingmode = e_operatingmode;
                     _portSetting[tempPort].e_portcycle = e_portcycle;
-                    _portSetting[tempPort].cycletime = bufferLength;
+                    _portSetting[tempPort].cycletime = (uint)bufferLength * 100;
                     _portSetting[tempPort].vendorID = vendorID;
                     _portSetting[tempPort].deviceID = deviceID;
                     _portSetting[tempPort].serialnumber = new string(serial);
