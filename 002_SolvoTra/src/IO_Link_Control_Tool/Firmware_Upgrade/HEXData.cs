@@ -103,6 +103,7 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
             catch (Exception ex) 
             {
                 Console.WriteLine("The selected firmware is damaged or it's Intel HEX file is incorrect. " + ex.Message);
+                throw;
             }
         }
 
