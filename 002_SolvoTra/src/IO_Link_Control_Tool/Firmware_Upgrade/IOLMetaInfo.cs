@@ -146,10 +146,11 @@ namespace IO_Link_Control_Tool.Firmware_Upgrade
                 {
                     if (node.Name == prefix + "HardwareIdKeyCollection")
                     {
-                        // Every child becomes one entry. A key without idPattern throws, which
+                        // Every element child becomes one entry. A key without idPattern throws, which
                         // aborts building the whole meta info.
                         foreach (XmlNode childNode in node.ChildNodes)
                         {
+                            if (childNode.NodeType != XmlNodeType.Element) continue;
                             _hardwareIdKeyCollection.Add(new HardwareIdKey(childNode));
                         }
                     }

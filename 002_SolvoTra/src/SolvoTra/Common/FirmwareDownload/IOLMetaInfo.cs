@@ -203,10 +203,10 @@ namespace SolvoTra.Common.FirmwareDownload
 				{
 					if (attr.Name == prefix + "HardwareIdKeyCollection")
 					{
-						// Every child node is passed to the item constructor, so text or comment
-						// nodes inside a collection element reach those constructors as well.
+						// Every element child becomes one entry; text or comment nodes are skipped.
 						foreach (XmlNode hardwareKeyNode in attr.ChildNodes)
 						{
+							if (hardwareKeyNode.NodeType != XmlNodeType.Element) continue;
 							_hardwareIdKeyCollection.Add(new HardwareIdKey(hardwareKeyNode));
 						}
 					}
