@@ -46,20 +46,21 @@ namespace IO_Link_Control_Tool
 					}
 				}
 
-				// On this port an index up to 0x30 that has no standard entry still falls back to
-				// the device-specific variable lookup.
+				// An index up to 0x30 that has no standard entry falls back to the device-specific
+				// variable lookup.
 				if (variable == null) {
 					variable = deviceSelectorP1.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 1) {
 				index = Convert.ToUInt16(treeViewParametersP2.SelectedNode.Text.Substring(3, 4), 16);
 				dataGridViewParametersP2.Rows.Clear();
-				// On this port the standard lookup for indexes up to 0x30 has no fallback: the
-				// device-specific lookup runs only for indexes above 0x30.
+				// As on port 1, an index up to 0x30 without a standard entry falls back to the
+				// device-specific lookup.
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP2.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP2.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 2) {
@@ -67,8 +68,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP3.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP3.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP3.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 3) {
@@ -76,8 +78,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP4.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP4.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP4.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 4) {
@@ -85,8 +88,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP5.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP5.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP5.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 5) {
@@ -94,8 +98,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP6.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP6.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP6.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 6) {
@@ -103,8 +108,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP7.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP7.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP7.GetV11VariableByIndexes(index);
 				}
 			} else if (port == 7) {
@@ -112,8 +118,9 @@ namespace IO_Link_Control_Tool
 				dataGridViewParametersP8.Rows.Clear();
 				if (index <= 0x30) {
 					stdVariable = deviceSelectorP8.GetV11StdVariableByIndexes(index);
-					variable = stdVariable.std_variable;
-				} else {
+					if (stdVariable != null) variable = stdVariable.std_variable;
+				}
+				if (variable == null) {
 					variable = deviceSelectorP8.GetV11VariableByIndexes(index);
 				}
 			}
