@@ -401,27 +401,27 @@ namespace IO_Link_Control_Tool
             else if (port == 5)
             {
                 // Update GUI elements
-                groupBoxConnectedDeviceStateP5.BeginInvoke((Action)(() =>
+                groupBoxConnectedDeviceStateP6.BeginInvoke((Action)(() =>
                 { 
-                    UpdateGUIState(ref groupBoxConnectedDeviceStateP5, smode, stype, ssource, sinstance, eventcode);
+                    UpdateGUIState(ref groupBoxConnectedDeviceStateP6, smode, stype, ssource, sinstance, eventcode);
 
                 }));
             }
             else if (port == 6)
             {
                 // Update GUI elements
-                groupBoxConnectedDeviceStateP5.BeginInvoke((Action)(() =>
+                groupBoxConnectedDeviceStateP7.BeginInvoke((Action)(() =>
                 { 
-                    UpdateGUIState(ref groupBoxConnectedDeviceStateP5, smode, stype, ssource, sinstance, eventcode);
+                    UpdateGUIState(ref groupBoxConnectedDeviceStateP7, smode, stype, ssource, sinstance, eventcode);
 
                 }));
             }
             else if (port == 7)
             {
                 // Update GUI elements
-                groupBoxConnectedDeviceStateP5.BeginInvoke((Action)(() =>
+                groupBoxConnectedDeviceStateP8.BeginInvoke((Action)(() =>
                 { 
-                    UpdateGUIState(ref groupBoxConnectedDeviceStateP5, smode, stype, ssource, sinstance, eventcode);
+                    UpdateGUIState(ref groupBoxConnectedDeviceStateP8, smode, stype, ssource, sinstance, eventcode);
 
                 }));
             }
