@@ -75,8 +75,8 @@ namespace IO_Link_Control_Tool
                         ISDUStat.BeginInvoke(new Action(delegate
                         {
                             // Only the first byte of the answer is shown, as a decimal number.
-                            // This needs data to hold at least one byte.
-                            ISDUStat.AppendText(data[0].ToString());
+                            // An answer without payload bytes shows nothing.
+                            ISDUStat.AppendText(data != null && data.Length > 0 ? data[0].ToString() : "");
                             ISDUStat.ScrollToCaret();
                         }));
                     } // if (ISDUStat != null)
@@ -92,9 +92,20 @@ namespace IO_Link_Control_Tool
                         }));
                     } // if (ISDUStat != null)
                 } // if (e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
-                // Acknowledges the system-command answer on this port's queue. Unlike the other
-                // branches, no follow-up SendRequest is issued here.
+                // Acknowledges the system-command answer on this port's queue. As in the other
+                // branches, the queue then advances only while the port is in operate state.
                 _isduqueue[port].AnswerReceived();
+                if (_isduqueue[port].isdureqs.Count > 0)
+                {
+                    if (_portStates[port].operate)
+                    {
+                        _isduqueue[port].SendRequest();
+                    }
+                    else
+                    {
+                        _isduqueue[port].ClearRequests();
+                    }
+                }
             }
             else if (_isduqueue[port].reqtype >= ISDUReqType_t.E_GETINFOVID1)
             {
