@@ -153,7 +153,7 @@ namespace IO_Link_Control_Tool
                             data[i] = pdin[pdin.Length - 1 - i];
                         }
 
-                        res = (float)BitConverter.ToDouble(data, 0);
+                        res = BitConverter.ToSingle(data, 0);
 
                         result = res.ToString();
                         break;
@@ -449,7 +449,8 @@ namespace IO_Link_Control_Tool
                 // "Available" when free. If there is no selection or no number, the exception
                 // leaves the number at -1.
                 aardvarkportnumber = int.Parse(comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Substring(0, 2));
-                if (!comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Contains("Available"))
+                if (comboBoxCommPort.SelectedIndex == comboBoxCommPort.Items.Count - 1
+                    && !comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Contains("Available"))
                 {
                     MessageBox.Show("Aardvark device is in use!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // A busy adapter entry stops the connection attempt before any port is opened.

@@ -33,7 +33,8 @@ namespace IO_Link_Control_Tool
             {
                 aardvarkPort = int.Parse(comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Substring(0, 2));
 
-                if (!comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Contains("Available"))
+                if (comboBoxCommPort.Items[comboBoxCommPort.SelectedIndex].ToString() == "Aardvark"
+                    && !comboBoxAardvarkPort.Items[comboBoxAardvarkPort.SelectedIndex].ToString().Contains("Available"))
                 {
                     MessageBox.Show("Aardvark device is in use!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
