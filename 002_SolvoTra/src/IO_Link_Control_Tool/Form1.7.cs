@@ -40,7 +40,10 @@ namespace IO_Link_Control_Tool
                     {
                         // If the file is missing or unreadable, the catch leaves the previous
                         // picture on screen unchanged. It does not clear the picture.
-                        pictureBoxDevicePort1.Image = System.Drawing.Image.FromStream(fs);
+                        using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort1.Image = new System.Drawing.Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -631,7 +634,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP2.DirectoryPath + "\\" + deviceSelectorP2.Basic.device_variants[0].deviceSymbol,
                                         FileMode.Open, FileAccess.Read))
                     {
-                        pictureBoxDevicePort2.Image = System.Drawing.Image.FromStream(fs);
+                        using (System.Drawing.Image img = System.Drawing.Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort2.Image = new System.Drawing.Bitmap(img);
+                        }
                     }
                 }
                 catch

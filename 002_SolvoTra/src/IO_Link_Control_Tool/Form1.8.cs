@@ -69,7 +69,10 @@ namespace IO_Link_Control_Tool
                     {
                         // The stream is closed when the using block ends, right after the image is
                         // built from it.
-                        pictureBoxDevicePort3.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort3.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -276,7 +279,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP4.DirectoryPath + "\\" + deviceSelectorP4.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
                         // The stream is closed as soon as the using block ends.
-                        pictureBoxDevicePort4.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort4.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -474,7 +480,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP5.DirectoryPath + "\\" + deviceSelectorP5.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
                         // The file handle is released when the using block ends.
-                        pictureBoxDevicePort5.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort5.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -670,7 +679,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP6.DirectoryPath + "\\" + deviceSelectorP6.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
                         // The file is closed right after the image is built.
-                        pictureBoxDevicePort6.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort6.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -865,7 +877,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP7.DirectoryPath + "\\" + deviceSelectorP7.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
                         // The stream is disposed when the using block ends.
-                        pictureBoxDevicePort7.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort7.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch
@@ -1061,7 +1076,10 @@ namespace IO_Link_Control_Tool
                     using (FileStream fs = new FileStream(deviceSelectorP8.DirectoryPath + "\\" + deviceSelectorP8.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
                         // The file is closed after the image is built.
-                        pictureBoxDevicePort8.Image = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            pictureBoxDevicePort8.Image = new Bitmap(img);
+                        }
                     }
                 }
                 catch

@@ -78,7 +78,10 @@ namespace PortTabPage.Forms
                     // previous height.
                     using (FileStream file = new FileStream(_portTabPage.deviceSelectorP1.DirectoryPath + "\\" + _portTabPage.deviceSelectorP1.Basic.device_variants[0].deviceSymbol, FileMode.Open, FileAccess.Read))
                     {
-                        pictureBoxDevicePort1.Image = Image.FromStream(file);
+                        using (Image img = Image.FromStream(file))
+                        {
+                            pictureBoxDevicePort1.Image = new Bitmap(img);
+                        }
                     }
 
                     // Row 3 holds the picture. A height of 0 hides it and 150 shows it.
