@@ -1237,8 +1237,12 @@ namespace IO_Link_Control_Tool
                 // Items are added in list order, so combo box index i matches processdata[i].
                 comboBoxPDCollectionP1.Items.Add(deviceSelectorP1.Process_Data_Collection.processdata[i].id);
             }
-            // This needs at least one process data entry. With an empty list, setting index 0
-            // throws, and the caller does not catch it.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP1.Items.Count == 0)
+            {
+                dataGridViewPDInP1.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP1.SelectedIndex = 0;
             // The combo box is enabled only after it has been filled, so the user never picks from
             // a stale list.
@@ -1262,7 +1266,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 2.
                 comboBoxPDCollectionP2.Items.Add(deviceSelectorP2.Process_Data_Collection.processdata[i].id);
             }
-            // This needs a non-empty process data list. Otherwise setting index 0 throws.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP2.Items.Count == 0)
+            {
+                dataGridViewPDInP2.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP2.SelectedIndex = 0;
             comboBoxPDCollectionP2.Enabled = true;
 
@@ -1284,7 +1293,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 3.
                 comboBoxPDCollectionP3.Items.Add(deviceSelectorP3.Process_Data_Collection.processdata[i].id);
             }
-            // Setting index 0 throws when the device defines no process data.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP3.Items.Count == 0)
+            {
+                dataGridViewPDInP3.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP3.SelectedIndex = 0;
             comboBoxPDCollectionP3.Enabled = true;
 
@@ -1305,7 +1319,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 4.
                 comboBoxPDCollectionP4.Items.Add(deviceSelectorP4.Process_Data_Collection.processdata[i].id);
             }
-            // This needs at least one process data entry.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP4.Items.Count == 0)
+            {
+                dataGridViewPDInP4.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP4.SelectedIndex = 0;
             comboBoxPDCollectionP4.Enabled = true;
 
@@ -1326,7 +1345,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 5.
                 comboBoxPDCollectionP5.Items.Add(deviceSelectorP5.Process_Data_Collection.processdata[i].id);
             }
-            // Setting index 0 throws when the process data list is empty.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP5.Items.Count == 0)
+            {
+                dataGridViewPDInP5.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP5.SelectedIndex = 0;
             comboBoxPDCollectionP5.Enabled = true;
 
@@ -1347,7 +1371,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 6.
                 comboBoxPDCollectionP6.Items.Add(deviceSelectorP6.Process_Data_Collection.processdata[i].id);
             }
-            // This needs a non-empty process data list.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP6.Items.Count == 0)
+            {
+                dataGridViewPDInP6.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP6.SelectedIndex = 0;
             comboBoxPDCollectionP6.Enabled = true;
 
@@ -1368,7 +1397,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 7.
                 comboBoxPDCollectionP7.Items.Add(deviceSelectorP7.Process_Data_Collection.processdata[i].id);
             }
-            // Setting index 0 throws when there are no process data entries.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP7.Items.Count == 0)
+            {
+                dataGridViewPDInP7.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP7.SelectedIndex = 0;
             comboBoxPDCollectionP7.Enabled = true;
 
@@ -1389,7 +1423,12 @@ namespace IO_Link_Control_Tool
                 // Combo box index i matches processdata[i] for port 8.
                 comboBoxPDCollectionP8.Items.Add(deviceSelectorP8.Process_Data_Collection.processdata[i].id);
             }
-            // This needs at least one process data entry.
+            // A device that defines no process data leaves the list empty and nothing to select.
+            if (comboBoxPDCollectionP8.Items.Count == 0)
+            {
+                dataGridViewPDInP8.Rows.Clear();
+                return;
+            }
             comboBoxPDCollectionP8.SelectedIndex = 0;
             comboBoxPDCollectionP8.Enabled = true;
 
