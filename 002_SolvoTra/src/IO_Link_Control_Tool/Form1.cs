@@ -250,17 +250,17 @@ namespace IO_Link_Control_Tool
                     _isduqueue[port].ISDURequest(0x41, 0x00, data2, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_ADCOFFSET); //ADC position must be before QL
                     try
                     {
-                        // value1 is never assigned from the selector calls below, so the write
-                        // guarded by value1 != null is never queued.
+                        // value1 takes the stored value from the selector of this port, and the
+                        // write guarded by value1 != null is queued only when a value is found.
                         byte[] value1 = null;
-                        if (port == 0) deviceSelectorP1.GetRawVariableCurrentValue(65, 0, false);
-                        else if (port == 1) deviceSelectorP2.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 2) deviceSelectorP3.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 3) deviceSelectorP4.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 4) deviceSelectorP5.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 5) deviceSelectorP6.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 6) deviceSelectorP7.GetRawVariableCurrentValue(65, 0, false);
-                        if (port == 7) deviceSelectorP8.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 0) value1 = deviceSelectorP1.GetRawVariableCurrentValue(65, 0, false);
+                        else if (port == 1) value1 = deviceSelectorP2.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 2) value1 = deviceSelectorP3.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 3) value1 = deviceSelectorP4.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 4) value1 = deviceSelectorP5.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 5) value1 = deviceSelectorP6.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 6) value1 = deviceSelectorP7.GetRawVariableCurrentValue(65, 0, false);
+                        if (port == 7) value1 = deviceSelectorP8.GetRawVariableCurrentValue(65, 0, false);
                         if (value1 != null)
                         {
                             _isduqueue[port].ISDURequest(0x41, 0x00, value1, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_USERREQUEST);
