@@ -269,6 +269,7 @@ namespace IO_Link_Control_Tool
         public LTIPLocate()
         {
             InitializeComponent();
+            this.FormClosed += delegate { _run = false; };
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
