@@ -449,13 +449,11 @@ namespace CT_ClassLibrary
             }
             else
             {
-                // The file is written before these defaults are set, so it gets the field
-                // defaults: PINDeviceControl is false here, not true.
                 _isMaximMasterSelected = false;
-                CreateApplicationConfiguration(configFile);
                 _pinDeviceControl = true;
                 _pinEvent = false;
                 _enableSyncReadWrite = false;
+                CreateApplicationConfiguration(configFile);
             }
         }
 

@@ -452,11 +452,11 @@ E_PHYEVENTS_LPWRCH1,
               }
             }
 
-            // Without an IolfwLocation element the location falls back to a fixed folder under the
-            // roaming application data, plus an "extract" subfolder. Directory errors are ignored
-            // and the path is kept anyway. The file is not rewritten here, so this fallback is
-            // recomputed on every load until the settings are saved.
-            if (doc.SelectSingleNode("//IolfwLocation") == null)
+            // Without an IolfwLocation element, or with an empty location, the location falls back
+            // to a fixed folder under the roaming application data, plus an "extract" subfolder.
+            // Directory errors are ignored and the path is kept anyway. The file is not rewritten
+            // here, so this fallback is recomputed on every load until the settings are saved.
+            if (doc.SelectSingleNode("//IolfwLocation") == null || string.IsNullOrEmpty(_iolfwExtractionLocation))
             {
               _iolfwExtractionLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SolvoTra GmbH");
               string extractLocation = Path.Combine(_iolfwExtractionLocation, "extract");
@@ -492,10 +492,10 @@ E_PHYEVENTS_LPWRCH1,
         {
           _isMaximMasterSelected = false;
           _useParamDownloadStore = true;
-          CreateApplicationConfiguration(configFile);
           _pinDeviceControl = true;
           _pinEvent = false;
           _enableSyncReadWrite = true;
+          CreateApplicationConfiguration(configFile);
         }
       }
 
