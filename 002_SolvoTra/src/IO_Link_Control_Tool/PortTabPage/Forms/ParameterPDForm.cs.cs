@@ -169,9 +169,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             richTextBoxParametersStatusP1.ResetText();
 
 
-            // Any parse failure is swallowed; index, subindex and data keep whatever they held
-            // when the exception was thrown, so a bad data token can leave the array partly filled
-            // with zeros and still be sent.
+            // Any parse failure is reported in the status text and no write is sent.
             try
             {
                 // Any 'x' or 'X' in the text selects base 16; Convert accepts the "0x" prefix in
@@ -232,8 +230,10 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                     data = new byte[132];
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                richTextBoxParametersStatusP1.AppendText("✕ Invalid index, subindex or data: " + ex.Message + "\n");
+                return;
             }
 
             // The length is narrowed to a byte, so more than 255 values wrap (for example 260
