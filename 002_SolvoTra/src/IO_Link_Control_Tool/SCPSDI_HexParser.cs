@@ -112,7 +112,7 @@ namespace IO_Link_Control_Tool
                 String line;
                 Int32 numberLine = 0;
                 UInt32 higherAddress = 0;
-                // Returning true does not require an EOF record to have been seen.
+                // Returning true requires an EOF record to have been seen as the last row.
                 while ((line = shex.ReadLine()) != null)
                 {
                     if (_eofvalid == true)
@@ -183,7 +183,7 @@ namespace IO_Link_Control_Tool
 
                     numberLine++;
                 }
-                return true;
+                return _eofvalid;
             }
 
 
