@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using System.Diagnostics;
@@ -162,7 +163,7 @@ namespace SolvoTra.IODDCatalog
                             }
                             catch
                             {
-                                return;
+                                vendorName = null;
                             }
                             if (vendorName != null)
                             {
@@ -175,7 +176,7 @@ namespace SolvoTra.IODDCatalog
                 }
                 catch (Exception)
                 {
-                    return;
+                    continue;
                 }
 
                 AddElement(element);
@@ -220,6 +221,7 @@ namespace SolvoTra.IODDCatalog
                     checkingProcessInfo.CreateNoWindow = true;
                     checkingProcess.StartInfo = checkingProcessInfo;
                     checkingProcess.Start();
+                    checkingProcess.StandardOutput.ReadToEnd();
                     checkingProcess.WaitForExit();
                     int exitCode = checkingProcess.ExitCode;
                     switch (exitCode)
@@ -265,6 +267,7 @@ namespace SolvoTra.IODDCatalog
                     checkingProcessInfo.CreateNoWindow = true;
                     checkingProcess.StartInfo = checkingProcessInfo;
                     checkingProcess.Start();
+                    checkingProcess.StandardOutput.ReadToEnd();
                     checkingProcess.WaitForExit();
                     int exitCode = checkingProcess.ExitCode;
                     switch (exitCode)
@@ -329,7 +332,6 @@ namespace SolvoTra.IODDCatalog
                 }
             }
             _isImported = true;
-            AddElement(element);
 
             if (Directory.Exists(newDeviceIoddPath))
             {
@@ -370,8 +372,10 @@ namespace SolvoTra.IODDCatalog
             catch (Exception e)
             {
                 MessageBox.Show(string.Format(Resources.TextResource.fileCopyFailedString, Environment.NewLine, e.Message), Resources.TextResource.generalErrorString, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _isImported = false;
                 return;
             }
+            AddElement(element);
             DirectoryInfo directoryInfo = new DirectoryInfo(Path.GetDirectoryName(ioddPath));
             foreach (FileInfo file in directoryInfo.GetFiles())
             {
@@ -457,7 +461,7 @@ namespace SolvoTra.IODDCatalog
                     MessageBoxIcon.Error);
                 return false;
             }
-            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes)
+            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes.Cast<XmlNode>().ToList())
             {
                 Element element;
                 try
@@ -524,7 +528,7 @@ namespace SolvoTra.IODDCatalog
                     MessageBoxIcon.Error);
                 return false;
             }
-            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes)
+            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes.Cast<XmlNode>().ToList())
             {
                 Element element;
                 try
@@ -584,7 +588,7 @@ namespace SolvoTra.IODDCatalog
                 return false;
             }
 
-            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes)
+            foreach (XmlNode xmlNode in CatalogDocument.DocumentElement.ChildNodes.Cast<XmlNode>().ToList())
             {
                 try
                 {
