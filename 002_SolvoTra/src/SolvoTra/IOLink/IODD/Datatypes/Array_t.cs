@@ -316,14 +316,14 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         {
             if (value != null && value.Length != 0)
             {
-                // This width comes from GetLength() * 8, which is whole bytes. GetActualRawValue
-                // uses GetBitLength(), so for sub-byte base types such as Boolean_t the two
-                // layouts differ.
-                ushort bitlength = (ushort)(BaseType.GetLength() * 8);
+                // This width comes from GetBitLength(), the same packed width that
+                // GetActualRawValue uses, so sub-byte base types such as Boolean_t are read
+                // from their packed positions.
+                ushort bitlength = (ushort)BaseType.GetBitLength();
                 for (int i = 0; i < Count; i++)
                 {
                     // Item i is read from offset (Count - 1 - i) * bitlength. This mirrors the
-                    // packing in GetRawValue, where item 1 sits in the most significant position.
+                    // packing in GetActualRawValue, where item 1 sits in the most significant position.
                     SetArrayItemData(value, bitlength * (Count - 1 - i), _items[i], ReceivedValueType);
                 }
             }
@@ -335,9 +335,8 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         /// <returns>A byte array which contains a random data array.</returns>
         public override byte[] GetRandomValue()
         {
-            // This uses the same whole-byte layout as GetRawValue, so a random value can be fed
-            // back through SetRawValue.
-            ushort bitlength = (ushort)(BaseType.GetLength() * 8);
+            // This uses the same packed layout as GetRawValue.
+            ushort bitlength = (ushort)BaseType.GetBitLength();
             ushort actlen = (ushort)((Count - 1) * bitlength);
             byte[] data = new byte[(bitlength * Count + 7) / 8];
             for (int i = 0; i < Count; i++)
@@ -354,7 +353,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         /// <returns>A byte array which contains the array's raw value.</returns>
         public override byte[] GetRawValue()
         {
-            ushort bitlength = (ushort)(BaseType.GetLength() * 8);
+            ushort bitlength = (ushort)BaseType.GetBitLength();
             ushort actlen = (ushort)((Count - 1) * bitlength);
             byte[] data = new byte[(bitlength * Count + 7) / 8];
             for (int i = 0; i < Count; i++)
@@ -473,7 +472,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             }
 
             byte[] vData = null;
-            byte bitlength = (byte)arrayItem.SimpleDatatype.GetBitLength();
+            int bitlength = arrayItem.SimpleDatatype.GetBitLength();
             // The whole copy is rotated right once per bit, so this costs bitOffset full passes
             // over the buffer. For big arrays the cost grows roughly with the square of the size.
             for (int i = 0; i < bitOffset; i++)
@@ -483,7 +482,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             // After the reverse, the least significant byte comes first, so the item's low-order
             // bits sit at index 0 onward.
             Array.Reverse(tempData);
-            byte byteOffset = (byte)(bitlength / 8);
+            int byteOffset = bitlength / 8;
             byte bitOf = (byte)(bitlength % 8);
             // This masks off the bits above bitlength in the partial top byte. With bitlength 4,
             // 0xFF << 4 gives 0xF0 in the low byte, so the mask is 0x0F.
