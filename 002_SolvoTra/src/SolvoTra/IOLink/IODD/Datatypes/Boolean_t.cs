@@ -473,7 +473,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
                 return new byte[] { 0x00 };
             if (value.Equals(TrueStringValue, StringComparison.OrdinalIgnoreCase) ||
                     value.Equals("1", StringComparison.OrdinalIgnoreCase))
-                return new byte[] { 0x01 };
+                return new byte[] { TrueValue };
 
             // Text that is not recognised converts to false instead of raising an error.
             return new byte[] { 0x00 };
