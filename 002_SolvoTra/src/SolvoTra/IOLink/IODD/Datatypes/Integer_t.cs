@@ -130,9 +130,8 @@ namespace SolvoTra.IOLink.IODD.Datatypes
          get
          {
             // Two's complement upper bound, e.g. BitLength 8 gives 256 / 2 - 1 = 127. The math
-            // goes through double, so it is exact only while 2^BitLength fits a double's 53-bit
-            // mantissa.
-            return (long)((Math.Pow(2, BitLength) / 2) - 1);
+            // uses unsigned integer shifts, so it stays exact for every bitlength up to 64.
+            return (long)((1UL << (BitLength - 1)) - 1);
          }
       }
 
