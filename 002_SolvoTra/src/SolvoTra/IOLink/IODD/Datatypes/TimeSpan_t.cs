@@ -161,7 +161,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
                 }
 
                 // Convert to seconds
-                TimeSpan tsValue = TimeSpan.FromSeconds(rawTimeSpan * FractionMultiplierUnit);
+                TimeSpan tsValue = TimeSpan.FromSeconds(rawTimeSpan * (double)FractionMultiplierUnit);
 
                 // Device values update the current value, the raw bytes and the state; any other
                 // source only updates the data storage copy.
@@ -292,7 +292,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
                     nBitsShift = nBitsShift + 8;
                 }
 
-                TimeSpan tsValue = TimeSpan.FromSeconds(rawTimeSpan * FractionMultiplierUnit);
+                TimeSpan tsValue = TimeSpan.FromSeconds(rawTimeSpan * (double)FractionMultiplierUnit);
 
                 return XmlConvert.ToString(tsValue);
             }
