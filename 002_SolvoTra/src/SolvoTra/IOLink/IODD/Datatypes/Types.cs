@@ -648,7 +648,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             byte[] subData = null;
             // The item's bit length is also used to size the result: (len + 7) / 8 bytes, so a
             // 12-bit item yields 2 bytes.
-            byte len = (byte)recordItem.SimpleDatatype.GetBitLength();
+            int len = recordItem.SimpleDatatype.GetBitLength();
             // The buffer is shifted right once per bit of BitOffset, so the item's lowest bit ends
             // up at the lowest bit position of the buffer. An offset of 0 leaves the copy as it
             // is.
