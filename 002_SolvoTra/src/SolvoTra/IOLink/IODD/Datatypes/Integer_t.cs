@@ -526,7 +526,13 @@ namespace SolvoTra.IOLink.IODD.Datatypes
                {
                   // Inverse of ApplyFormatting's value * gradient + offset, rounded half away from
                   // zero, e.g. input 23.45, offset 0, gradient 0.1 gives 234.5, rounded to 235.
-                  lvalue = (long)Math.Round((dvalue - offset) / gradient, 0, MidpointRounding.AwayFromZero);
+                  decimal rounded = Math.Round((dvalue - offset) / gradient, 0, MidpointRounding.AwayFromZero);
+                  if (rounded < long.MinValue || rounded > long.MaxValue)
+                  {
+                     errorMessage = TextResource.valueIsOutOfRangeErrorString;
+                     return false;
+                  }
+                  lvalue = (long)rounded;
                   return SetValue(lvalue, out errorMessage);
                }
                else

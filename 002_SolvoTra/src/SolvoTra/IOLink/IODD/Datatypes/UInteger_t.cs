@@ -464,7 +464,13 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             if (tmpval >= 0)
             {
               // Rounded half away from zero, so 2.5 becomes 3.
-              ulong value = (ulong)Math.Round(tmpval, 0, MidpointRounding.AwayFromZero);
+              decimal rounded = Math.Round(tmpval, 0, MidpointRounding.AwayFromZero);
+              if (rounded > ulong.MaxValue)
+              {
+                errorMessage = TextResource.valueIsOutOfRangeErrorString;
+                return false;
+              }
+              ulong value = (ulong)rounded;
               success = SetValue(value, out errorMessage);
             }
             else
