@@ -29,8 +29,8 @@ namespace SolvoTra.IOLink.IODD.Types
         public TransportLayers_t TransportLayers
         {
 			get { return _transportLayers; }
-			// Both setters reject null so ToXmlNode can dereference TransportLayers and Test
-			// without checks.
+			// Both setters reject null so ToXmlNode can dereference TransportLayers without
+			// checks.
 			set { 
                 if (value != null) _transportLayers = value;
                 else throw new ArgumentNullException("The TransportLayers can't set to null."); 
@@ -65,13 +65,12 @@ namespace SolvoTra.IOLink.IODD.Types
 			XmlNode node = xDoc.CreateElement(NodeName);
 			node.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeIoLinkRevision, IoLinkRevisionToString()));
             // compatibleWith is written only for a V1.1 profile that is flagged compatible. The
-            // attribute is written as "true" or "false", while the parser only accepts "V1.0" or
-            // "V1.0.1", so a written value does not parse back to true.
+            // attribute is written as "V1.0", which the parser accepts as compatible.
             if (IoLinkRevision == IODDVersion.V11 && CompatibleWith)
-                node.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeCompatibleWith, CompatibleWith.ToString().ToLower()));
+                node.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeCompatibleWith, "V1.0"));
             node.AppendChild(TransportLayers.ToXmlNode(xDoc, IoLinkRevision));
-            // The Test element is written only for V1.1.
-            if(IoLinkRevision == IODDVersion.V11)
+            // The Test element is written only for V1.1 and only when present.
+            if(IoLinkRevision == IODDVersion.V11 && Test != null)
 			    node.AppendChild(Test.ToXmlNode(xDoc));
 			return node;
 		}
@@ -133,7 +132,7 @@ namespace SolvoTra.IOLink.IODD.Types
 				else if(subnode.LocalName.Equals("Test"))
 				{
 					// In this constructor Test stays null when no Test child exists, so ToXmlNode
-					// fails for a V1.1 profile without Test.
+					// writes no Test element for such a profile.
 					_test = new Test_t(subnode);
 				}
 			}
