@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Xml;
 using SolvoTra.IOLink.IODD.Helper;
@@ -91,9 +92,9 @@ namespace SolvoTra.IOLink.IODD.Types
         /// <returns>Returns with the converted value.</returns>
         public string ReleaseDateToString()
         {
-            // Written as day-month-year, for example 05-03-2020; the reader uses DateTime.Parse,
+            // Written as year-month-day, for example 2020-03-05; the reader uses DateTime.Parse,
             // which depends on the current culture.
-            return ReleaseDate.ToString("dd-MM-yyyy");
+            return ReleaseDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
