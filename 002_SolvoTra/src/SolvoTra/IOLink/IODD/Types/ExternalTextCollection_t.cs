@@ -39,11 +39,15 @@ namespace SolvoTra.IOLink.IODD.Types
         public XmlNode ToXmlNode(XmlDocument xDoc)
         {
             XmlNode extTxtCollNode = xDoc.CreateElement(NodeName);
-            // The primary language is written again before the list, and it is also already in
-            // Languages, so it appears twice in the output.
+            // The primary language is written before the list, and it is also already in
+            // Languages, so list entries of the same language are skipped.
             extTxtCollNode.AppendChild(PrimaryLanguage.ToXmlNode(xDoc));
             foreach (var lang in Languages)
             {
+                if (lang.Language == PrimaryLanguage.Language)
+                {
+                    continue;
+                }
                 extTxtCollNode.AppendChild(lang.ToXmlNode(xDoc));
             }
             return extTxtCollNode;
