@@ -57,10 +57,10 @@ namespace SolvoTra.IOLink.IODD.Types
         public XmlNode ToXmlNode(XmlDocument xDoc)
         {
             XmlNode features = xDoc.CreateElement(Features_t.NodeName);
-            // bool.ToString writes "True" or "False", and Boolean.Parse reads these back
+            // XmlConvert.ToString writes "true" or "false", and Boolean.Parse reads these back
             // case-insensitively.
-            features.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeBlockParameterName, BlockParameter.ToString()));
-            features.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeDataStorageName, DataStorage.ToString()));
+            features.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeBlockParameterName, XmlConvert.ToString(BlockParameter)));
+            features.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeDataStorageName, XmlConvert.ToString(DataStorage)));
 
             // An empty list omits the attribute entirely.
             if (ProfileCharacteristicDefined())
