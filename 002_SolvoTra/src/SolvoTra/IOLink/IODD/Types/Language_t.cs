@@ -56,9 +56,8 @@ namespace SolvoTra.IOLink.IODD.Types
 
         public bool IsPrimaryLanguage()
         {
-            // This compares the enum value with a string, so Equals is always false and every
-            // language is written as Language.
-            if(Language.Equals(@"en"))
+            // English is the primary language; every other language is written as Language.
+            if(Language == Languages.EN)
             {
                 return true;
             }
