@@ -112,9 +112,10 @@ namespace SolvoTra.IOLink.IODD.Types
       node.AppendChild(profile_name);
       node.AppendChild(profile_source);
       node.AppendChild(profile_class);
-      // Throws when ISO_Standard is null, which happens after parsing a header with no
+      // Skipped when ISO_Standard is null, which happens after parsing a header with no
       // ISO15745Reference child.
-      node.AppendChild(this.ISO_Standard.ToXmlNode(xDoc));
+      if (this.ISO_Standard != null)
+        node.AppendChild(this.ISO_Standard.ToXmlNode(xDoc));
 
       return node;
     }
