@@ -16,12 +16,15 @@ namespace SolvoTra.IOLink.IODD.Types
         public const string AttributeSubindex = "subindex";
 
         private List<StdSingleValueRef_t> _stdSingleValueRefs = new List<StdSingleValueRef_t>();
+        private List<StdValueRangeRef_t> _stdValueRangeRefs = new List<StdValueRangeRef_t>();
         private List<SingleValue_t> _singleValues = new List<SingleValue_t>();
         private List<ValueRange_t> _valueRanges = new List<ValueRange_t>();
 
         public ushort Subindex { get; private set; }
 
         public IEnumerable<StdSingleValueRef_t> StdSingleValueRefs { get { return _stdSingleValueRefs; } }
+
+        public IEnumerable<StdValueRangeRef_t> StdValueRangeRefs { get { return _stdValueRangeRefs; } }
 
         public IEnumerable<SingleValue_t> SingleValues { get { return _singleValues; } }
 
@@ -32,6 +35,8 @@ namespace SolvoTra.IOLink.IODD.Types
             XmlNode node = xDoc.CreateElement(NodeName);
             node.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeSubindex, Subindex.ToString()));
             foreach (StdSingleValueRef_t item in _stdSingleValueRefs)
+                node.AppendChild(item.ToXmlNode(xDoc));
+            foreach (StdValueRangeRef_t item in _stdValueRangeRefs)
                 node.AppendChild(item.ToXmlNode(xDoc));
             foreach (SingleValue_t item in _singleValues)
                 node.AppendChild(item.ToXmlNode(xDoc));
@@ -53,6 +58,8 @@ namespace SolvoTra.IOLink.IODD.Types
             {
                 if (child.LocalName.Equals("StdSingleValueRef"))
                     _stdSingleValueRefs.Add(new StdSingleValueRef_t(child));
+                else if (child.LocalName.Equals("StdValueRangeRef"))
+                    _stdValueRangeRefs.Add(new StdValueRangeRef_t(child));
                 else if (child.LocalName.Equals("SingleValue"))
                     _singleValues.Add(new SingleValue_t(child));
                 else if (child.LocalName.Equals("ValueRange"))

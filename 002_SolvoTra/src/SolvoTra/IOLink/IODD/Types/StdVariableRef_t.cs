@@ -257,15 +257,14 @@ namespace SolvoTra.IOLink.IODD.Types
             } else if (recItem.SimpleDatatype is UInteger_t) {
               UInteger_t recitem_uint = (UInteger_t)recItem.SimpleDatatype;
               recitem_uint.SingleValues.RemoveAll(x => !stdRecordItemref.StdSingleValueRefs.Any(y => y.Value == x.Value));
-              // Ranges are filtered against the variable-level StdValueRangeRefs, while single
-              // values use the record item reference's own list.
-              recitem_uint.ValueRanges.RemoveAll(x => !_stdValueRangeRefs.Exists(y => y.LowerValue == x.LowerValue && y.UpperValue == x.UpperValue));
+              // Ranges and single values are filtered against the record item reference's own lists.
+              recitem_uint.ValueRanges.RemoveAll(x => !stdRecordItemref.StdValueRangeRefs.Any(y => y.LowerValue == x.LowerValue && y.UpperValue == x.UpperValue));
               recitem_uint.SingleValues.AddRange(stdRecordItemref.SingleValues);
               recitem_uint.ValueRanges.AddRange(stdRecordItemref.ValueRanges);
             } else if (recItem.SimpleDatatype is Integer_t) {
               Integer_t recitem_int = (Integer_t)recItem.SimpleDatatype;
               recitem_int.SingleValues.RemoveAll(x => !stdRecordItemref.StdSingleValueRefs.Any(y => y.Value == x.Value));
-              recitem_int.ValueRanges.RemoveAll(x => !_stdValueRangeRefs.Exists(y => y.LowerValue == x.LowerValue && y.UpperValue == x.UpperValue));
+              recitem_int.ValueRanges.RemoveAll(x => !stdRecordItemref.StdValueRangeRefs.Any(y => y.LowerValue == x.LowerValue && y.UpperValue == x.UpperValue));
               recitem_int.SingleValues.AddRange(stdRecordItemref.SingleValues);
               recitem_int.ValueRanges.AddRange(stdRecordItemref.ValueRanges);
             }
