@@ -77,13 +77,13 @@ namespace SolvoTra.IOLink.IODD.Types
         {
             XmlElement supportedAccessLocksNode = xDoc.CreateElement(NodeName);
 
-            // bool.ToString() writes "True" or "False"; the reading constructor uses bool.Parse,
-            // which accepts either case, so files written here read back, but schema validators
-            // expecting lowercase may reject them.
-            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeParameterName, Parameter.ToString()));
-            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeDataStorageName, DataStorage.ToString()));
-            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeLocalParametrizationName, LocalParametrization.ToString()));
-            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeLocalUserInterfaceName, LocalUserInterface.ToString()));
+            // XmlConvert.ToString writes "true" or "false"; the reading constructor uses bool.Parse,
+            // which accepts either case, so files written here read back and match the XML
+            // boolean lexical form.
+            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeParameterName, XmlConvert.ToString(Parameter)));
+            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeDataStorageName, XmlConvert.ToString(DataStorage)));
+            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeLocalParametrizationName, XmlConvert.ToString(LocalParametrization)));
+            supportedAccessLocksNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, AttributeLocalUserInterfaceName, XmlConvert.ToString(LocalUserInterface)));
 
             return supportedAccessLocksNode;
         }
