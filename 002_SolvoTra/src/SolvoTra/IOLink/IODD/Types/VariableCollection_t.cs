@@ -64,6 +64,10 @@ namespace SolvoTra.IOLink.IODD.Types
 
             foreach (Variable_t variable in Variables)
             {
+                if (_stdVariables.Any(s => ReferenceEquals(s.Variable, variable)))
+                {
+                    continue;
+                }
                 variableCollectionNode.AppendChild(variable.ToXmlNode(xDoc, ioddVersion));   
             }
 
