@@ -552,7 +552,7 @@ namespace SolvoTra
 	/// SIW_PROCESS_DATA_MAX_LENGTH.
 	/// </summary>
 	[UnmanagedFunctionPointer(SIW_CALLING_CONVENTION)]
-            public delegate void siw_pd_in_changed_callback_t(byte iol_port, E_SIW_BOOL_t b_pd_in_validity, byte pd_in_length, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0, SizeConst = SIW_PROCESS_DATA_MAX_LENGTH), In] byte[] pd_in);
+            public delegate void siw_pd_in_changed_callback_t(byte iol_port, E_SIW_BOOL_t b_pd_in_validity, byte pd_in_length, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2), In] byte[] pd_in);
 
 	[DllImport(SIW_DLL_PATH, CallingConvention = SIW_CALLING_CONVENTION)]
             public static extern E_SIW_RET_t siw_callback_config(siw_event_occured_callback_t fp_event_occured_callback, siw_data_storage_changed_callback_t fp_data_storage_changed_callback, siw_port_fault_occured_callback_t fp_port_fault_occured_callback, siw_communication_lost_callback_t fp_communication_lost_callback, siw_pd_in_changed_callback_t fp_pd_in_changed_callback);
