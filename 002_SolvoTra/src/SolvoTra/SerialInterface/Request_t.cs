@@ -71,10 +71,12 @@ namespace SolvoTra.SerialInterface
         {
             if (_isAwaited)
             {
-                // Reset first (for sure)
+                bool signaled = _waitHandle.WaitOne(_waitTime);
+
+                // Reset afterwards (for sure)
                 _waitHandle.Reset();
 
-                return _waitHandle.WaitOne(_waitTime);
+                return signaled;
             }
 
             return true;
