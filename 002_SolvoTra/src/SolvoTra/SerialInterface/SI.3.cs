@@ -210,7 +210,7 @@ namespace SolvoTra.SerialInterface
             {
                 _masterInfo.SupportedFunctions = supfunc;
                 _si_properties.data_storage_header_telegram_supported = _masterInfo.SupportedFunctions.Contains(E_FNCID_t.DataStorageHeaderDownloadUpload);
-                _si_properties.data_storage_telegram_supported = _masterInfo.SupportedFunctions.Contains(E_FNCID_t.DataStorageHeaderDownloadUpload);
+                _si_properties.data_storage_telegram_supported = _masterInfo.SupportedFunctions.Contains(E_FNCID_t.E_FNCID_DWNDS);
                 _si_properties.data_storage_short_telegram_supported = _masterInfo.SupportedFunctions.Contains(E_FNCID_t.DataStorageShortDownloadUpload);
                 _masterInfo.FWUpgradeFeature = _masterInfo.SupportedFunctions.Contains(E_FNCID_t.FirmwareDownloadUpload);
 
