@@ -261,10 +261,16 @@ namespace SolvoTra.SerialInterface
                 try
                 {
                     _statusBytesMutex.WaitOne();
-                    _statusBytes[i][0] = _commBuffer.answerBuffer[offset + 2 + i * 2];
-                    _statusBytes[i][1] = _commBuffer.answerBuffer[offset + 3 + i * 2];
-                    _b_new_statusBytes[i] = true;
-                    _statusBytesMutex.ReleaseMutex();
+                    try
+                    {
+                        _statusBytes[i][0] = _commBuffer.answerBuffer[offset + 2 + i * 2];
+                        _statusBytes[i][1] = _commBuffer.answerBuffer[offset + 3 + i * 2];
+                        _b_new_statusBytes[i] = true;
+                    }
+                    finally
+                    {
+                        _statusBytesMutex.ReleaseMutex();
+                    }
 
                     if (_statusCallback != null)//for synchron
                     {
@@ -323,12 +329,13 @@ namespace SolvoTra.SerialInterface
         private static void _telegramSendingThread()
         {
             byte[] StatSsrData = null;
-            Request_t awaitedRequest;
+            Request_t awaitedRequest = null;
 
             _missedTelegrams = 0;
             while (_telegramSending && _isOperating)
             {
-                awaitedRequest = null;
+                if (_missedTelegrams == 0)
+                    awaitedRequest = null;
                 
                 if (_missedTelegrams > 6)
                 {
