@@ -86,7 +86,7 @@ namespace SolvoTra.SerialInterface
 			if ((_commBuffer.answerBuffer.Count >= 2) &&
 				(_commBuffer.numOfBytes != 0) &&
 				(((_commBuffer.answerBuffer[1] != 0) && (_commBuffer.answerBuffer.Count >= _commBuffer.answerBuffer[1])) ||
-				((_commBuffer.answerBuffer[1] == 0) && (((_commBuffer.answerBuffer.Count >= (_commBuffer.answerBuffer[2] + _commBuffer.answerBuffer[3])))))))
+				((_commBuffer.answerBuffer[1] == 0) && (((_commBuffer.answerBuffer.Count >= ((_commBuffer.answerBuffer[2] << 8) + _commBuffer.answerBuffer[3])))))))
 			{
 				_commBuffer.isAnswerReceived = true;
 			}
