@@ -96,8 +96,8 @@ namespace SolvoTra.SerialInterfaceWrapper
 						if (SIW.Parameter_read(port, HWIDKEY_INDEX, 0, ref data8, ref e_param_req_state, ref ui16_err_code) == 0 && e_param_req_state == IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_SUCCESS)
 						{
 							// Trailing zero padding is stripped before UTF-8 decoding. A reply
-							// made only of zeros would empty the array and then index -1.
-							while (data8[data8.Length - 1] == 0)
+							// made only of zeros leaves an empty array.
+							while (data8.Length > 0 && data8[data8.Length - 1] == 0)
 								Array.Resize(ref data8, data8.Length - 1);
 							HardwareIdKey read_hwidkey = new HardwareIdKey(System.Text.Encoding.UTF8.GetString(data8));
 							// Only IdPattern is compared. Any one key in the package's collection
