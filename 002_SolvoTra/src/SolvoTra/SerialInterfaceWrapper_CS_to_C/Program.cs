@@ -556,9 +556,12 @@ namespace SolvoTra.SerialInterfaceWrapper_CS_to_C
                                 for (byte i = 0; i < length; i++)
                                 {
                                     Console.Write("\tdecimal data[" + (int)i + "] = ");
-                                    // Only the first character of each entry is used, as a digit:
-                                    // "7" gives 7, "42" gives 4; an empty line throws.
-                                    data[i] = Convert.ToByte(Console.ReadLine()[0] - '0');
+                                    // Each entry is read as a decimal value from 0 to 255; an
+                                    // entry that is not such a value is asked for again.
+                                    byte value;
+                                    while (!byte.TryParse(Console.ReadLine(), out value))
+                                        Console.Write("\tdecimal data[" + (int)i + "] = ");
+                                    data[i] = value;
                                 }
                             }
                             else
