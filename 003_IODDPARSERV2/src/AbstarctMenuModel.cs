@@ -217,7 +217,7 @@ namespace IODD_PARSER_V2
                             ulong minValAllowed = 0;
                             // The largest raw value that fits the bit length. For a bit length of
                             // 8 this is 2^8 - 1 = 255.
-                            ulong maxValAllowed = Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
+                            ulong maxValAllowed = simpleDT.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
 
                             if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                             {
@@ -267,7 +267,7 @@ namespace IODD_PARSER_V2
                             ulong uivalue = Convert.ToUInt64(svalue, 16);
 
                             ulong minValAllowed = 0;
-                            ulong maxValAllowed = Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
+                            ulong maxValAllowed = simpleDT.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
 
                             if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                             {
@@ -319,7 +319,7 @@ namespace IODD_PARSER_V2
                                 ulong uivalue = Convert.ToUInt64(svalue);
 
                                 ulong minValAllowed = 0;
-                                ulong maxValAllowed = Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
+                                ulong maxValAllowed = simpleDT.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, simpleDT.uintegert.bitlength) - 1);
 
                                 if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                                 {
@@ -371,7 +371,7 @@ namespace IODD_PARSER_V2
                                 ulong uivalue = Convert.ToUInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
 
                                 float minValAllowed = Convert.ToUInt64(0);
-                                float maxValAllowed = Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, simpleDT.uintegert.bitlength) - 1));
+                                float maxValAllowed = simpleDT.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, simpleDT.uintegert.bitlength) - 1));
 
                                 if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                                 {
@@ -422,7 +422,7 @@ namespace IODD_PARSER_V2
                             ulong uivalue = Convert.ToUInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
 
                             float minValAllowed = Convert.ToUInt64(0);
-                            float maxValAllowed = Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, simpleDT.uintegert.bitlength) - 1));
+                            float maxValAllowed = simpleDT.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, simpleDT.uintegert.bitlength) - 1));
 
                             if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                             {
@@ -473,10 +473,10 @@ namespace IODD_PARSER_V2
                             // set comes out negative.
                             Int64 ivalue = Convert.ToInt64(svalue, 2);
 
-                            // The bounds are -2^bitlength .. 2^bitlength - 1. For a bit length of
-                            // 8 this is -256..255.
-                            Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength)) * -1;
-                            Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1);
+                            // The bounds are -2^(bitlength-1) .. 2^(bitlength-1) - 1. For a bit
+                            // length of 8 this is -128..127.
+                            Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1)) * -1;
+                            Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) - 1);
 
                             if (minValAllowed <= ivalue && ivalue <= maxValAllowed)
                             {
@@ -522,8 +522,8 @@ namespace IODD_PARSER_V2
                             // digits with the top bit set. "FF" is 255.
                             Int64 ivalue = Convert.ToInt64(svalue, 16);
 
-                            Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength)) * -1;
-                            Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1);
+                            Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1)) * -1;
+                            Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) - 1);
 
                             if (minValAllowed <= ivalue && ivalue <= maxValAllowed)
                             {
@@ -572,8 +572,8 @@ namespace IODD_PARSER_V2
                                 // culture, unlike the scaled paths below.
                                 Int64 ivalue = Convert.ToInt64(svalue);
 
-                                Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength)) * -1;
-                                Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1);
+                                Int64 minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) * -1);
+                                Int64 maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) - 1);
 
                                 if (minValAllowed <= ivalue && ivalue <= maxValAllowed)
                                 {
@@ -620,10 +620,10 @@ namespace IODD_PARSER_V2
                                 // gives 1 / 0.1 = 10.
                                 Int64 uivalue = Convert.ToInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
 
-                                // In the scaled paths the bounds are ±(2^bitlength - 1). For a bit
-                                // length of 8 this is -255..255.
-                                float minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1) * -1;
-                                float maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1);
+                                // In the scaled paths the bounds are -2^(bitlength-1) .. 2^(bitlength-1) - 1.
+                                // For a bit length of 8 this is -128..127.
+                                float minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1)) * -1;
+                                float maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) - 1);
 
                                 if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                                 {
@@ -671,8 +671,8 @@ namespace IODD_PARSER_V2
                             // integer, as in the scaled DEFAULT path above.
                             Int64 uivalue = Convert.ToInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
 
-                            float minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1) * -1;
-                            float maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength) - 1);
+                            float minValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1)) * -1;
+                            float maxValAllowed = Convert.ToInt64(Math.Pow(2, simpleDT.integert.bitlength - 1) - 1);
 
                             if (minValAllowed <= uivalue && uivalue <= maxValAllowed)
                             {
