@@ -140,7 +140,7 @@ namespace IODD_PARSER_V2
                             var uivalue = Convert.ToUInt64(svalue, 2);
                             // The largest value that fits the bit length is 2^bitlength - 1. For
                             // example, bitlength 8 gives 255 and bitlength 16 gives 65535.
-                            var uimaxs = Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
+                            var uimaxs = stype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
                             ulong uiminu = 0;
 
                             if (uiminu <= uivalue && uivalue <= uimaxs)
@@ -207,7 +207,7 @@ namespace IODD_PARSER_V2
                             // Convert.ToUInt64 with base 16 accepts upper- and lower-case digits.
                             // For example, "1F" and "1f" both give 31.
                             var uivalue = Convert.ToUInt64(svalue, 16);
-                            var uimaxs = Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
+                            var uimaxs = stype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
                             ulong uiminu = 0;
 
                             if (uiminu <= uivalue && uivalue <= uimaxs)
@@ -268,7 +268,7 @@ namespace IODD_PARSER_V2
                                 // Culture-dependent integer parsing is fine here because an
                                 // unsigned integer has no decimal separator.
                                 var uivalue = Convert.ToUInt64(svalue);
-                                var uimaxs = Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
+                                var uimaxs = stype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2, stype.uintegert.bitlength) - 1);
                                 ulong uiminu = 0;
 
                                 if (uiminu <= uivalue && uivalue <= uimaxs)
@@ -324,7 +324,7 @@ namespace IODD_PARSER_V2
                                 var uivalue = Convert.ToUInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
                                 // The bound is held as a float, so the comparison below is done in
                                 // single precision.
-                                float uimaxs = Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, stype.uintegert.bitlength) - 1));
+                                float uimaxs = stype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, stype.uintegert.bitlength) - 1));
                                 ulong uiminu = 0;
 
                                 if (uiminu <= uivalue && uivalue <= uimaxs)
@@ -382,7 +382,7 @@ namespace IODD_PARSER_V2
                             svalue = svalue.Replace(',','.');
                             //Offset/gradient only for normal digital values without adding any thiing before the value, not the extended ones
                             var uivalue = Convert.ToUInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
-                            float uimaxs = Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, stype.uintegert.bitlength) - 1));
+                            float uimaxs = stype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Convert.ToSingle(Math.Pow(2, stype.uintegert.bitlength) - 1));
                             ulong uiminu = 0;
 
                             if (uiminu <= uivalue && uivalue <= uimaxs)
@@ -445,10 +445,10 @@ namespace IODD_PARSER_V2
                             // negative two's-complement value.
                             svalue = svalue.Replace("0b", String.Empty);
                             var ivalue = Convert.ToInt64(svalue, 2);
-                            // The lower bound here is -(2^bitlength) and the upper bound is
-                            // 2^bitlength - 1. For example, bitlength 8 gives -256..255.
-                            var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength)) * -1;
-                            var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1);
+                            // The lower bound here is -(2^(bitlength-1)) and the upper bound is
+                            // 2^(bitlength-1) - 1. For example, bitlength 8 gives -128..127.
+                            var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1)) * -1;
+                            var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1) - 1);
 
                             if (imins <= ivalue && ivalue <= imaxs)
                             {
@@ -503,8 +503,8 @@ namespace IODD_PARSER_V2
                             // Hex input for a signed item uses two's complement for 16-digit
                             // strings with the top bit set, as Convert.ToInt64 with base 16 does.
                             var ivalue = Convert.ToInt64(svalue, 16);
-                            var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength)) * -1;
-                            var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1);
+                            var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1)) * -1;
+                            var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1) - 1);
 
                             if (imins <= ivalue && ivalue <= imaxs)
                             {
@@ -561,8 +561,8 @@ namespace IODD_PARSER_V2
                             try
                             {
                                 var ivalue = Convert.ToInt64(svalue);
-                                var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength)) * -1;
-                                var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1);
+                                var imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1)) * -1;
+                                var imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1) - 1);
 
                                 if (imins <= ivalue && ivalue <= imaxs)
                                 {
@@ -614,11 +614,11 @@ namespace IODD_PARSER_V2
                                 svalue = svalue.Replace(',','.');//To assure correct conversion
                                 //Offset/gradient only for normal digital values without adding any thiing before the value, not the extended ones
                                 var uivalue = Convert.ToInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
-                                // In the scaled branches the signed bounds are symmetric:
-                                // -(2^bitlength - 1) .. 2^bitlength - 1. For example, bitlength 8
-                                // gives -255..255.
-                                float imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1) * -1;
-                                float imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1);
+                                // In the scaled branches the signed bounds are
+                                // -(2^(bitlength-1)) .. 2^(bitlength-1) - 1. For example, bitlength 8
+                                // gives -128..127.
+                                float imins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1)) * -1;
+                                float imaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1) - 1);
 
                                 if (imins <= uivalue && uivalue <= imaxs)
                                 {
@@ -674,8 +674,8 @@ namespace IODD_PARSER_V2
                             svalue = svalue.Replace(',', '.');//To assure correct conversion
                             //Offset/gradient only for normal digital values without adding any thiing before the value, not the extended ones
                             var uivalue = Convert.ToInt64((Convert.ToSingle(svalue, CultureInfo.InvariantCulture) - Offset) / Gradient);
-                            float uimins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1) * -1;
-                            float uimaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength) - 1);
+                            float uimins = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1)) * -1;
+                            float uimaxs = Convert.ToInt64(Math.Pow(2, stype.integert.bitlength - 1) - 1);
 
                             if (uimins <= uivalue && uivalue <= uimaxs)
                             {
@@ -824,7 +824,7 @@ namespace IODD_PARSER_V2
                 // Timespan
                 //
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                    Regex rtimespan = new Regex(@"\[+-]?PT\d+(\.\d{1,3})?S");
+                    Regex rtimespan = new Regex(@"[+-]?PT\d+(\.\d{1,3})?S");
                     if (rtimespan.IsMatch(svalue))
                     {
                         setvalue = svalue;
@@ -1131,7 +1131,7 @@ namespace IODD_PARSER_V2
                 // Unsigned integer
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
                     // The upper limit is 2^bitlength - 1. For example, bitlength 10 gives 1023.
-                    var uimax = Convert.ToUInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.uintegert.bitlength) - 1);
+                    var uimax = _referencedRecordItem.simpledatatype.uintegert.bitlength >= 64 ? ulong.MaxValue : Convert.ToUInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.uintegert.bitlength) - 1);
                     ulong uimin = 0;
                     ulong uivalue = 0;
 
@@ -1186,10 +1186,9 @@ namespace IODD_PARSER_V2
                 //
                 // Signed integer
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    var imax = Convert.ToInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.integert.bitlength) -1 );
-                    // The signed limits here are -(2^bitlength) .. 2^bitlength - 1, the same as in
-                    // the unscaled path of SetValueToSimpleDatatype.
-                    var imin = Convert.ToInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.integert.bitlength)) * -1;
+                    var imax = Convert.ToInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.integert.bitlength - 1) -1 );
+                    // The signed limits here are -(2^(bitlength-1)) .. 2^(bitlength-1) - 1.
+                    var imin = Convert.ToInt64(Math.Pow(2,_referencedRecordItem.simpledatatype.integert.bitlength - 1)) * -1;
                     long ivalue = 0;
 
                     if (Int64.TryParse(svalue, out ivalue))
@@ -1318,18 +1317,33 @@ namespace IODD_PARSER_V2
                 //
                 // Time
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
-                    // Time and timespan text must be an integer here. Any other text makes
-                    // Convert.ToInt64 throw out of this method, because this switch has no
-                    // try/catch.
-                    setvalue = Convert.ToInt64(svalue);
-                    retvalue = true;
+                    // Time and timespan text must be an integer here. Any other text sets
+                    // errorMessage.
+                    Int64 timeValue;
+                    if (Int64.TryParse(svalue, out timeValue))
+                    {
+                        setvalue = timeValue;
+                        retvalue = true;
+                    }
+                    else
+                    {
+                        errorMessage = "Invalid value format for the time type.";
+                    }
                     break;
                 //
                 //
                 // Timespan
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                    setvalue = Convert.ToInt64(svalue);
-                    retvalue = true;
+                    Int64 timespanValue;
+                    if (Int64.TryParse(svalue, out timespanValue))
+                    {
+                        setvalue = timespanValue;
+                        retvalue = true;
+                    }
+                    else
+                    {
+                        errorMessage = "Invalid value format for the timespan type.";
+                    }
                     break;
             }
             // State changes only after a successful validation. The variable is marked Changed
@@ -1663,11 +1677,10 @@ namespace IODD_PARSER_V2
                         retvalue = value.ToString();
                         break;
                     case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
-                        Int64 tvalue = Convert.ToInt64(value);
-                        retvalue = tvalue.ToString();
+                        retvalue = value.ToString();
                         break;
                     case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                        retvalue = Convert.ToInt64(value).ToString();
+                        retvalue = value.ToString();
                         break;
                 }
             }
@@ -1955,13 +1968,13 @@ namespace IODD_PARSER_V2
                 //
                 //Time
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
-                    retvalue = Convert.ToInt64(objvalue).ToString();
+                    retvalue = objvalue.ToString();
                     break;
                 //
                 //
                 //Timespan
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                    retvalue = Convert.ToInt64(objvalue).ToString();
+                    retvalue = objvalue.ToString();
                     break;
             }
             return retvalue;
