@@ -330,9 +330,9 @@ namespace IODD_PARSER_V2
 
                 //E_DATA_TYPE_UINTEGERT
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
-                    // The largest unsigned value is 2^bitlength - 1, computed in double. For
-                    // example, a bitlength of 8 gives 255, and a bitlength of 16 gives 65535.
-                    uiMaxValue = Convert.ToUInt64((Math.Pow(2, _referencedVariable.data_type.simpledatatypet.uintegert.bitlength) - 1));
+                    // The largest unsigned value is 2^bitlength - 1. For example, a bitlength of
+                    // 8 gives 255, and a bitlength of 16 gives 65535.
+                    uiMaxValue = Convert.ToInt32(_referencedVariable.data_type.simpledatatypet.uintegert.bitlength) >= 64 ? UInt64.MaxValue : (1UL << Convert.ToInt32(_referencedVariable.data_type.simpledatatypet.uintegert.bitlength)) - 1;
                     UInt64 uivalue = 0;
                     if (UInt64.TryParse(svalue, out uivalue))
                     {
@@ -381,10 +381,10 @@ namespace IODD_PARSER_V2
 
                 //E_DATA_TYPE_INTEGERT
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    // The signed bounds are computed as -(2^bitlength) to 2^bitlength - 1 rather
-                    // than from bitlength-1. For example, a bitlength of 8 accepts -256..255.
-                    Int64 iMaxValue = Convert.ToInt64((Math.Pow(2, _referencedVariable.data_type.simpledatatypet.integert.bitlength) - 1));
-                    Int64 iMinValue = Convert.ToInt64((Math.Pow(2, _referencedVariable.data_type.simpledatatypet.integert.bitlength)) * -1);
+                    // The signed bounds are -(2^(bitlength-1)) to 2^(bitlength-1) - 1. For
+                    // example, a bitlength of 8 accepts -128..127.
+                    Int64 iMaxValue = (Int64)((1UL << (Convert.ToInt32(_referencedVariable.data_type.simpledatatypet.integert.bitlength) - 1)) - 1);
+                    Int64 iMinValue = -iMaxValue - 1;
                     Int64 ivalue = 0;
                     if (Int64.TryParse(svalue, out ivalue))
                     {
@@ -490,16 +490,32 @@ namespace IODD_PARSER_V2
 
                 //E_DATA_TYPE_TIMET
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
-                    // The time value is parsed with Convert, not TryParse. Non-numeric input
-                    // throws an exception instead of setting errorMessage.
-                    _referencedVariable.data_type.simpledatatypet.currentValue = Convert.ToInt64(svalue);
-                    retValue = true;
+                    // The time value is parsed with TryParse. Non-numeric input sets
+                    // errorMessage.
+                    Int64 timeValue;
+                    if (Int64.TryParse(svalue, out timeValue))
+                    {
+                        _referencedVariable.data_type.simpledatatypet.currentValue = timeValue;
+                        retValue = true;
+                    }
+                    else
+                    {
+                        errorMessage = "Invalid value format for the time type.";
+                    }
                     break;
 
                 //E_DATA_TYPE_TIMESPANT
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                    _referencedVariable.data_type.simpledatatypet.currentValue = Convert.ToInt64(svalue);
-                    retValue = true;
+                    Int64 timespanValue;
+                    if (Int64.TryParse(svalue, out timespanValue))
+                    {
+                        _referencedVariable.data_type.simpledatatypet.currentValue = timespanValue;
+                        retValue = true;
+                    }
+                    else
+                    {
+                        errorMessage = "Invalid value format for the timespan type.";
+                    }
                     break;
             }
 
@@ -584,8 +600,7 @@ namespace IODD_PARSER_V2
         /// <returns></returns>
         public String DisplayFormat()
         {
-            // DEC_X shows the precision as parsed from the format string, for example "Dec.3", not
-            // the reduced value used when formatting.
+            // DEC_X shows the precision as parsed from the format string, for example "Dec.3".
             switch (_displayFormat)
             {
                 case E_DISPLAYFORMAT_t.DEC:
@@ -818,12 +833,11 @@ namespace IODD_PARSER_V2
                         break;
 
                     case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
-                        Int64 lTime = Convert.ToInt64(value);
-                        retValue = lTime.ToString();
+                        retValue = value.ToString();
                         break;
 
                     case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                        retValue = Convert.ToInt64(value).ToString();
+                        retValue = value.ToString();
                         break;
                 }
 
@@ -955,12 +969,9 @@ namespace IODD_PARSER_V2
                     }
                     else if (_displayFormat == E_DISPLAYFORMAT_t.DEC_X)
                     {
-                        // When the current value is shown, the stored precision is reduced by two
-                        // and clamped to at least 1. For example, "Dec.3" rounds to 1 place here,
-                        // and "Dec.1" gives -1, which is clamped to 1. FormatValue uses the
-                        // unreduced precision, so a single value in a list and the same value
-                        // shown as current can round differently.
-                        Int32 iRoundPrecision = _roundPrecision - 2;
+                        // When the current value is shown, the stored precision is used as parsed,
+                        // the same as in FormatValue. A negative precision is replaced by 1.
+                        Int32 iRoundPrecision = _roundPrecision;
                         if (iRoundPrecision < 0)
                             iRoundPrecision = 1;
 
@@ -1019,7 +1030,7 @@ namespace IODD_PARSER_V2
                     }
                     else if (_displayFormat == E_DISPLAYFORMAT_t.DEC_X)
                     {
-                        Int32 iRoundPrecision = _roundPrecision - 2;
+                        Int32 iRoundPrecision = _roundPrecision;
                         if (iRoundPrecision < 0)
                             iRoundPrecision = 1;
 
@@ -1063,7 +1074,7 @@ namespace IODD_PARSER_V2
 
                     if (_displayFormat == E_DISPLAYFORMAT_t.DEC_X)
                     {
-                        Int32 iRoundPrecision = _roundPrecision - 2;
+                        Int32 iRoundPrecision = _roundPrecision;
                         if (iRoundPrecision < 0)
                             iRoundPrecision = 1;
 
@@ -1121,11 +1132,11 @@ namespace IODD_PARSER_V2
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMET:
                     if (!dsValue)
                     {
-                        retValue = Convert.ToInt64(_referencedVariable.data_type.simpledatatypet.currentValue).ToString();
+                        retValue = _referencedVariable.data_type.simpledatatypet.currentValue.ToString();
                     }
                     else
                     {
-                        retValue = Convert.ToInt64(_referencedVariable.data_type.simpledatatypet.currentDSValue).ToString();
+                        retValue = _referencedVariable.data_type.simpledatatypet.currentDSValue.ToString();
                     }
                     break;
 
@@ -1133,11 +1144,11 @@ namespace IODD_PARSER_V2
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
                     if (!dsValue)
                     {
-                        retValue = Convert.ToInt64(_referencedVariable.data_type.simpledatatypet.currentValue).ToString();
+                        retValue = _referencedVariable.data_type.simpledatatypet.currentValue.ToString();
                     }
                     else
                     {
-                        retValue = Convert.ToInt64(_referencedVariable.data_type.simpledatatypet.currentDSValue).ToString();
+                        retValue = _referencedVariable.data_type.simpledatatypet.currentDSValue.ToString();
                     }
                     break;
             }
