@@ -164,7 +164,7 @@ namespace IODD_PARSER_V2
 
         /// <summary>
         /// Looks in this menu's own variable refs first, then in each submenu in order; the first
-        /// submenu that reports the id wins, so a variable listed in several submenus resolves to
+        /// submenu that returns a ref wins, so a variable listed in several submenus resolves to
         /// the earliest one. Record item refs are not searched here, so an id present only as a
         /// record item gives null.
         /// </summary>
@@ -178,9 +178,10 @@ namespace IODD_PARSER_V2
             {
                 for (int i = 0; i < _subMenuCollection.Count; i++)
                 {
-                    if (_subMenuCollection[i].IsVariableInSubMenu(_variable_id))
+                    VariableRef_t variableRef = _subMenuCollection[i].GetVariableInSubMenu(_variable_id);
+                    if (variableRef != null)
                     {
-                        return _subMenuCollection[i].GetVariableInSubMenu(_variable_id);
+                        return variableRef;
                     }
                 }
             }
@@ -188,9 +189,8 @@ namespace IODD_PARSER_V2
         }
 
         /// <summary>
-        /// A direct match needs both the variable id and the subindex to agree. Submenus are chosen
-        /// by variable id alone, so the first submenu holding the id is asked for the subindex and
-        /// its answer is returned even when it is null; later submenus are not tried.
+        /// A direct match needs both the variable id and the subindex to agree. Otherwise each
+        /// submenu is asked in order, and the first ref found is returned.
         /// </summary>
         public RecordItemRef_t GetRecordItemInMenu(String _variable_id, String _subindex)
         {
@@ -204,9 +204,10 @@ namespace IODD_PARSER_V2
                 {
                     for (int i = 0; i < _subMenuCollection.Count; i++)
                     {
-                        if (_subMenuCollection[i].IsVariableInSubMenu(_variable_id))
+                        RecordItemRef_t recordItemRef = _subMenuCollection[i].GetRecordItemInSubMenu(_variable_id, _subindex);
+                        if (recordItemRef != null)
                         {
-                            return _subMenuCollection[i].GetRecordItemInSubMenu(_variable_id, _subindex);
+                            return recordItemRef;
                         }
                     }
                 }

@@ -151,9 +151,10 @@ namespace IODD_PARSER_V2
             {
                 for (int i = 0; i < _subMenuCollection.Count; i++)
                 {
-                    if (_subMenuCollection[i].IsVariableInSubMenu(_variable_id))
+                    VariableRef_t variableRef = _subMenuCollection[i].GetVariableInSubMenu(_variable_id);
+                    if (variableRef != null)
                     {
-                        return _subMenuCollection[i].GetVariableInSubMenu(_variable_id);
+                        return variableRef;
                     }
                 }
             }
@@ -170,9 +171,10 @@ namespace IODD_PARSER_V2
             {
                 for (int i = 0; i < _subMenuCollection.Count; i++)
                 {
-                    if (_subMenuCollection[i].IsVariableInSubMenu(_variable_id))
+                    RecordItemRef_t recordItemRef = _subMenuCollection[i].GetRecordItemInSubMenu(_variable_id, _subindex);
+                    if (recordItemRef != null)
                     {
-                        return _subMenuCollection[i].GetRecordItemInSubMenu(_variable_id, _subindex);
+                        return recordItemRef;
                     }
                 }
             }
