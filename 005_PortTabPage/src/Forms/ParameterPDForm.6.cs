@@ -548,7 +548,7 @@ namespace PortTabPage.Forms
         /// <returns></returns>
         private bool TrySetPDOut(byte[] stream, out string errorMessage)
         {
-            int collection_index = _portTabPage.Properties._pdColletcion[0];
+            int collection_index = _portTabPage.Properties._pdColletcion[_portTabPage.port];
             bool isValid = true;
             errorMessage = string.Empty;
 
