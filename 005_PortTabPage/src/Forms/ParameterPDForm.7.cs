@@ -346,12 +346,15 @@ namespace PortTabPage.Forms
                     if (x.isValueUnset() == false)
                         x.Value = _portTabPage.deviceSelectorP1.IODD.GetVariableFormID(x.VID);
                 }
-                buttonDSUploadP1.Image = Resources.start;
-                buttonDSUploadP1.Text = "DS Upload";
+                this.BeginInvoke((Action)delegate ()
+                {
+                    buttonDSUploadP1.Image = Resources.start;
+                    buttonDSUploadP1.Text = "DS Upload";
 
-                _portTabPage.deviceSelectorP1.DataStorageTreeListViewP1.SetObjects(dataStorageCollection.DataStorageItemList);
-                // refresh parameter treelistview
-                _portTabPage.deviceSelectorP1.ParameterTreeListViewP1.RefreshData();
+                    _portTabPage.deviceSelectorP1.DataStorageTreeListViewP1.SetObjects(dataStorageCollection.DataStorageItemList);
+                    // refresh parameter treelistview
+                    _portTabPage.deviceSelectorP1.ParameterTreeListViewP1.RefreshData();
+                });
 
 
              });
@@ -581,7 +584,8 @@ namespace PortTabPage.Forms
             }
             catch
             {
-
+                richTextBoxParametersStatusP1.AppendText("✕ Write ISDU request not sent: invalid index, subindex or data\n");
+                return;
             }
 
             // The length fits a byte, since an empty input gives 132 bytes.
