@@ -291,9 +291,8 @@ namespace PortTabPage.Forms
                 
                 VariableModel_t infoVariable = recordItemInfoModel.InfoVariable;
 
-                // This dereferences InfoVariable before the null check below, so a null info
-                // variable throws here rather than reaching the status message.
-                if (!(recordItemInfoModel.InfoVariable.WriteAccess))
+                // A null info variable skips this check and is reported by the null check below.
+                if (infoVariable != null && !(infoVariable.WriteAccess))
                 {
                     this.richTextBoxParametersStatusP1.ResetText();
                     this.richTextBoxParametersStatusP1.AppendText("Variable Info - WriteAccess is not supported.", Color.Red);
