@@ -39,6 +39,12 @@ namespace IO_Link_Control_Tool.Tests
 
             Assert.Equal(SIW.E_SIW_RET.GENERAL_ERROR, SIW.Device_Firmware_upgrade(0, Package("OTHER-HW", image), ref dfu, ref blob, "secret"));
             Assert.Equal(DFU.E_DFU_RET.NO_MATCHING_HWIDKEY, dfu);
+
+            // A device whose hardware id key is empty matches no package either.
+            _master.Ports[0].Device.HardwareIdKey = "";
+            dfu = DFU.E_DFU_RET.OK;
+            Assert.Equal(SIW.E_SIW_RET.GENERAL_ERROR, SIW.Device_Firmware_upgrade(0, Package("SIM-HW1", image), ref dfu, ref blob, "secret"));
+            Assert.Equal(DFU.E_DFU_RET.NO_MATCHING_HWIDKEY, dfu);
         }
 
         /// <summary>

@@ -95,6 +95,9 @@ namespace IO_Link_Control_Tool.Tests
             Assert.Equal("Hall B", Decode(iodd, 68, Encode(iodd, 68, "Hall B")));
             Assert.Equal("-100", Decode(iodd, 65, new byte[] { 0xFF, 0x9C }));
             Assert.False(((SimpleDatatype_t)iodd.VariableCollection.GetVariable(64).Datatype).TrySetValue("1001", out error));
+            // A 64-bit integer takes values, and a scaled entry beyond the 64-bit range is refused.
+            Assert.True(new Integer_t { BitLength = 64 }.TrySetValue("1", out error), error);
+            Assert.False(new UInteger_t { BitLength = 64 }.TrySetFormattedValue("100000000000000000000000", out error, null, 0, 0.5m));
 
             Record_t record = (Record_t)iodd.VariableCollection.GetVariable(70).Datatype;
             record.SetRawValue(new byte[] { 0x07, 0xFF, 0xF6, 0x00 });

@@ -344,6 +344,15 @@ namespace IO_Link_Control_Tool.Tests
             Assert.Equal(_master.TcpPort.ToString(), Utility.BinaryDeserialize<ConnectionConfig_t>(Path.Combine(folder, "connection.cnf")).Port);
             settings.PINEvent = false;
             settings.CreateApplicationConfiguration(Path.Combine(folder, "ctsettings.xml"));
+
+            // A first start writes its defaults, and the next start reads them back.
+            string fresh = Path.Combine(folder, "first-start.xml");
+            File.Delete(fresh);
+            new MainWindow.ControlToolSettings_t(fresh);
+            settings = new MainWindow.ControlToolSettings_t(fresh);
+            File.Delete(fresh);
+            Assert.True(settings.PINDeviceControl && settings.EnableSyncReadWrite);
+            Assert.NotEqual("", settings.IolfwExtractionLocation);
         }
 
         [Fact]

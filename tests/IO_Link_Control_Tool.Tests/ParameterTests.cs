@@ -198,7 +198,7 @@ namespace IO_Link_Control_Tool.Tests
         }
 
         [Fact]
-        public void CustomIsduWritesHexBinaryAndDecimalDataAndReportsABadIndex()
+        public void CustomIsduWritesHexBinaryAndDecimalDataAndReportsBadDataAndABadIndex()
         {
             ParameterPDForm form = Operating();
             Click(form, "toolStripMenuItemShowCustomIsdu");
@@ -210,6 +210,14 @@ namespace IO_Link_Control_Tool.Tests
                 form.btnCustomWrite.PerformClick();
             });
             Wait(() => DeviceValue(0, 71).SequenceEqual(new byte[] { 10, 11, 12, 13 }));
+            // Data that does not parse is reported, and nothing is written.
+            Ui(() =>
+            {
+                Field<TextBox>(form, "textBoxParameterCustomDataP1").Text = "12 zz";
+                form.btnCustomWrite.PerformClick();
+            });
+            Wait(() => Ui(() => form.richTextBoxParametersStatusP1.Text).Contains("Invalid index, subindex or data"));
+            Assert.Equal(new byte[] { 10, 11, 12, 13 }, DeviceValue(0, 71));
             Ui(() =>
             {
                 index.Text = "99";
