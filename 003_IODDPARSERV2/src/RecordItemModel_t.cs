@@ -8,7 +8,7 @@ using System.Globalization;
 namespace IODD_PARSER_V2
 {
     [Serializable]
-    public class RecordItemModel_t : AbstarctMenuModel
+    public class RecordItemModel_t : AbstractMenuModel
     {
         #region Variables
         //This object will bw always children of the reffered variable. The variable can be an array with one RecordItem_t or just a single variable
@@ -1839,7 +1839,7 @@ namespace IODD_PARSER_V2
                         }
                         // Plain decimal and DEFAULT round to the shared DECIMAL_PLACES from the
                         // base class.
-                        retvalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        retvalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     // The single-value name is looked up by the raw value's decimal text, so "3"
                     // must match a single value stored as "3", even when the display is hex.
@@ -1887,7 +1887,7 @@ namespace IODD_PARSER_V2
                         {
                             fvalue = fvalue + Offset;
                         }
-                        retvalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        retvalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     SingleValue_t svaluei = _referencedRecordItem.simpledatatype.integert.singlevalues.Find(x => x.value == ivalue.ToString());
                     if (svaluei != null && svaluei.name != null)
@@ -1926,7 +1926,7 @@ namespace IODD_PARSER_V2
                         {
                             fvalue = fvalue + Offset;
                         }
-                        retvalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        retvalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     // For floats the lookup uses the value after scaling, while the integer
                     // branches use the raw value.
@@ -2145,7 +2145,7 @@ namespace IODD_PARSER_V2
                         {
                             fvalue = fvalue + Offset;
                         }
-                        svalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        svalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     break;
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_INTEGERT:
@@ -2196,7 +2196,7 @@ namespace IODD_PARSER_V2
                         {
                             fvalue = fvalue + Offset;
                         }
-                        svalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        svalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     break;
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
@@ -2225,7 +2225,7 @@ namespace IODD_PARSER_V2
                         {
                             fvalue = fvalue + Offset;
                         }
-                        svalue = Math.Round((double)fvalue, AbstarctMenuModel.DECIMAL_PLACES).ToString();
+                        svalue = Math.Round((double)fvalue, AbstractMenuModel.DECIMAL_PLACES).ToString();
                     }
                     break;
                 case E_SIMPLEDATA_TYPE_t.E_DATA_TYPE_STRINGT:

@@ -7,7 +7,7 @@ namespace IODD_PARSER_V2
     /// Represents the menu variable
     /// </summary>
     [Serializable]
-    public class VariableModel_t : AbstarctMenuModel
+    public class VariableModel_t : AbstractMenuModel
     {
         #region Fields (5)
 

@@ -178,7 +178,7 @@ namespace IO_Link_Control_Tool.Tests
             Assert.Equal("SIM-S1", Cell(0, Row(0, "Product ID"), "olvColumnFormattedValue"));
 
             // Write Selected on "Restore factory settings" sends its button value to the system command.
-            Wait(() => Ui(() => form.buttonParameterWriteP1.Enabled && !Page(0).IsduHanlder.HasRequests));
+            Wait(() => Ui(() => form.buttonParameterWriteP1.Enabled && !Page(0).IsduHandler.HasRequests));
             Ui(() => Tree(0).SelectObject(Row(0, "Restore factory settings")));
             Click(form, "buttonParameterWriteP1");
             Wait(() => DeviceValue(0, 64)[1] == 0xF4);
@@ -308,7 +308,7 @@ namespace IO_Link_Control_Tool.Tests
             Connect();
             StartIoLink(0);
             _master.Ports[0].Device.Unanswered.Add(69);
-            IsduHanlder_t handler = new IsduHanlder_t(0);
+            IsduHandler_t handler = new IsduHandler_t(0);
             List<string> answers = new List<string>();
             ManualResetEvent finished = new ManualResetEvent(false);
             handler.IsduAnswerReceived += (request, state, data, error, additional) => answers.Add(string.Format("{0} {1} {2:X2}{3:X2}", request.index, state, error, additional));
@@ -352,7 +352,7 @@ namespace IO_Link_Control_Tool.Tests
         {
             ParameterPDForm form = Operating();
             List<string> writes = new List<string>();
-            Page(0).IsduHanlder.IsduAnswerReceived += (request, state, data, error, additional) =>
+            Page(0).IsduHandler.IsduAnswerReceived += (request, state, data, error, additional) =>
             {
                 if (request.direction == MainWindow.ISDUDirection_t.E_WRITE)
                     writes.Add(request.index + ":" + BitConverter.ToString(request.data));
@@ -372,13 +372,13 @@ namespace IO_Link_Control_Tool.Tests
             Assert.Equal(new[] { "2:01", "65:00-08", "66:FF", "2:02" }, writes);
 
             // Offline again (the item stays to be switched back), a read does not drop a later change.
-            Wait(() => Ui(() => form.btnReadAll.Enabled && !Page(0).IsduHanlder.HasRequests));
+            Wait(() => Ui(() => form.btnReadAll.Enabled && !Page(0).IsduHandler.HasRequests));
             Click(form, "onTheFlyToolStripMenuItem");
             Assert.True(Ui(() => Field<ToolStripMenuItem>(form, "onTheFlyToolStripMenuItem").Enabled));
             Edit(0, Row(0, "Offset"), "olvColumnFormattedValue", x => x.Text = "9");
             Ui(() => Tree(0).SelectObject(Row(0, "Switch point")));
             Click(form, "buttonReadParameter");
-            Wait(() => Ui(() => !Page(0).IsduHanlder.HasRequests));
+            Wait(() => Ui(() => !Page(0).IsduHandler.HasRequests));
             Click(form, "onTheFlyToolStripMenuItem");
             Wait(() => DeviceValue(0, 65)[1] == 9);
         }

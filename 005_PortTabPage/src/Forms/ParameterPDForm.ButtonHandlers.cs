@@ -897,7 +897,7 @@ namespace PortTabPage.Forms
         public void Success()
         {
             SetupSuccessAnimation(_parametersReadWrite[0]);
-            AbstarctMenuModel abstractModel = _parametersReadWrite[0] as AbstarctMenuModel;
+            AbstractMenuModel abstractModel = _parametersReadWrite[0] as AbstractMenuModel;
             if(abstractModel != null)
             {
                 // After a record item succeeds, the parent variable takes the worst state among
@@ -968,7 +968,7 @@ namespace PortTabPage.Forms
                 }
                 else
                 {
-                    AbstarctMenuModel abstractModel = _parametersReadWrite[0] as AbstarctMenuModel;
+                    AbstractMenuModel abstractModel = _parametersReadWrite[0] as AbstractMenuModel;
                     // The error is shown on the row, stored on the model, and marks both the
                     // variable and the record item before the request is removed.
                     SetupErrorAnimation(errorMessage, _parametersReadWrite[0]);

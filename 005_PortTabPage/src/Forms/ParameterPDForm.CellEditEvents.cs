@@ -309,9 +309,9 @@ namespace PortTabPage.Forms
 			{
 				// Red marks a backup value whose data storage value state is DCV; unavailable data
 				// storage greys the cell.
-				if (e.Model is AbstarctMenuModel && ((AbstarctMenuModel)e.Model).IsDSAvailable())
+				if (e.Model is AbstractMenuModel && ((AbstractMenuModel)e.Model).IsDSAvailable())
 				{
-					AbstarctMenuModel abstarctMenuModel = (AbstarctMenuModel)e.Model;
+					AbstractMenuModel abstarctMenuModel = (AbstractMenuModel)e.Model;
 					if (abstarctMenuModel.ReferencedVariable.DataStorageState.E_DS_ValueState == E_DS_VALUE_STATE_t.DCV)
 					{
 						e.SubItem.ForeColor = Color.Red;
@@ -322,7 +322,7 @@ namespace PortTabPage.Forms
 					e.SubItem.ForeColor = Color.Gray;
 				}
 			}
-			else if ((e.ColumnIndex == this.olvColumnRawValue.Index || e.ColumnIndex == this.olvColumnFormattedValue.Index) && e.Model is AbstarctMenuModel)
+			else if ((e.ColumnIndex == this.olvColumnRawValue.Index || e.ColumnIndex == this.olvColumnFormattedValue.Index) && e.Model is AbstractMenuModel)
 			{
 				if (e.Model is VariableModel_t)
 				{

@@ -438,7 +438,7 @@ namespace PortTabPage.Forms
         {
             bool ret = true;
             int nMenuStructureCount = 0;
-            AbstarctMenuModel refVariable = null;
+            AbstractMenuModel refVariable = null;
 
             foreach (MenuModel_t recordItem in treeListView1.Objects)
             {
@@ -611,9 +611,9 @@ namespace PortTabPage.Forms
         {
             for (int i = 0; i < _inconsistanceParamSet.Count; i++)
             {
-                if (_inconsistanceParamSet[i] is AbstarctMenuModel)
+                if (_inconsistanceParamSet[i] is AbstractMenuModel)
                 {
-                    AbstarctMenuModel item = (AbstarctMenuModel)_inconsistanceParamSet[i];
+                    AbstractMenuModel item = (AbstractMenuModel)_inconsistanceParamSet[i];
                     item.ReferencedVariable.ValueState = E_VALUE_STATE_t.e_valueInconsistance;
                     item.ErrorMessage = "Parameter was in an inconsistance parameter set.";
                 }

@@ -34,7 +34,7 @@ namespace IO_Link_Control_Tool.PortTabPage
         public LogForm LogActionForm;
         public MainWindow.PortState_t PortState;
         /// <summary> Handles all write/read IsduService requests for this page </summary>
-        public IsduHanlder_t IsduHanlder;
+        public IsduHandler_t IsduHandler;
 
         /// <summary>Object containing the required objects to activate the graphical visualization of the process data</summary>
         public ProcessDataVisualizationObject _processDataVisualizationObject;
@@ -124,7 +124,7 @@ namespace IO_Link_Control_Tool.PortTabPage
         {
             // Port is read here, so _port must already hold the constructor argument. The handler
             // stays bound to this port, since Port has no setter.
-            IsduHanlder = new IO_Link_Control_Tool.Classes.IsduHanlder_t(Port);
+            IsduHandler = new IO_Link_Control_Tool.Classes.IsduHandler_t(Port);
             PortState = new MainWindow.PortState_t();
 
             EventForm = new EventsForm(this);
@@ -134,8 +134,8 @@ namespace IO_Link_Control_Tool.PortTabPage
 
             // The forms must exist before these subscriptions. Otherwise the method groups would
             // be taken from a null ParametrizationForm.
-            IsduHanlder.IsduAnswerReceived += ParametrizationForm.IsduAnswerReceived;
-            IsduHanlder.RequestsFinished += ParametrizationForm.ParametrizationFinished;
+            IsduHandler.IsduAnswerReceived += ParametrizationForm.IsduAnswerReceived;
+            IsduHandler.RequestsFinished += ParametrizationForm.ParametrizationFinished;
         }
 
         /// <summary>

@@ -242,12 +242,12 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
 
             if (index > 1)
-                _portTabPage.IsduHanlder.AddRequest(new MainWindow.ISDUReq_t(index, subIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
+                _portTabPage.IsduHandler.AddRequest(new MainWindow.ISDUReq_t(index, subIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
             else
-                _portTabPage.IsduHanlder.AddRequest(new MainWindow.ISDUReq_t(index, subIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
+                _portTabPage.IsduHandler.AddRequest(new MainWindow.ISDUReq_t(index, subIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
 
             // start request(s)
-            _portTabPage.IsduHanlder.IssueRequest();
+            _portTabPage.IsduHandler.IssueRequest();
 
 
             richTextBoxParametersStatusP1.AppendText("✓ Write ISDU requested on index: " + index + ", and subindex: " + subIndex + "\n");
@@ -319,14 +319,14 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
 
             if (index > 1)
-                _portTabPage.IsduHanlder.AddRequest(
+                _portTabPage.IsduHandler.AddRequest(
                     new MainWindow.ISDUReq_t(index,
                                              subIndex,
                                              data,
                                              MainWindow.ISDUDirection_t.E_READ,
                                              MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
             else
-                _portTabPage.IsduHanlder.AddRequest(
+                _portTabPage.IsduHandler.AddRequest(
                     new MainWindow.ISDUReq_t(index,
                                              subIndex,
                                              data,
@@ -334,7 +334,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                                              MainWindow.ISDUReqType_t.E_CUSTOM_REQUEST));
 
             // start request(s)
-            _portTabPage.IsduHanlder.IssueRequest();
+            _portTabPage.IsduHandler.IssueRequest();
 
             richTextBoxParametersStatusP1.AppendText("✓ Read ISDU requested on index: " + index + ", and subindex: " + subIndex + "\n");
         }
@@ -396,7 +396,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         {
             // Rebuilding the tree while requests are pending would disturb the ongoing
             // parametrisation, so the rebuild is only flagged and done later.
-            if (_portTabPage.IsduHanlder.HasRequests == false)
+            if (_portTabPage.IsduHandler.HasRequests == false)
             {
                 // BeginInvoke moves the rebuild onto the UI thread, since the condition change can
                 // be raised from elsewhere.
@@ -525,11 +525,11 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
             // Nothing is started when no request was queued, so the view stays enabled and no
             // progress animation runs.
-            if (_portTabPage.IsduHanlder.HasRequests)
+            if (_portTabPage.IsduHandler.HasRequests)
             {
                 StartProgressAnimation();
                 ChangeParametrisationViewState(false);
-                _portTabPage.IsduHanlder.IssueRequests();
+                _portTabPage.IsduHandler.IssueRequests();
             }
         }
 
@@ -555,12 +555,12 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             if (blockCmdNeeded)
                 SendblockParameterSystemCommand((byte)_portTabPage.Port, MainWindow.ISDUDirection_t.E_WRITE, !blockCmdNeeded);
 
-            if (_portTabPage.IsduHanlder.HasRequests)
+            if (_portTabPage.IsduHandler.HasRequests)
             {
                 treeListViewParameters.SelectedObject = null;
                 StartProgressAnimation();
                 ChangeParametrisationViewState(false);
-                _portTabPage.IsduHanlder.IssueRequests();
+                _portTabPage.IsduHandler.IssueRequests();
             }
         }
 
@@ -609,7 +609,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                                 if (IsOnline())
                                 {
                                     WriteSelected(e.RowObject, true);
-                                    _portTabPage.IsduHanlder.IssueRequest();
+                                    _portTabPage.IsduHandler.IssueRequest();
                                 }
                                 else
                                 {
@@ -795,12 +795,12 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             if (blockCmdNeeded)
                 SendblockParameterSystemCommand((byte)_portTabPage.Port, MainWindow.ISDUDirection_t.E_READ, !blockCmdNeeded);
 
-            if (_portTabPage.IsduHanlder.HasRequests)
+            if (_portTabPage.IsduHandler.HasRequests)
             {
                 treeListViewParameters.SelectedObject = null;
                 StartProgressAnimation();
                 ChangeParametrisationViewState(false);
-                _portTabPage.IsduHanlder.IssueRequests();
+                _portTabPage.IsduHandler.IssueRequests();
             }
         }
 

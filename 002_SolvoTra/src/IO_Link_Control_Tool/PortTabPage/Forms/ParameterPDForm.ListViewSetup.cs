@@ -221,7 +221,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             this.richTextBoxParametersStatusP1.ResetText();
                             WriteSelected(rowObject, true);
                             this.treeListViewParameters.SelectedObject = null;
-                            _portTabPage.IsduHanlder.IssueRequest();
+                            _portTabPage.IsduHandler.IssueRequest();
                         }
                         else
                         {
@@ -325,7 +325,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             this.richTextBoxParametersStatusP1.ResetText();
                             WriteSelected(rowObject, true);
                             this.treeListViewParameters.SelectedObject = null;
-                            _portTabPage.IsduHanlder.IssueRequest();
+                            _portTabPage.IsduHandler.IssueRequest();
                         }
                         else
                         {

@@ -516,8 +516,8 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             ushort index = 2;
             byte sIndex = 0;
             byte[] data = new byte[] { 0x05 };
-            _portTabPage.IsduHanlder.AddRequest(new MainWindow.ISDUReq_t(index, sIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_SYSTEM_COMMAND));
-            _portTabPage.IsduHanlder.IssueRequest();
+            _portTabPage.IsduHandler.AddRequest(new MainWindow.ISDUReq_t(index, sIndex, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_SYSTEM_COMMAND));
+            _portTabPage.IsduHandler.IssueRequest();
             progressBarDSDownload.Visible = true;
             // The task polls the flag once per second for about 30 seconds. For example, with step
             // 1000 and timeout 30000 the loop runs at most 31 times before the progress bar is
@@ -589,7 +589,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             }
             // The command is only queued here; the caller decides when IssueRequests sends it. It
             // is always sent as a write, whatever direction the block transfer has.
-            _portTabPage.IsduHanlder.AddRequest(new MainWindow.ISDUReq_t(2, 0x00, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_SYSTEM_COMMAND));
+            _portTabPage.IsduHandler.AddRequest(new MainWindow.ISDUReq_t(2, 0x00, data, MainWindow.ISDUDirection_t.E_WRITE, MainWindow.ISDUReqType_t.E_SYSTEM_COMMAND));
         }
 
         private void ShowCustomIsdu()
@@ -753,7 +753,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 treeListViewParameters.SelectedObject = null;
                 // The requests are only sent here, after the whole sequence has been queued, so
                 // the block commands and writes go out in order.
-                _portTabPage.IsduHanlder.IssueRequests();
+                _portTabPage.IsduHandler.IssueRequests();
 
             }
         }
@@ -798,7 +798,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                         var requests = DpoHandler.ReadFrom(model);
                         for (int i = 0; i < requests.Count; i++)
                         {
-                            _portTabPage.IsduHanlder.AddRequest(new ISDUReq_t(requests[i].Item1, (byte)requests[i].Item2, null, ISDUDirection_t.E_READ, ISDUReqType_t.E_DPO));
+                            _portTabPage.IsduHandler.AddRequest(new ISDUReq_t(requests[i].Item1, (byte)requests[i].Item2, null, ISDUDirection_t.E_READ, ISDUReqType_t.E_DPO));
                         }
                     }
                     else
@@ -824,7 +824,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 _parametersReadWrite.Add(selectedModel);
 
                 if (!dpo)
-                    _portTabPage.IsduHanlder.AddRequest(new ISDUReq_t(index, sindex, null, ISDUDirection_t.E_READ, ISDUReqType_t.E_USERREQUEST));
+                    _portTabPage.IsduHandler.AddRequest(new ISDUReq_t(index, sindex, null, ISDUDirection_t.E_READ, ISDUReqType_t.E_USERREQUEST));
             }
             else
             {
@@ -871,7 +871,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                         // Each overlay write carries exactly one data byte taken from the request
                         // tuple.
                         for (int i = 0; i < requests.Count; i++)
-                           _portTabPage.IsduHanlder.AddRequest(new ISDUReq_t(requests[i].Item1, requests[i].Item2, new byte[] { requests[i].Item3 }, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_DPO));
+                           _portTabPage.IsduHandler.AddRequest(new ISDUReq_t(requests[i].Item1, requests[i].Item2, new byte[] { requests[i].Item3 }, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_DPO));
                     }
                     else
                     {
@@ -909,7 +909,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 _parametersReadWrite.Add(selectedModel);
 
                 if (!dpo)
-                    _portTabPage.IsduHanlder.AddRequest(new ISDUReq_t(index, sindex, data, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_USERREQUEST));
+                    _portTabPage.IsduHandler.AddRequest(new ISDUReq_t(index, sindex, data, ISDUDirection_t.E_WRITE, ISDUReqType_t.E_USERREQUEST));
             }
             else
             {

@@ -334,9 +334,9 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 var variables = _portTabPage.IoddModel.ConditionalVariables();
                 foreach (var variable in variables)
                 {
-                    _portTabPage.IsduHanlder.AddRequest(new MainWindow.ISDUReq_t((UInt16)variable.Index, 0, null, MainWindow.ISDUDirection_t.E_READ, MainWindow.ISDUReqType_t.E_CONDITION));
+                    _portTabPage.IsduHandler.AddRequest(new MainWindow.ISDUReq_t((UInt16)variable.Index, 0, null, MainWindow.ISDUDirection_t.E_READ, MainWindow.ISDUReqType_t.E_CONDITION));
                 }
-                _portTabPage.IsduHanlder.IssueRequests();              
+                _portTabPage.IsduHandler.IssueRequests();              
             }
         }
 
@@ -629,7 +629,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
             // Requests left from an earlier connection are dropped before the conditional
             // variables are read, so stale answers do not shift the queue.
-            _portTabPage.IsduHanlder.ClearRequests();
+            _portTabPage.IsduHandler.ClearRequests();
             SetDefaultProcessDataLayout();
             ChangeUserInterfaceState(true);
             ChangeParametrisationViewState(true);

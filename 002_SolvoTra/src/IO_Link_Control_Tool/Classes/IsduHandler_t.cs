@@ -12,7 +12,7 @@ namespace IO_Link_Control_Tool.Classes
     /// thread, and every request gets exactly one IsduAnswerReceived, in the order the requests
     /// were added. RequestsFinished follows once the queue has run empty.
     /// </summary>
-    public class IsduHanlder_t
+    public class IsduHandler_t
     {
         #region Events
 
@@ -63,7 +63,7 @@ namespace IO_Link_Control_Tool.Classes
 
         #region Constructor
 
-        public IsduHanlder_t(ushort port)
+        public IsduHandler_t(ushort port)
         {
             _port = port;
         }

@@ -4,7 +4,7 @@ using System.IO.Compression;
 
 namespace IO_Link_Control_Tool.Firmware_Upgrade
 {
-    public static class ZipFileExtarctor
+    public static class ZipFileExtractor
     {
         /// <summary>
         /// Returns true only if the file can be opened for reading. The stream is closed

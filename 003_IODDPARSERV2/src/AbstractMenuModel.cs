@@ -19,7 +19,7 @@ namespace IODD_PARSER_V2
     /// against these settings.
     /// </summary>
     [Serializable]
-    public class AbstarctMenuModel
+    public class AbstractMenuModel
     {
         public float _offset;
         public float _gradient;
