@@ -42,7 +42,7 @@ namespace IODD_PARSER_V2
         public bool SetSubindex(string svalue)
         {
             Int32 value = 0;
-            bool setSuccesfull = false;
+            bool setSuccessful = false;
 
             // Hex input is normalised to decimal text, so "0x10" stores "16"; on a failed parse
             // the old subindex is kept and false is returned.
@@ -53,15 +53,15 @@ namespace IODD_PARSER_V2
                 if (Int32.TryParse(svalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value))
                 {
                     _subindex = value.ToString();
-                    setSuccesfull = true;
+                    setSuccessful = true;
                 }
             }
             else if (Int32.TryParse(svalue, out value))
             {
                 _subindex = value.ToString();
-                setSuccesfull = true;
+                setSuccessful = true;
             }
-            return setSuccesfull;
+            return setSuccessful;
         }
 
         public string Index
@@ -92,7 +92,7 @@ namespace IODD_PARSER_V2
         public bool SetIndex(string svalue)
         {
             Int32 value = 0;
-            bool setSuccesfull = false;
+            bool setSuccessful = false;
 
             if (svalue.Contains("0x") || svalue.Contains("0X"))
             {
@@ -101,16 +101,16 @@ namespace IODD_PARSER_V2
                 if (Int32.TryParse(svalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value))
                 {
                     _index = value.ToString();
-                    setSuccesfull = true;
+                    setSuccessful = true;
                 }
             }
             else if (Int32.TryParse(svalue, out value))
             {
                 _index = value.ToString();
-                setSuccesfull = true;
+                setSuccessful = true;
             }
 
-            return setSuccesfull;
+            return setSuccessful;
         }
 
         /// <summary>

@@ -160,7 +160,7 @@ namespace IODD_PARSER_V2
             IODD.FillVariableValueWithReceivedData(data, length, index, subindex);
         }
 
-        public void FillVariableValueWithDefalutData()
+        public void FillVariableValueWithDefaultData()
         {
             IODD.FillVariableValueWithDefaultData();
         }

@@ -536,7 +536,7 @@ namespace IODD_PARSER_V2
             Variable_t_v11 variable = new Variable_t_v11();
             variable.id = Attribute(node, "id");
             variable.index = Attribute(node, "index");
-            variable.accesright = ReadAccessRights(Attribute(node, "accessRights"));
+            variable.accessRights = ReadAccessRights(Attribute(node, "accessRights"));
             variable.name = ReadName(Child(node, "Name"), texts);
             variable.description = ReadName(Child(node, "Description"), texts);
             variable.data_type = ReadDatatype(DatatypeNode(node, "Datatype", datatypes), texts, datatypes);
@@ -994,7 +994,7 @@ namespace IODD_PARSER_V2
                 element.name = new Name_t();
                 element.name.name = string.Format("Item [{0}]", element.subindex);
                 element.simpledatatype = Clone(array.simpledatatype);
-                element.accessrightrestriction = array.subindexaccesssupported ? variable.accesright : new AccessRights_t();
+                element.accessrightrestriction = array.subindexaccesssupported ? variable.accessRights : new AccessRights_t();
                 element.State = array.ValueState[i];
                 variableModel.AddRecordItemRef(new RecordItemModel_t(variable, element, variableModel, element.subindex, element.accessrightrestriction, reference.Offset,
                     reference.Gradient, reference.UnitCode, reference.DisplayFormat, array.subindexaccesssupported));

@@ -127,7 +127,7 @@ namespace IODD_PARSER_V2
     public class Variable_t_v10
     {
         public string id;
-        public AccessRights_t accesright;
+        public AccessRights_t accessRights;
         public string index;
         public E_DATA_TYPE_t datatype;
         public Data_type_ref_t data_type_ref;

@@ -185,7 +185,7 @@ namespace IODD_PARSER_V2
     [Serializable]
     public class StdDirectParameterRef_t
     {
-        public AccessRights_t accesright;
+        public AccessRights_t accessRights;
         public string id;
         public E_DATA_TYPE_t data_type;
         public List<SingleValue_t> single_values;
@@ -193,7 +193,7 @@ namespace IODD_PARSER_V2
         public List<RecordItem_t> record_items;
         public StdDirectParameterRef_t()
         {
-            this.accesright = new AccessRights_t();
+            this.accessRights = new AccessRights_t();
             this.single_values = new List<SingleValue_t>();
             this.value_ranges = new ValueRange_t();
             this.record_items = new List<RecordItem_t>();

@@ -88,7 +88,7 @@ namespace IODD_PARSER_V2
             VariableRef_t _var = GetVariableInMenu(_variable_id);
             if (_var != null)
             {
-                return _var.GetAccessRigthString();
+                return _var.GetAccessRightString();
             }
             return null;
         }
@@ -220,7 +220,7 @@ namespace IODD_PARSER_V2
             RecordItemRef_t _recitem = GetRecordItemInMenu(_variable_id, _subindex);
             if (_recitem != null)
             {
-                return _recitem.GetAccessRigthString();
+                return _recitem.GetAccessRightString();
             }
             return null;
         }

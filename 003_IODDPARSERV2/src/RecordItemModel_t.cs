@@ -1434,7 +1434,7 @@ namespace IODD_PARSER_V2
             {
                 // Read-only means read set and write cleared. If both are set, the result is
                 // false.
-                return _referencedVariable.accesright.read == true && _referencedVariable.accesright.write == false ? true : false;
+                return _referencedVariable.accessRights.read == true && _referencedVariable.accessRights.write == false ? true : false;
             }
             return _accessRights.read == true && _accessRights.write == false ? true : false;
         }
@@ -1443,7 +1443,7 @@ namespace IODD_PARSER_V2
         {
             if (_accessRights == null || (!_accessRights.read && !_accessRights.write))
             {
-                return _referencedVariable.accesright.read == true ? true : false;
+                return _referencedVariable.accessRights.read == true ? true : false;
             }
             return _accessRights.read == true ? true : false;
         }
@@ -1455,7 +1455,7 @@ namespace IODD_PARSER_V2
         {
             if (_accessRights == null || (!_accessRights.read && !_accessRights.write))
             {
-                return _referencedVariable.accesright.write == true && _referencedVariable.accesright.read == false ? true : false;
+                return _referencedVariable.accessRights.write == true && _referencedVariable.accessRights.read == false ? true : false;
             }
             return _accessRights.write == true && _accessRights.read == false ? true : false;
         }
@@ -1464,7 +1464,7 @@ namespace IODD_PARSER_V2
         {
             if (_accessRights == null || (!_accessRights.read && !_accessRights.write))
             {
-                return _referencedVariable.accesright.write == true ? true : false;
+                return _referencedVariable.accessRights.write == true ? true : false;
             }
             return _accessRights.write == true ? true : false;
         }
@@ -1502,11 +1502,11 @@ namespace IODD_PARSER_V2
                 // same letter rules.
                 if (att == String.Empty)
                 {
-                    if (_referencedVariable.accesright.read)
+                    if (_referencedVariable.accessRights.read)
                     {
                         att = att + "R";
                     }
-                    if (_referencedVariable.accesright.write)
+                    if (_referencedVariable.accessRights.write)
                     {
                         att = att + "W";
                     }
@@ -1560,11 +1560,11 @@ namespace IODD_PARSER_V2
                 }
                 if (att == String.Empty)
                 {
-                    if (_referencedVariable.accesright.read)
+                    if (_referencedVariable.accessRights.read)
                     {
                         att = att + "R";
                     }
-                    if (_referencedVariable.accesright.write)
+                    if (_referencedVariable.accessRights.write)
                     {
                         att = att + "W";
                     }

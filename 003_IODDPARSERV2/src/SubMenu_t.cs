@@ -357,7 +357,7 @@ namespace IODD_PARSER_V2
             }
         }
 
-        public string GetAccessRigthString()
+        public string GetAccessRightString()
         {
             string text = null;
             if (_accessRightsRestriction == null)

@@ -356,9 +356,9 @@ namespace IODD_PARSER_V2
             // If no menu mentions the variable with this right, the variable's own access flags
             // decide. Any character other than 'R' is treated as a write check.
             if (right == 'R')
-                return _variable.accesright.read;
+                return _variable.accessRights.read;
             else
-                return _variable.accesright.write;
+                return _variable.accessRights.write;
         }
 
         public string GetVariable_Unit(MenuSet_t _menuset_combination, string _variable_id)

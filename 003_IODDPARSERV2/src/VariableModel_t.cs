@@ -182,7 +182,7 @@ namespace IODD_PARSER_V2
             // only when the menu entry grants neither read nor write.
             if (!_accessRights.read && !_accessRights.write)
             {
-                return !_referencedVariable.accesright.write && _referencedVariable.accesright.read;
+                return !_referencedVariable.accessRights.write && _referencedVariable.accessRights.read;
             }
             else
             {
@@ -201,7 +201,7 @@ namespace IODD_PARSER_V2
             // This follows the same fallback as IsReadOnly: the variable's rights apply only when
             // the menu entry has no rights set.
             if (!_accessRights.read && !_accessRights.write)
-                return _referencedVariable.accesright.read;
+                return _referencedVariable.accessRights.read;
             else
                 return _accessRights.read;
         }
@@ -216,7 +216,7 @@ namespace IODD_PARSER_V2
         {
             if (!_accessRights.read && !_accessRights.write)
             {
-                return _referencedVariable.accesright.write && !_referencedVariable.accesright.read;
+                return _referencedVariable.accessRights.write && !_referencedVariable.accessRights.read;
             }
             else
             {
@@ -716,8 +716,8 @@ namespace IODD_PARSER_V2
 
             if (retValue == String.Empty)
             {
-                if (_referencedVariable.accesright.read) retValue += "R";
-                if (_referencedVariable.accesright.write) retValue += "W";
+                if (_referencedVariable.accessRights.read) retValue += "R";
+                if (_referencedVariable.accessRights.write) retValue += "W";
                 if (retValue.Length == 1) retValue += "O";
             }
 
@@ -746,8 +746,8 @@ namespace IODD_PARSER_V2
 
             if (retValue == String.Empty)
             {
-                if (_referencedVariable.accesright.read) retValue += "R";
-                if (_referencedVariable.accesright.write) retValue += "W";
+                if (_referencedVariable.accessRights.read) retValue += "R";
+                if (_referencedVariable.accessRights.write) retValue += "W";
                 if (retValue.Length == 1) retValue += "O";
             }
 

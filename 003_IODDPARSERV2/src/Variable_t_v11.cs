@@ -14,7 +14,7 @@ namespace IODD_PARSER_V2
         public string index;
         public Name_t name = new Name_t();
         public Name_t description;
-        public AccessRights_t accesright = new AccessRights_t();
+        public AccessRights_t accessRights = new AccessRights_t();
         public Data_type_t data_type = new Data_type_t();
         public E_VALUE_STATE_t ValueState = E_VALUE_STATE_t.Default;
         public DataStorageState_t DataStorageState = new DataStorageState_t();

@@ -549,7 +549,7 @@ namespace CT_ClassLibrary
         /// <summary>
         /// One byte per port, indexed by port number from 0 to 7.
         /// </summary>
-        public byte[] _pdColletcion = new byte[MAX_NUMBER_OF_PORTS];
+        public byte[] _pdCollection = new byte[MAX_NUMBER_OF_PORTS];
 
         public TreeView treeViewTopology;
 

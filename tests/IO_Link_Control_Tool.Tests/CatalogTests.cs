@@ -42,7 +42,7 @@ namespace IO_Link_Control_Tool.Tests
         {
             using (IODDCatalog dialog = new IODDCatalog(IODDCatalog.Source.ControlTool))
             {
-                dialog.InitializeCalatog();
+                dialog.InitializeCatalog();
                 return dialog.SearchForDevice(888, 66051, "SIM-S1") && dialog.SelectedVariant.ProductId == "SIM-S1";
             }
         }

@@ -4959,9 +4959,9 @@ namespace CT
 
                 }
             }
-            catch (Exception execption)
+            catch (Exception exception)
             {
-                Console.WriteLine(execption.ToString());
+                Console.WriteLine(exception.ToString());
             }
             finally
             {

@@ -952,7 +952,7 @@ namespace ObdaNia
                 }
 
                 // Polls every 200 ms for 51 iterations, roughly 10 s.
-                int timoutcount = 0;
+                int timeoutCount = 0;
                 do
                 {
                     Thread.Sleep(200);
@@ -961,7 +961,7 @@ namespace ObdaNia
                         Continue();
                         return true;
                     }
-                } while (timoutcount++ < 50);
+                } while (timeoutCount++ < 50);
                 Continue();
             }
 
@@ -1132,13 +1132,13 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 // Polls every 10 ms for up to about 1000 iterations, roughly 10 s, before giving
                 // up.
                 Thread.Sleep(10);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1180,11 +1180,11 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(10);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1233,11 +1233,11 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(10);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1283,12 +1283,12 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 // Polls every 4 ms for up to about 1000 iterations, roughly 4 s.
                 Thread.Sleep(4);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1338,12 +1338,12 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 // The answer wait is up to about 500 × 2 ms, roughly 1 s, per block.
                 Thread.Sleep(2);
-            } while (timoutcount++ < 500 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 500 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1389,11 +1389,11 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(2);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1458,11 +1458,11 @@ namespace ObdaNia
             }
 
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(2);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1596,11 +1596,11 @@ namespace ObdaNia
             if(!_isAardvark)
                 Thread.Sleep(50);
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(2);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {
@@ -1690,11 +1690,11 @@ namespace ObdaNia
             // On SPI the answer has already been read synchronously, so there is no polling.
             if (!_isAardvark)
             {
-                uint timoutcount = 0;
+                uint timeoutCount = 0;
                 do
                 {
                     Thread.Sleep(2);
-                } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+                } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
             }
 
             if (_commBuffer.isAnswerReceived)
@@ -1744,11 +1744,11 @@ namespace ObdaNia
                 _Socket.Send(telegram);
             }
 
-            uint timoutcount = 0;
+            uint timeoutCount = 0;
             do
             {
                 Thread.Sleep(2);
-            } while (timoutcount++ < 1000 && !_commBuffer.isAnswerReceived);
+            } while (timeoutCount++ < 1000 && !_commBuffer.isAnswerReceived);
 
             if (_commBuffer.isAnswerReceived)
             {

@@ -119,7 +119,7 @@ namespace IO_Link_Control_Tool
                 // This runs after the special-view switch. selectLTDevice calls ResetPortSettings,
                 // so the default variable values are filled in after the port settings have been
                 // reset.
-                deviceSelectorP1.FillVariableValueWithDefalutData();
+                deviceSelectorP1.FillVariableValueWithDefaultData();
                 // The firmware menu item is enabled only when every listed VendorID and DeviceID
                 // byte of the direct parameter page matches exactly. Every other device disables
                 // it, so the item always reflects the port 1 device most recently selected.
@@ -698,7 +698,7 @@ namespace IO_Link_Control_Tool
                 #endregion
 
                 // Defaults are filled in after the special-view handling, as for port 1.
-                deviceSelectorP2.FillVariableValueWithDefalutData();
+                deviceSelectorP2.FillVariableValueWithDefaultData();
             }
             else
             {

@@ -160,7 +160,7 @@ namespace IO_Link_Control_Tool
                 }
 
                 // set device variables with default data
-                deviceSelectorP3.FillVariableValueWithDefalutData();
+                deviceSelectorP3.FillVariableValueWithDefaultData();
 
                 
             }
@@ -362,8 +362,8 @@ namespace IO_Link_Control_Tool
                         deselectLTDevice(3);
                 }
 
-                // Set FillVariableValueWithDefalutData
-                deviceSelectorP4.FillVariableValueWithDefalutData();
+                // Set FillVariableValueWithDefaultData
+                deviceSelectorP4.FillVariableValueWithDefaultData();
 
                 
             }
@@ -560,7 +560,7 @@ namespace IO_Link_Control_Tool
                 }
 
                 // set device variables with default data
-                deviceSelectorP5.FillVariableValueWithDefalutData();
+                deviceSelectorP5.FillVariableValueWithDefaultData();
 
                 
             }
@@ -758,7 +758,7 @@ namespace IO_Link_Control_Tool
                 }
 
                 // set device variables with default data
-                deviceSelectorP6.FillVariableValueWithDefalutData();
+                deviceSelectorP6.FillVariableValueWithDefaultData();
 
                 
             }
@@ -956,7 +956,7 @@ namespace IO_Link_Control_Tool
                 }
 
                 // set device variables with default data
-                deviceSelectorP7.FillVariableValueWithDefalutData();
+                deviceSelectorP7.FillVariableValueWithDefaultData();
 
                 
             }
@@ -1154,7 +1154,7 @@ namespace IO_Link_Control_Tool
                 }
 
                 // set device variables with default data
-                deviceSelectorP8.FillVariableValueWithDefalutData();
+                deviceSelectorP8.FillVariableValueWithDefaultData();
 
                 
             }

@@ -570,7 +570,7 @@ namespace IO_Link_Control_Tool
             {
                 // The LT handler gets the first chance at the answer. Only when it returns false
                 // does the generic parameter handling below run.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -619,7 +619,7 @@ namespace IO_Link_Control_Tool
             {
                 // This branch is the same as the port 0 branch except for the device selector and
                 // status box used.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -659,7 +659,7 @@ namespace IO_Link_Control_Tool
             else if (port == 2) // read/write callback commands for master port P3
             {
                 // This branch is the same as the port 0 branch, using the P3 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -698,7 +698,7 @@ namespace IO_Link_Control_Tool
             else if (port == 3) // read/write callback commands for master port P4
             {
                 // This branch is the same as the port 0 branch, using the P4 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -737,7 +737,7 @@ namespace IO_Link_Control_Tool
             else if (port == 4) // read/write callback commands for master port P5
             {
                 // This branch is the same as the port 0 branch, using the P5 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -776,7 +776,7 @@ namespace IO_Link_Control_Tool
             else if (port == 5) // read/write callback commands for master port P6
             {
                 // This branch is the same as the port 0 branch, using the P6 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -815,7 +815,7 @@ namespace IO_Link_Control_Tool
             else if (port == 6) // read/write callback commands for master port P7
             {
                 // This branch is the same as the port 0 branch, using the P7 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)
@@ -854,7 +854,7 @@ namespace IO_Link_Control_Tool
             else if (port == 7) // read/write callback commands for master port P8
             {
                 // This branch is the same as the port 0 branch, using the P8 controls.
-                if (!LTISDUAnsweControlHandle(port, e_isduanswer, data))
+                if (!LTISDUAnswerControlHandle(port, e_isduanswer, data))
                 {
                     if (e_isduanswer == E_ISDUANSWER_t.READPOSITIVE ||
                         e_isduanswer == E_ISDUANSWER_t.WRTIEPOSITIVE)

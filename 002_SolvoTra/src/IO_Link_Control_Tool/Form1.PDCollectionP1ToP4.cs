@@ -30,7 +30,7 @@ namespace IO_Link_Control_Tool
             // above 255, so a selection must exist before this runs. The same index also picks the
             // entry in processdata below, so the combo box items must match that collection
             // one-to-one.
-            _pdColletcion[0] = Convert.ToByte(index);
+            _pdCollection[0] = Convert.ToByte(index);
 
             // The plotter is rebuilt only when the set has input data. For an output-only set,
             // slot 0 keeps whatever object an earlier selection left there.
@@ -164,7 +164,7 @@ namespace IO_Link_Control_Tool
         }
 
         /// <summary>
-        /// Port 2 version of the same fill. It writes _pdColletcion[1] and _pdVisualisation[1] and
+        /// Port 2 version of the same fill. It writes _pdCollection[1] and _pdVisualisation[1] and
         /// uses the port 2 controls.
         /// </summary>
         private void selectPDCollectionP2()
@@ -177,7 +177,7 @@ namespace IO_Link_Control_Tool
             int index = comboBoxPDCollectionP2.SelectedIndex;
             // Throws OverflowException when nothing is selected, because -1 does not fit in a
             // byte.
-            _pdColletcion[1] = Convert.ToByte(index);
+            _pdCollection[1] = Convert.ToByte(index);
 
             if (deviceSelectorP2.Process_Data_Collection.processdata[index].processdatain != null)
             {
@@ -284,7 +284,7 @@ namespace IO_Link_Control_Tool
         }
 
         /// <summary>
-        /// Port 3 version of the same fill. It writes _pdColletcion[2] and _pdVisualisation[2] and
+        /// Port 3 version of the same fill. It writes _pdCollection[2] and _pdVisualisation[2] and
         /// uses the port 3 controls.
         /// </summary>
         private void selectPDCollectionP3()
@@ -297,7 +297,7 @@ namespace IO_Link_Control_Tool
             int index = comboBoxPDCollectionP3.SelectedIndex;
             // Throws OverflowException when nothing is selected, because -1 does not fit in a
             // byte.
-            _pdColletcion[2] = Convert.ToByte(index);
+            _pdCollection[2] = Convert.ToByte(index);
 
             if (deviceSelectorP3.Process_Data_Collection.processdata[index].processdatain != null)
             {
@@ -404,7 +404,7 @@ namespace IO_Link_Control_Tool
         }
 
         /// <summary>
-        /// Port 4 version of the same fill. It writes _pdColletcion[3] and _pdVisualisation[3] and
+        /// Port 4 version of the same fill. It writes _pdCollection[3] and _pdVisualisation[3] and
         /// uses the port 4 controls.
         /// </summary>
         private void selectPDCollectionP4()
@@ -417,7 +417,7 @@ namespace IO_Link_Control_Tool
             int index = comboBoxPDCollectionP4.SelectedIndex;
             // Throws OverflowException when nothing is selected, because -1 does not fit in a
             // byte.
-            _pdColletcion[3] = Convert.ToByte(index);
+            _pdCollection[3] = Convert.ToByte(index);
 
             if (deviceSelectorP4.Process_Data_Collection.processdata[index].processdatain != null)
             {

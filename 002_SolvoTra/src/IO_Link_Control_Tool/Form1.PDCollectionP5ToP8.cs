@@ -30,7 +30,7 @@ namespace IO_Link_Control_Tool
             int i = comboBoxPDCollectionP5.SelectedIndex;
             // Convert.ToByte throws an OverflowException when SelectedIndex is -1 (nothing
             // selected) or above 255. The method therefore needs a selected item before it runs.
-            _pdColletcion[4] = Convert.ToByte(i);
+            _pdCollection[4] = Convert.ToByte(i);
             // The input section is added only when the collection defines input data. If input is
             // null, no new plot object is created, and the plot button and the old plot object
             // stay as they were.
@@ -178,7 +178,7 @@ namespace IO_Link_Control_Tool
         /// </summary>
         private void selectPDCollectionP6()
         {
-            // Same as selectPDCollectionP5, but for port 6. It writes slot 5 of _pdColletcion and
+            // Same as selectPDCollectionP5, but for port 6. It writes slot 5 of _pdCollection and
             // _pdVisualisation.
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
@@ -187,7 +187,7 @@ namespace IO_Link_Control_Tool
             int i = comboBoxPDCollectionP6.SelectedIndex;
             // Throws an OverflowException when nothing is selected (-1) or when the index is above
             // 255.
-            _pdColletcion[5] = Convert.ToByte(i);
+            _pdCollection[5] = Convert.ToByte(i);
             if (deviceSelectorP6.Process_Data_Collection.processdata[i].processdatain != null)
             {
                 dataGridViewPDInP6.Rows.Add(new object[] { "Process data input", "-", "-" });
@@ -309,7 +309,7 @@ namespace IO_Link_Control_Tool
         /// </summary>
         private void selectPDCollectionP7()
         {
-            // Same as selectPDCollectionP5, but for port 7. It writes slot 6 of _pdColletcion and
+            // Same as selectPDCollectionP5, but for port 7. It writes slot 6 of _pdCollection and
             // _pdVisualisation.
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
@@ -318,7 +318,7 @@ namespace IO_Link_Control_Tool
             int i = comboBoxPDCollectionP7.SelectedIndex;
             // Throws an OverflowException when nothing is selected (-1) or when the index is above
             // 255.
-            _pdColletcion[6] = Convert.ToByte(i);
+            _pdCollection[6] = Convert.ToByte(i);
             if (deviceSelectorP7.Process_Data_Collection.processdata[i].processdatain != null)
             {
                 dataGridViewPDInP7.Rows.Add(new object[] { "Process data input", "-", "-" });
@@ -440,7 +440,7 @@ namespace IO_Link_Control_Tool
         /// </summary>
         private void selectPDCollectionP8()
         {
-            // Same as selectPDCollectionP5, but for port 8. It writes slot 7 of _pdColletcion and
+            // Same as selectPDCollectionP5, but for port 8. It writes slot 7 of _pdCollection and
             // _pdVisualisation.
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
@@ -449,7 +449,7 @@ namespace IO_Link_Control_Tool
             int i = comboBoxPDCollectionP8.SelectedIndex;
             // Throws an OverflowException when nothing is selected (-1) or when the index is above
             // 255.
-            _pdColletcion[7] = Convert.ToByte(i);
+            _pdCollection[7] = Convert.ToByte(i);
             if (deviceSelectorP8.Process_Data_Collection.processdata[i].processdatain != null)
             {
                 dataGridViewPDInP8.Rows.Add(new object[] { "Process data input", "-", "-" });

@@ -60,7 +60,7 @@ namespace IO_Link_Control_Tool
         /// handling; false tells the caller to treat it as an ordinary parameter reply. Any
         /// exception also yields false.
         /// </summary>
-        private bool LTISDUAnsweControlHandle(ushort port, ObdaNia.ObdaNia.E_ISDUANSWER_t e_isduanswer, byte[] data)
+        private bool LTISDUAnswerControlHandle(ushort port, ObdaNia.ObdaNia.E_ISDUANSWER_t e_isduanswer, byte[] data)
         {
             try
             {

@@ -553,7 +553,7 @@ namespace IO_Link_Control_Tool
         /// Shared end-of-edit handler for all eight parameter grids; each grid passes its own tree
         /// view and device selector.
         /// </summary>
-        private void parameterEditEnd(object sender, DataGridViewCellEventArgs e, TreeView treeVireParameters, FormDeviceSelector deviceSelector)
+        private void parameterEditEnd(object sender, DataGridViewCellEventArgs e, TreeView treeViewParameters, FormDeviceSelector deviceSelector)
         {
             string editedStr = "-";
             // Combo cells hold text of the form "name (value)". Splitting on both parentheses
@@ -577,7 +577,7 @@ namespace IO_Link_Control_Tool
             // Characters 3 to 6 of the selected tree node text are parsed as hexadecimal, e.g.
             // "abc0018" → 0x0018 = 24. Node text shorter than 7 characters makes Substring throw,
             // and no selected node throws as well.
-            UInt16 port = Convert.ToUInt16(treeVireParameters.SelectedNode.Text.Substring(3, 4), 16);
+            UInt16 port = Convert.ToUInt16(treeViewParameters.SelectedNode.Text.Substring(3, 4), 16);
             // The last argument is false, passed through unchanged for every grid.
             deviceSelector.SetCurrentValue(port, index, editedStr, false);
         }

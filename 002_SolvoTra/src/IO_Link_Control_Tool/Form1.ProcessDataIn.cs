@@ -115,7 +115,7 @@ namespace IO_Link_Control_Tool
                             groupBoxProcessDataP1.BeginInvoke((Action)(() => { groupBoxProcessDataP1.Invalidate(); }));
 
                             //display result
-                            int numVal = _pdColletcion[0];
+                            int numVal = _pdCollection[0];
                             // A negative selection index falls back to the first process-data
                             // entry.
                             if (numVal < 0)
@@ -411,7 +411,7 @@ namespace IO_Link_Control_Tool
                             groupBoxProcessDataP2.BeginInvoke((Action)(() => { groupBoxProcessDataP2.Invalidate();}));
                             
                             //display result
-                            int numVal = _pdColletcion[1];
+                            int numVal = _pdCollection[1];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -660,7 +660,7 @@ namespace IO_Link_Control_Tool
                             groupBoxProcessDataP3.BeginInvoke((Action)(() => { groupBoxProcessDataP3.Invalidate();}));
 
                             //display result
-                            int numVal = _pdColletcion[2];
+                            int numVal = _pdCollection[2];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -894,7 +894,7 @@ namespace IO_Link_Control_Tool
                             groupBoxProcessDataP4.BeginInvoke((Action)(() => { groupBoxProcessDataP4.Invalidate();}));
 
                             //display result
-                            int numVal = _pdColletcion[3];
+                            int numVal = _pdCollection[3];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -1129,7 +1129,7 @@ namespace IO_Link_Control_Tool
                             groupBoxProcessDataP5.BeginInvoke((Action)(() => { groupBoxProcessDataP5.Invalidate();}));
 
                             //display result
-                            int numVal = _pdColletcion[4];
+                            int numVal = _pdCollection[4];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -1343,7 +1343,7 @@ namespace IO_Link_Control_Tool
                             // Queues a repaint of the group box.
                             groupBoxProcessDataP6.BeginInvoke((Action)(() => { groupBoxProcessDataP6.Invalidate();}));
                             //display result
-                            int numVal = _pdColletcion[5];
+                            int numVal = _pdCollection[5];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -1564,7 +1564,7 @@ namespace IO_Link_Control_Tool
                             // Queues a repaint of the group box.
                             groupBoxProcessDataP7.BeginInvoke((Action)(() => { groupBoxProcessDataP7.Invalidate();}));
                             //display result
-                            int numVal = _pdColletcion[6];
+                            int numVal = _pdCollection[6];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                                 numVal = 0;
@@ -1783,7 +1783,7 @@ namespace IO_Link_Control_Tool
                             // Queues a repaint of the group box.
                             groupBoxProcessDataP8.BeginInvoke((Action)(() => { groupBoxProcessDataP8.Invalidate();}));
                             //display result
-                            int numVal = _pdColletcion[7];
+                            int numVal = _pdCollection[7];
                             // A negative selection index falls back to the first entry.
                             if (numVal < 0)
                             {

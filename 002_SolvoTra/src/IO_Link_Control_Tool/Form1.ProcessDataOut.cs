@@ -89,7 +89,7 @@ namespace IO_Link_Control_Tool
         // PD IN SIO ON variables
         private static bool[] _pdInSIOOn = new bool[8];
         private static byte[] _wakeUpPort = new byte[8];
-        private static byte[] _pdColletcion = new byte[8];
+        private static byte[] _pdCollection = new byte[8];
         
 
         private void OperateP7()
@@ -505,9 +505,9 @@ namespace IO_Link_Control_Tool
                     // When a device with an output description is selected, its current output
                     // value overwrites whatever the user typed in the text box. With no device,
                     // the exception is swallowed and the typed text is used.
-                    if (deviceSelector.Process_Data_Collection.processdata[_pdColletcion[port]].processdataout != null)
+                    if (deviceSelector.Process_Data_Collection.processdata[_pdCollection[port]].processdataout != null)
                     {
-                        buffer = deviceSelector.GetRawVariableCurrentValue((ushort)_pdColletcion[port], 0, true);
+                        buffer = deviceSelector.GetRawVariableCurrentValue((ushort)_pdCollection[port], 0, true);
                         if (buffer != null)
                         {
                             string pdoutHex = "";

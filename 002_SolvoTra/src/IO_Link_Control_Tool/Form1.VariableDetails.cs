@@ -133,7 +133,7 @@ namespace IO_Link_Control_Tool
 				string name = "-";
 				if (variable.name != null)
 					name = variable.name.name;
-				AccessRights_t accessrights = variable.accesright;
+				AccessRights_t accessrights = variable.accessRights;
 				string rw = "";
 				rw += accessrights.read ? "R" : "";
 				rw += accessrights.write ? "W" : "";
@@ -420,7 +420,7 @@ namespace IO_Link_Control_Tool
 								datatype = "ArrayT";
 								if (variable.name != null)
 									name = variable.name.name;
-								accessrights = variable.accesright;
+								accessrights = variable.accessRights;
 								rw = "";
 								rw += accessrights.read ? "R" : "";
 								rw += accessrights.write ? "W" : "";

@@ -159,7 +159,7 @@ namespace IO_Link_Control_Tool {
                 }
                 catch { }
             }
-            ushort PDIstartIndex = _pdColletcion[port];
+            ushort PDIstartIndex = _pdCollection[port];
             ushort PDIindex = 0;
             for (int i = 0; i < ((DataGridView)sender).Rows.Count; i++)
             {

@@ -105,7 +105,7 @@ namespace IO_Link_Control_Tool
                 _LTADCOffset[i] = 0;
                 _LTBulbEnabled[i] = false;
                 _wakeUpPort[i] = 26;
-                _pdColletcion[i] = 0;
+                _pdCollection[i] = 0;
                 // Each queue is built with its port number, which ties its requests to that port.
                 _isduqueue[i] = new ISDUqueue_t((ushort)i, RequestISDU);
             }

@@ -583,7 +583,7 @@ namespace IO_Link_Control_Tool
                         //when any action is not completed, we block refresh: this is both because of the processing in background service applications and to prevent double device call issue on windows. Therefore in other sides refresh is locked with a while.
                         deviceActionCompleted = false;
                         RefreshPorts();
-                        StartPhysicalRemovelTest();
+                        StartPhysicalRemovalTest();
                                               
                     }
                     else if(wparam == 0x8000) //DBT_DEVICEARRIVAL
@@ -605,7 +605,7 @@ namespace IO_Link_Control_Tool
         /// if device is connected to usb hub while it is already physically disconnected for some reason, 
         /// then also we need to track that it is disconnected in the hubb part while asynchronous state machine can't update it. Therefore do physical remove test.
         /// </summary>
-        private void StartPhysicalRemovelTest()
+        private void StartPhysicalRemovalTest()
         {
 
                 // Polls the serial port list 7 times, 100 ms apart (about 700 ms in all). The

@@ -583,7 +583,7 @@ namespace IO_Link_Control_Tool
         private void DeviceFirmwareUpgrade(byte port, IOLinkDeviceDescription_t IODD)
         {
             // Lock the menu while the firmware upgrade is running
-            PortTabPages[port].PortState.InFirmwareUpgardeMode = true;
+            PortTabPages[port].PortState.InFirmwareUpgradeMode = true;
 
             DeviceFirmwareUpgrade firmwareUpgrade = new DeviceFirmwareUpgrade(port, IODD, this);
             DeviceFirmwareUpgradeCallback = firmwareUpgrade.ISDUReadAnswerCallback;
@@ -591,7 +591,7 @@ namespace IO_Link_Control_Tool
             firmwareUpgrade.ShowDialog();
 
             // Unlock the menu 
-            PortTabPages[port].PortState.InFirmwareUpgardeMode = false;
+            PortTabPages[port].PortState.InFirmwareUpgradeMode = false;
         }
 
 

@@ -103,7 +103,7 @@ E_PHYEVENTS_LPWRCH1,
       public bool EventRead;
       public bool EventAcknowledge;
       public ushort EventCounter;
-      public bool InFirmwareUpgardeMode;
+      public bool InFirmwareUpgradeMode;
       public ushort DeviceEvent;
       public uint DataStorageDownloadCounter;
       public bool IsConnected;

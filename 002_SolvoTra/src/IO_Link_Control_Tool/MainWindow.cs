@@ -681,7 +681,7 @@ namespace IO_Link_Control_Tool
 
             // Init IO DD catalog.
             IoddCatalog = new IODDCatalog(IODDCatalog.Source.ControlTool);
-            IoddCatalog.InitializeCalatog();
+            IoddCatalog.InitializeCatalog();
 
             // Set the default com interface. 
             comboBoxComInterface.SelectedIndex = 0;

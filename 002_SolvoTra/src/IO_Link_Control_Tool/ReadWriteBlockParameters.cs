@@ -178,12 +178,12 @@ namespace IO_Link_Control_Tool
             // Only parameters readable, or writable, within the given menu set are transferred.
             if (e_readwriteparameters == Form1.E_READPARAMETERS_t.E_READPARAMETERS)
             {
-                parameters = IODD.GetRestrictedParameters(menuset, v => v.accesright.read, 'R');
+                parameters = IODD.GetRestrictedParameters(menuset, v => v.accessRights.read, 'R');
                 this.Text = "Read block parameters";
             }
             else
             {
-                parameters = IODD.GetRestrictedParameters(menuset, v => (v.accesright.write),'W');
+                parameters = IODD.GetRestrictedParameters(menuset, v => (v.accessRights.write),'W');
                 this.Text = "Write block parameters";
             }
         }

@@ -96,7 +96,7 @@ namespace PortTabPage.Forms
                 _portTabPage.parameterPDForm.ClearPdStream(true);
                 _portTabPage.parameterPDForm.ClearOfflineParameters();
 
-               if(show) _portTabPage.deviceSelectorP1.FillVariableValueWithDefalutData();
+               if(show) _portTabPage.deviceSelectorP1.FillVariableValueWithDefaultData();
                 _portTabPage.parameterPDForm.initProcessDataPX();
                 if (!_portTabPage.parameterPDForm.listAllParameterToolStripMenuItem.Checked)
                 {

@@ -144,10 +144,10 @@ namespace PortTabPage.Forms
             // Keeps a copy of the requests that are still pending. If the end of the block is
             // answered with an inconsistent parameter set error, the affected parameters can still
             // be marked. The copy is taken before the end command is sent.
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
 
             if (blockParam)
@@ -266,10 +266,10 @@ namespace PortTabPage.Forms
                 WriteSelected(writableObject[i],true);
             }
 
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
 
             if (blockParam)
@@ -497,7 +497,7 @@ namespace PortTabPage.Forms
                     }
                     else
                     {
-                        streamTemp = _portTabPage.deviceSelectorP1.GetRawVariableCurrentValue((ushort)_portTabPage.Properties._pdColletcion[port], 0, true);
+                        streamTemp = _portTabPage.deviceSelectorP1.GetRawVariableCurrentValue((ushort)_portTabPage.Properties._pdCollection[port], 0, true);
                         
                     }
 
@@ -548,7 +548,7 @@ namespace PortTabPage.Forms
         /// <returns></returns>
         private bool TrySetPDOut(byte[] stream, out string errorMessage)
         {
-            int collection_index = _portTabPage.Properties._pdColletcion[_portTabPage.port];
+            int collection_index = _portTabPage.Properties._pdCollection[_portTabPage.port];
             bool isValid = true;
             errorMessage = string.Empty;
 
@@ -884,7 +884,7 @@ namespace PortTabPage.Forms
             // Clears both the pending requests and the inconsistency snapshot. Any answer arriving
             // after this finds an empty queue.
             _parametersReadWrite.Clear();
-            _inconsistanceParamSet.Clear();
+            _inconsistentParamSet.Clear();
             treeListView1.BeginInvoke((Action)(() =>
             {
                 _inProgressAnimation.Stop();
@@ -954,7 +954,7 @@ namespace PortTabPage.Forms
             // returned for the codes.
             if(errorMessage.Equals("Inconsistent parameter set", StringComparison.Ordinal))
             {
-                SetInconsistenceParameterSet();
+                SetInconsistentParameterSet();
             }
 
             // With no pending request, the error cannot be matched to a parameter and is only

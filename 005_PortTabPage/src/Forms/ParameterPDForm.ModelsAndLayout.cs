@@ -169,12 +169,12 @@ namespace PortTabPage.Forms
             }
 
             //set parameter for inconsistance check
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             // Takes a snapshot of _parametersReadWrite after the reads; later changes to that list
             // do not reach this snapshot, but the elements are the same object references.
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
             if (bpa)
             {
@@ -281,7 +281,7 @@ namespace PortTabPage.Forms
 
             // Stores the chosen collection index per port; Convert.ToByte throws OverflowException
             // for an index below 0 or above 255.
-            _portTabPage.Properties._pdColletcion[port] = Convert.ToByte(pdCollectionIndex);
+            _portTabPage.Properties._pdCollection[port] = Convert.ToByte(pdCollectionIndex);
 
             // PDIn ******************************************
             if (_portTabPage.deviceSelectorP1.Process_Data_Collection.processdata[pdCollectionIndex].processdatain != null)

@@ -266,7 +266,7 @@ namespace PortTabPage.Forms
         /// Drops the head of the queue, so confirmations must arrive in the same order the writes
         /// were sent. An empty list is ignored.
         /// </summary>
-        public void OfflineParameterWrited()
+        public void OfflineParameterWritten()
         {
             if (_offlineChangedObjects.Count > 0)
             {

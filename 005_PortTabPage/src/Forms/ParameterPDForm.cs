@@ -64,7 +64,7 @@ namespace PortTabPage.Forms
 
         private List<object> _offlineChangedObjects;
         private List<object> _parametersReadWrite;
-        private List<object> _inconsistanceParamSet;
+        private List<object> _inconsistentParamSet;
         private Animation _inProgressAnimation;
         private Animation _successAnimation;
         private Animation _errorAnimation;
@@ -243,7 +243,7 @@ namespace PortTabPage.Forms
 
             _offlineChangedObjects = new List<object>();
             _parametersReadWrite = new List<object>();
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
 
             // needed to hold the streams in the ObjectListView
             objectListViewPDin.Roots = new List<ProcessDataStream_t>() { _processDataInStream };
@@ -527,7 +527,7 @@ namespace PortTabPage.Forms
         {
             VariableModel_t var = new VariableModel_t(variable,
                 E_MENU_t.e_undefined,
-                variable.accesright,
+                variable.accessRights,
                 0.0f,
                 1f,
                 null,
@@ -577,7 +577,7 @@ namespace PortTabPage.Forms
                         }
                         else
                         {
-                            recItem.accessrightrestriction = variable.accesright;
+                            recItem.accessrightrestriction = variable.accessRights;
                         }
 
                         RecordItemModel_t item = new RecordItemModel_t(variable,
@@ -607,13 +607,13 @@ namespace PortTabPage.Forms
         /// Marks every collected parameter as inconsistent; entries that are not menu models are
         /// skipped.
         /// </summary>
-        private void SetInconsistenceParameterSet()
+        private void SetInconsistentParameterSet()
         {
-            for (int i = 0; i < _inconsistanceParamSet.Count; i++)
+            for (int i = 0; i < _inconsistentParamSet.Count; i++)
             {
-                if (_inconsistanceParamSet[i] is AbstractMenuModel)
+                if (_inconsistentParamSet[i] is AbstractMenuModel)
                 {
-                    AbstractMenuModel item = (AbstractMenuModel)_inconsistanceParamSet[i];
+                    AbstractMenuModel item = (AbstractMenuModel)_inconsistentParamSet[i];
                     item.ReferencedVariable.ValueState = E_VALUE_STATE_t.e_valueInconsistance;
                     item.ErrorMessage = "Parameter was in an inconsistance parameter set.";
                 }

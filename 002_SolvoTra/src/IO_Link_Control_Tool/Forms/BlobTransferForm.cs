@@ -315,10 +315,10 @@ namespace IO_Link_Control_Tool.Forms
                 SIW.E_SIW_RET ret = SIW.E_SIW_RET.OK;
                 IOL_enumerations.E_PARAM_REQUEST_STATE state = IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_ERROR;
                 ushort iolError = 0;
-                byte[] chonstant = null;
+                byte[] blobIdBytes = null;
                 short chValue;
 
-                if (SIW.E_SIW_RET.OK == (ret = SIW.Parameter_read(Port, BLOB_ID_INDEX, 0, out chonstant, out state, out iolError)))
+                if (SIW.E_SIW_RET.OK == (ret = SIW.Parameter_read(Port, BLOB_ID_INDEX, 0, out blobIdBytes, out state, out iolError)))
                 {
                     if (state == IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_ERROR)
                     {
@@ -327,7 +327,7 @@ namespace IO_Link_Control_Tool.Forms
                         MessageBox.Show(string.Format("Reading the BLOB Id parameter (index: {0}) failed with error: {1}.", BLOB_ID_INDEX, Utility.GetErrorDescription((byte)(iolError >> 8), (byte)iolError)), "Error");
                         return;
                     }
-                    else if (chonstant == null || chonstant.Length != 2)
+                    else if (blobIdBytes == null || blobIdBytes.Length != 2)
                     {
                         MessageBox.Show("Invalid BLOB Id data, it must be two octet.", "Error");
                         return;
@@ -336,7 +336,7 @@ namespace IO_Link_Control_Tool.Forms
                     // The two octets are combined big-endian, e.g. {0x12, 0x34} gives 0x1234. Any
                     // non-zero value is treated as an active transfer, including {0xFF, 0xFF},
                     // which is -1 after the cast to short.
-                    chValue = (short)((chonstant[0] << 8) | chonstant[1]);
+                    chValue = (short)((blobIdBytes[0] << 8) | blobIdBytes[1]);
                     bool error = false;
                     DialogResult dRet;
 
@@ -464,23 +464,23 @@ namespace IO_Link_Control_Tool.Forms
                 SIW.E_SIW_RET ret = SIW.E_SIW_RET.OK;
                 IOL_enumerations.E_PARAM_REQUEST_STATE state = IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_ERROR;
                 ushort iolError = 0;
-                byte[] chonstant = null;
+                byte[] blobIdBytes = null;
                 short chValue;
 
-                if (SIW.E_SIW_RET.OK == (ret = SIW.Parameter_read(Port, BLOB_ID_INDEX, 0, out chonstant, out state, out iolError)))
+                if (SIW.E_SIW_RET.OK == (ret = SIW.Parameter_read(Port, BLOB_ID_INDEX, 0, out blobIdBytes, out state, out iolError)))
                 {
                     if (state == IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_ERROR)
                     {
                         MessageBox.Show(string.Format("Reading the BLOB Id parameter (index: {0}) failed with error: {1}.", BLOB_ID_INDEX, Utility.GetErrorDescription((byte)(iolError >> 8), (byte)iolError)), "Error");
                         return;
                     }
-                    else if (chonstant == null || chonstant.Length != 2)
+                    else if (blobIdBytes == null || blobIdBytes.Length != 2)
                     {
                         MessageBox.Show("Invalid BLOB Id data, it must be two octet.", "Error");
                         return;
                     }
 
-                    chValue = (short)((chonstant[0] << 8) | chonstant[1]);
+                    chValue = (short)((blobIdBytes[0] << 8) | blobIdBytes[1]);
                     bool error = false;
                     DialogResult dRet;
 

@@ -184,7 +184,7 @@ namespace IO_Link_Control_Tool.Forms
             {
                 // The non-short-circuit &= queries every port even after one fails, so each
                 // control has run its query before the result is used.
-                isCfgOptionSupported &= _portSIOConfigurationControls[portindex].QuerieSupportedOptions();
+                isCfgOptionSupported &= _portSIOConfigurationControls[portindex].QuerySupportedOptions();
             }
 
             // not supported show error and disable all controls

@@ -9,7 +9,7 @@ namespace IO_Link_Control_Tool.User_Controls
 {
     /// <summary>
     /// The SIO settings of the C/Q and the I/Q line of one port. The choices are those the master
-    /// reports as supported (QuerieSupportedOptions); ActualizeState shows the current settings.
+    /// reports as supported (QuerySupportedOptions); ActualizeState shows the current settings.
     /// </summary>
     public partial class PortSIOConfigurationControl : UserControl
     {
@@ -70,7 +70,7 @@ namespace IO_Link_Control_Tool.User_Controls
         /// <summary>
         /// Fills the choices from the master; false when the master does not answer.
         /// </summary>
-        public bool QuerieSupportedOptions()
+        public bool QuerySupportedOptions()
         {
             SupportedSIOOptions_t cqOptions = null;
             SupportedSIOOptions_t iqOptions = null;

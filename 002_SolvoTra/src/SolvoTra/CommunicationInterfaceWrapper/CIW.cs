@@ -793,7 +793,7 @@ namespace SolvoTra.CommunicationInterfaceWrapper
         {
             // Receives the length the serial wrapper reports; it is not passed back to the caller,
             // so only iqData carries the result.
-            ushort datastorage_lenth = 0;
+            ushort iqLength = 0;
             E_CIW_CONNECTION_TYPE e_ciw_connection_type = _e_ciw_connection_type;
             E_CIW_RET e_ciw_ret;
             switch (e_ciw_connection_type)
@@ -808,7 +808,7 @@ namespace SolvoTra.CommunicationInterfaceWrapper
                 case E_CIW_CONNECTION_TYPE.USB_CAN_PLUS:
                 case E_CIW_CONNECTION_TYPE.FTDI_USB_SPI:
                 case E_CIW_CONNECTION_TYPE.PEAK_PCAN_USB:
-                    e_ciw_ret = _siw_ret_2_ciw_ret(SIW.IQ_in_get(port, ref iqData, ref datastorage_lenth));
+                    e_ciw_ret = _siw_ret_2_ciw_ret(SIW.IQ_in_get(port, ref iqData, ref iqLength));
                     break;
                 default:
                     e_ciw_ret = E_CIW_RET.COMMUNICATION_INTERFACE_NOT_SUPPORTED;

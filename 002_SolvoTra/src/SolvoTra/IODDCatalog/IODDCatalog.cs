@@ -46,7 +46,7 @@ namespace IODD_Catalog
         /// <summary>
         /// Creates the catalog folder, checks the catalog against its files and loads it.
         /// </summary>
-        public void InitializeCalatog()
+        public void InitializeCatalog()
         {
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "SolvoTra GmbH", "IO-Link", "Devices"));
             _catalog.CheckVendorTable();

@@ -32,7 +32,7 @@ namespace SolvoTra.IODDCatalog
         {
             IODDDownload download = new IODDDownload();
             download.DownloadFile(vendorId, deviceId);
-            download.ExractTheDownloadedFile();
+            download.ExtractTheDownloadedFile();
 
             foreach (string file in Directory.GetFiles(Path.Combine(download.DirectoryPath, download.FileName), "*.xml", SearchOption.AllDirectories))
             {

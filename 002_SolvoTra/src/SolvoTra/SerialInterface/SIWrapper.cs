@@ -233,32 +233,32 @@ namespace SolvoTra.SerialInterface
 						catch
 						{ }
 					}
-					byte productIDLenght = answer_telegram[35];
-					if(productIDLenght > 0)
+					byte productIDLength = answer_telegram[35];
+					if(productIDLength > 0)
 					{
 						try
 						{
-							deviceInfo.productID = Encoding.Default.GetString(answer_telegram.ToArray(), 36, productIDLenght);
+							deviceInfo.productID = Encoding.Default.GetString(answer_telegram.ToArray(), 36, productIDLength);
 						}
 						catch
 						{ }
 					}
-					byte manufacturingNameLenght = answer_telegram[35 + productIDLenght + 1];
-					if(manufacturingNameLenght > 0)
+					byte manufacturingNameLength = answer_telegram[35 + productIDLength + 1];
+					if(manufacturingNameLength > 0)
 					{
 						try
 						{
-							deviceInfo.vendorName = Encoding.Default.GetString(answer_telegram.ToArray(), 35 + productIDLenght + 2, manufacturingNameLenght);
+							deviceInfo.vendorName = Encoding.Default.GetString(answer_telegram.ToArray(), 35 + productIDLength + 2, manufacturingNameLength);
 						}
 						catch
 						{ }
 					}
-					byte productNameLenght = answer_telegram[35 + productIDLenght + manufacturingNameLenght + 2];
+					byte productNameLenght = answer_telegram[35 + productIDLength + manufacturingNameLength + 2];
 					if(productNameLenght > 0)
                     {
 						try
 						{
-							deviceInfo.productName = Encoding.Default.GetString(answer_telegram.ToArray(), 35 + productIDLenght + manufacturingNameLenght + 3, productNameLenght);
+							deviceInfo.productName = Encoding.Default.GetString(answer_telegram.ToArray(), 35 + productIDLength + manufacturingNameLength + 3, productNameLenght);
 						}
 						catch
 						{ }

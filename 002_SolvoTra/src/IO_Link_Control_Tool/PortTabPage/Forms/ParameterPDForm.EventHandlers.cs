@@ -514,10 +514,10 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
             // The set being read or written is copied so that parameters left inconsistent after
             // the block can be tracked.
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
 
             if (blockCmdNeeded)
@@ -546,10 +546,10 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 WriteSelected(selectedItems[i], true);
             }
 
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
 
             if (blockCmdNeeded)
@@ -786,10 +786,10 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 ReadSelected(selectedItems[i]);
             }
 
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             for (int i = 0; i < _parametersReadWrite.Count; i++)
             {
-                _inconsistanceParamSet.Add(_parametersReadWrite[i]);
+                _inconsistentParamSet.Add(_parametersReadWrite[i]);
             }
 
             if (blockCmdNeeded)

@@ -419,31 +419,31 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         /// Marks every parameter of the inconsistent set as being in error so the view can show it;
         /// parameters without a datatype are skipped.
         /// </summary>
-        private void SetInconsistenceParameterSet()
+        private void SetInconsistentParameterSet()
         {
-            for (int i = 0; i < _inconsistanceParamSet.Count; i++ )
+            for (int i = 0; i < _inconsistentParamSet.Count; i++ )
             {
-                if (_inconsistanceParamSet[i] is SolvoTra.IOLink.IODD.Models.VariableModel_t)
+                if (_inconsistentParamSet[i] is SolvoTra.IOLink.IODD.Models.VariableModel_t)
                 {
-                    SolvoTra.IOLink.IODD.Models.VariableModel_t param = (SolvoTra.IOLink.IODD.Models.VariableModel_t)_inconsistanceParamSet[i];
+                    SolvoTra.IOLink.IODD.Models.VariableModel_t param = (SolvoTra.IOLink.IODD.Models.VariableModel_t)_inconsistentParamSet[i];
                     SolvoTra.IOLink.IODD.Datatypes.Datatype_t datatype = param.GetDatatype();
                     if (datatype != null)
                     {
                         datatype.SetValueState(SolvoTra.IOLink.IODD.Types.ValueState.Error, 0);
                     }
                 }
-                else if (_inconsistanceParamSet[i] is SolvoTra.IOLink.IODD.Models.RecordItemModel_t)
+                else if (_inconsistentParamSet[i] is SolvoTra.IOLink.IODD.Models.RecordItemModel_t)
                 {
-                    SolvoTra.IOLink.IODD.Models.RecordItemModel_t param = (SolvoTra.IOLink.IODD.Models.RecordItemModel_t)_inconsistanceParamSet[i];
+                    SolvoTra.IOLink.IODD.Models.RecordItemModel_t param = (SolvoTra.IOLink.IODD.Models.RecordItemModel_t)_inconsistentParamSet[i];
                     SolvoTra.IOLink.IODD.Datatypes.Datatype_t datatype = param.GetDatatype();
                     if (datatype != null)
                     {
                         datatype.SetValueState(SolvoTra.IOLink.IODD.Types.ValueState.Error, 0);
                     }
                 }
-                else if (_inconsistanceParamSet[i] is SolvoTra.IOLink.IODD.Models.ArrayItemModel_t)
+                else if (_inconsistentParamSet[i] is SolvoTra.IOLink.IODD.Models.ArrayItemModel_t)
                 {
-                    SolvoTra.IOLink.IODD.Models.ArrayItemModel_t param = (SolvoTra.IOLink.IODD.Models.ArrayItemModel_t)_inconsistanceParamSet[i];
+                    SolvoTra.IOLink.IODD.Models.ArrayItemModel_t param = (SolvoTra.IOLink.IODD.Models.ArrayItemModel_t)_inconsistentParamSet[i];
                     SolvoTra.IOLink.IODD.Datatypes.Datatype_t datatype = param.GetDatatype();
                     if (datatype != null)
                     {

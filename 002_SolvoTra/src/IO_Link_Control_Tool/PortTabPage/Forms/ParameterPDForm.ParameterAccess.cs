@@ -384,7 +384,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         /// <summary>
         /// This method sends a signal that an offline parameter has been written to the configuration.
         /// </summary>
-        public void OfflineParameterWrited()
+        public void OfflineParameterWritten()
         {
             // Only the first entry is removed, so each call assumes the written parameters arrive
             // in the same order they were queued in _offlineChangedObjects.
@@ -743,7 +743,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
                 // WriteSelected is called with clearFromOffline set to false, because removing
                 // entries here would change the list while it is being enumerated. Entries are
-                // instead dropped one at a time by OfflineParameterWrited.
+                // instead dropped one at a time by OfflineParameterWritten.
                 foreach (var parameterModel in _offlineChangedObjects)
                     WriteSelected(parameterModel, false);
 

@@ -42,7 +42,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         public void StopProgressAnimation()
         {
             _parametersReadWrite.Clear();
-            _inconsistanceParamSet.Clear();
+            _inconsistentParamSet.Clear();
             
             treeListViewParameters.BeginInvoke(new System.Action(() =>
             {
@@ -54,7 +54,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         /// _parametersReadWrite is a FIFO of parameters waiting for an answer. Each answer
         /// refreshes and removes only the head element. An empty queue is a no-op.
         /// </summary>
-        public void IsdeSucceseeded()
+        public void IsduSucceeded()
         {
             try
             {
@@ -81,7 +81,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             // This is an exact string match. If GetErrorMessage words this case differently, the
             // inconsistent-set marking stops happening.
             if (errorMessage.Equals("Inconsistent parameter set"))
-                SetInconsistenceParameterSet();
+                SetInconsistentParameterSet();
         
             if (_parametersReadWrite.Count > 0)
             {
@@ -96,7 +96,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
 
         /// <summary>
         /// Can be called from the communication thread. It also ends offline parametrisation, so
-        /// later answers no longer call OfflineParameterWrited.
+        /// later answers no longer call OfflineParameterWritten.
         /// </summary>
         public void StopProgress()
         {
@@ -132,7 +132,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         /// Parameters gathered for the inconsistent-parameter-set case. This list is cleared
         /// together with the read/write queue.
         /// </summary>
-        private List<object> _inconsistanceParamSet;
+        private List<object> _inconsistentParamSet;
         public byte[] DataStorageContent = null;
         private ProcessDataStream_t _processDataInStream;
         private ProcessDataStream_t _processDataOutStream;
@@ -287,7 +287,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             _processDataOutStream = new ProcessDataStream_t(StreamType.ProcessDataOut);
             _offlineChangedObjects = new List<AbstractModelBase_t>();
             _parametersReadWrite = new List<object>();
-            _inconsistanceParamSet = new List<object>();
+            _inconsistentParamSet = new List<object>();
             objectListViewPDin.Roots = new List<ProcessDataStream_t>() { _processDataInStream };
             objectListViewPDout.Roots = new List<ProcessDataStream_t>() { _processDataOutStream };
         } 
@@ -357,14 +357,14 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                 _portTabPage.LogActionForm.LogAction(isduRequest, e_isduanswer);
           
             if (this.IsEndOfBlockParametrization(isduRequest, e_isduanswer))           
-                 SetInconsistenceParameterSet();         
+                 SetInconsistentParameterSet();         
 
             // A successful read with no data and no error code is closed here, before the request
             // type is checked. Condition, custom, system and DPO requests with an empty answer
             // therefore only advance the queue. A custom request never reaches
             // CustomIsduAnswerReceived in this case.
             if (isduRequest.direction == MainWindow.ISDUDirection_t.E_READ && e_isduanswer == IOL_enumerations.E_PARAM_REQUEST_STATE.FINISHED_SUCCESS && (data == null || data.Length == 0) && errorCode == 0)
-            { IsdeSucceseeded(); return; }
+            { IsduSucceeded(); return; }
          
             // Condition reads only feed the IODD model and return early. They are never taken from
             // _parametersReadWrite and do not trigger the offline write step below.
@@ -407,7 +407,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             if (_dpoHandler.Finished)
                             {
                                 _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.ReadPositive, _dpoHandler.GetData(), 0, 0);
-                                IsdeSucceseeded();
+                                IsduSucceeded();
                                 _dpoHandler.Acknowledge();
                             }
                         }
@@ -418,7 +418,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                                 _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.ReadPositive, data, 0, 0);
                             }
                             catch { }
-                            IsdeSucceseeded();
+                            IsduSucceeded();
                         }
                     }
                     else if (isduRequest.direction == MainWindow.ISDUDirection_t.E_WRITE)
@@ -431,7 +431,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                             if(_dpoHandler.Finished)
                             {
                                 _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, _dpoHandler.ObjectQueue[0].RecordItemModel.RecordItemRef.Subindex, IsduResponse.WritePositive, null, 0, 0);
-                                IsdeSucceseeded();
+                                IsduSucceeded();
                                 _dpoHandler.Acknowledge();
                             }
                         }                                                   
@@ -439,7 +439,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                         {
                             try { _portTabPage.IoddModel.SetIsduAnswer(isduRequest.index, isduRequest.subindex, IsduResponse.WritePositive, null, 0, 0); }
                             catch { }
-                            IsdeSucceseeded();
+                            IsduSucceeded();
                         }
                     }                                                   
                 }
@@ -463,7 +463,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             // Runs after every answer that gets this far, successful or negative, so the offline
             // write sequence advances even when a write fails.
             if (IsOfflineParametrisation)
-                OfflineParameterWrited();
+                OfflineParameterWritten();
         }
 
         /// <summary>

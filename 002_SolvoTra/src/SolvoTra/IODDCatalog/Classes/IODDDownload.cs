@@ -149,7 +149,7 @@ namespace SolvoTra.IODDCatalog.Classes
         /// <summary>
         /// Extract the Downloaded and Zipped *.iodd File
         /// </summary>
-        public void ExractTheDownloadedFile()
+        public void ExtractTheDownloadedFile()
         {
             // quick check if the file is there
             if (!File.Exists(_directoryPath + @"\" + _fileName)) throw new FileNotFoundException("The downloaded file does not found.");

@@ -23,7 +23,7 @@ namespace SolvoTra.IOLink.IODD
                 throw new NullReferenceException(TextResource.fileDoesNotExistErrorString);
 
             XmlNamespaceManager xnsm = new XmlNamespaceManager(xDoc.NameTable);
-            DatatypeCollection_t dataypeCollection = null;
+            DatatypeCollection_t datatypeCollection = null;
            
             XmlElement root = xDoc.DocumentElement;
             // The root node's text collection replaces the shared one. The last standard file
@@ -39,10 +39,10 @@ namespace SolvoTra.IOLink.IODD
             foreach(XmlNode n in root)
             {
                 if (n.Name == "DatatypeCollection")
-                    dataypeCollection = new DatatypeCollection_t(n);
+                    datatypeCollection = new DatatypeCollection_t(n);
                 else if (n.Name == "VariableCollection")
                 {
-                    VariableCollection_t variableCollection = new VariableCollection_t(n, dataypeCollection, ioddVersion);
+                    VariableCollection_t variableCollection = new VariableCollection_t(n, datatypeCollection, ioddVersion);
                     foreach (Variable_t v in variableCollection.Variables)
                     {
                         // Variables from the 1.1 file go to StandardVariables; all others go to

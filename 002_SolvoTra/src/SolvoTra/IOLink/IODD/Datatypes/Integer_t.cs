@@ -442,9 +442,9 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             node.AppendChild(singleValue.ToXmlNode(xDoc));
          }
 
-         foreach (ValueRange_t valurRange in ValueRanges)
+         foreach (ValueRange_t valueRange in ValueRanges)
          {
-            node.AppendChild(valurRange.ToXmlNode(xDoc));
+            node.AppendChild(valueRange.ToXmlNode(xDoc));
          }
 
 
@@ -689,8 +689,8 @@ namespace SolvoTra.IOLink.IODD.Datatypes
                {
                   // Scaled display value, e.g. raw 235, gradient 0.1, offset 0 gives 23.5, then
                   // truncated to DecimalPrecision digits.
-                  decimal valueWithOffestAndGradient = (decimal)value * gradient + offset;
-                  return Utility.TruncateDecimal(valueWithOffestAndGradient, displayFormat.DecimalPrecision).ToString(CultureInfo.InvariantCulture);
+                  decimal valueWithOffsetAndGradient = (decimal)value * gradient + offset;
+                  return Utility.TruncateDecimal(valueWithOffsetAndGradient, displayFormat.DecimalPrecision).ToString(CultureInfo.InvariantCulture);
                }
                else
                {
@@ -718,8 +718,8 @@ namespace SolvoTra.IOLink.IODD.Datatypes
             //we have an integer value
             if (offset != 0 || gradient != 1)
             {
-               decimal valueWithOffestAndGradient = (decimal)value * gradient + offset;
-               return valueWithOffestAndGradient.ToString(CultureInfo.InvariantCulture);
+               decimal valueWithOffsetAndGradient = (decimal)value * gradient + offset;
+               return valueWithOffsetAndGradient.ToString(CultureInfo.InvariantCulture);
             }
             else
             {

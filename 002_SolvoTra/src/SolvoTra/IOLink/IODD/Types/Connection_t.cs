@@ -64,7 +64,7 @@ namespace SolvoTra.IOLink.IODD.Types
 
 
         #region Methods
-        private void AllocateResuorces()
+        private void AllocateResources()
         {
             _productRefs = new List<string>();
             // Capacity follows MaximumNumberOfWires; it is only an initial size, and Add does not
@@ -93,7 +93,7 @@ namespace SolvoTra.IOLink.IODD.Types
         {
             _connectionSymbol = string.Empty;
 			_description = null;
-            AllocateResuorces();
+            AllocateResources();
         }
         public Connection_t(XmlNode connectionNode)
         {
@@ -101,7 +101,7 @@ namespace SolvoTra.IOLink.IODD.Types
             if (connectionNode == null)
                 throw new MissingMemberException("Test node is missing from the IODD xml file.");
 
-            AllocateResuorces();
+            AllocateResources();
 
             XmlAttribute connectionSymbolAttr = XmlHelper.GetAttribute(connectionNode, AttributeConnectionSymbol);
 			if(connectionSymbolAttr != null)

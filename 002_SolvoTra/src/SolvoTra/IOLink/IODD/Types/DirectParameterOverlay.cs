@@ -66,7 +66,7 @@ namespace SolvoTra.IOLink.IODD.Types
 
             //Get all optional attributes.
             XmlAttribute defaultValueAttribute = XmlHelper.GetAttribute(variableNode, Variable_t.AttributeDefaultValue);
-            XmlAttribute dynamicAttributte = XmlHelper.GetAttribute(variableNode, Variable_t.AttributeDynamic);
+            XmlAttribute dynamicAttribute = XmlHelper.GetAttribute(variableNode, Variable_t.AttributeDynamic);
             XmlAttribute excludedStorageAttribute = XmlHelper.GetAttribute(variableNode, Variable_t.AttributeExcludedFromDataStorage);
             XmlAttribute modifiesOtherVariablesAttribute = XmlHelper.GetAttribute(variableNode, Variable_t.AttributeModifiesOtherVariables);
 
@@ -75,9 +75,9 @@ namespace SolvoTra.IOLink.IODD.Types
                 DefaultValue = defaultValueAttribute.Value;
             }
 
-            if (dynamicAttributte != null)
+            if (dynamicAttribute != null)
             {
-                Dynamic = XmlHelper.XmlAttributeToBoolean(dynamicAttributte);
+                Dynamic = XmlHelper.XmlAttributeToBoolean(dynamicAttribute);
             }
 
             if (excludedStorageAttribute != null)

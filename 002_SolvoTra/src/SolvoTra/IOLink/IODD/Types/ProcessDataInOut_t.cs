@@ -20,7 +20,7 @@ namespace SolvoTra.IOLink.IODD.Types
         private ushort _bitLength;
         public const String AttributeBitLength = "bitLength";
 
-        public const String AttirbuteDataTypeId = "datatypeId";
+        public const String AttributeDataTypeId = "datatypeId";
 
         public const String ElementDatatype = "Datatype";
 
@@ -154,7 +154,7 @@ namespace SolvoTra.IOLink.IODD.Types
                 }
                 else if (childNode.LocalName.Equals(ProcessDataInOut_t.ElementDatatypeRef))
                 {
-                    XmlAttribute datatypeIdAttribute = childNode.GetAttribute(AttirbuteDataTypeId);
+                    XmlAttribute datatypeIdAttribute = childNode.GetAttribute(AttributeDataTypeId);
                     if (datatypeIdAttribute != null)
                     {
                         string idRef = datatypeIdAttribute.Value;

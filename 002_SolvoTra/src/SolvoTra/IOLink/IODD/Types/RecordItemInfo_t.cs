@@ -104,13 +104,13 @@ namespace SolvoTra.IOLink.IODD.Types
                 XmlAttribute excludeDataStorageAttribute =
                     recordItemInfoNode.GetAttribute(AttributeExcludedFromDataStorageName);
 
-                XmlAttribute modifiesOtherVarialblesAttribute =
+                XmlAttribute modifiesOtherVariablesAttribute =
                     recordItemInfoNode.GetAttribute(AttributeModifiesOtherVariablesName);
 
                 // Both attributes are null when absent. An extension method can be called on null,
                 // so the result in that case comes from XmlAttributeToBoolean.
                 this._excludedFromDataStorage = excludeDataStorageAttribute.XmlAttributeToBoolean();
-                this._modifiesOtherVariables = modifiesOtherVarialblesAttribute.XmlAttributeToBoolean();
+                this._modifiesOtherVariables = modifiesOtherVariablesAttribute.XmlAttributeToBoolean();
             }
             else
             {
