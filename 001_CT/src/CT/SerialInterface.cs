@@ -2041,7 +2041,7 @@ namespace CT
             telegram[1] = System.Convert.ToByte(length + datalength);
             telegram[2] = (byte)port;
             if (datalength <= 0)
-                telegram[3] = (byte)1;
+                telegram[3] = 1;
             else
                 telegram[3] = (byte)0;
             

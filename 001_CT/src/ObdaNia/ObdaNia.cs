@@ -635,14 +635,14 @@ namespace ObdaNia
             {
                 // Port numbers are 0-based; 0..7 map to the flags named Port1..Port8. Other values
                 // are ignored.
-                case (UInt16)0: _statusFlags.pdOutValidPort1 = true; break;
-                case (UInt16)1: _statusFlags.pdOutValidPort2 = true; break;
-                case (UInt16)2: _statusFlags.pdOutValidPort3 = true; break;
-                case (UInt16)3: _statusFlags.pdOutValidPort4 = true; break;
-                case (UInt16)4: _statusFlags.pdOutValidPort5 = true; break;
-                case (UInt16)5: _statusFlags.pdOutValidPort6 = true; break;
-                case (UInt16)6: _statusFlags.pdOutValidPort7 = true; break;
-                case (UInt16)7: _statusFlags.pdOutValidPort8 = true; break;
+                case 0: _statusFlags.pdOutValidPort1 = true; break;
+                case 1: _statusFlags.pdOutValidPort2 = true; break;
+                case 2: _statusFlags.pdOutValidPort3 = true; break;
+                case 3: _statusFlags.pdOutValidPort4 = true; break;
+                case 4: _statusFlags.pdOutValidPort5 = true; break;
+                case 5: _statusFlags.pdOutValidPort6 = true; break;
+                case 6: _statusFlags.pdOutValidPort7 = true; break;
+                case 7: _statusFlags.pdOutValidPort8 = true; break;
             }
         }
 
@@ -650,14 +650,14 @@ namespace ObdaNia
         {
             switch (port)
             {
-                case (UInt16)0: _statusFlags.pdOutInvalidPort1 = true; break;
-                case (UInt16)1: _statusFlags.pdOutInvalidPort2 = true; break;
-                case (UInt16)2: _statusFlags.pdOutInvalidPort3 = true; break;
-                case (UInt16)3: _statusFlags.pdOutInvalidPort4 = true; break;
-                case (UInt16)4: _statusFlags.pdOutInvalidPort5 = true; break;
-                case (UInt16)5: _statusFlags.pdOutInvalidPort6 = true; break;
-                case (UInt16)6: _statusFlags.pdOutInvalidPort7 = true; break;
-                case (UInt16)7: _statusFlags.pdOutInvalidPort8 = true; break;
+                case 0: _statusFlags.pdOutInvalidPort1 = true; break;
+                case 1: _statusFlags.pdOutInvalidPort2 = true; break;
+                case 2: _statusFlags.pdOutInvalidPort3 = true; break;
+                case 3: _statusFlags.pdOutInvalidPort4 = true; break;
+                case 4: _statusFlags.pdOutInvalidPort5 = true; break;
+                case 5: _statusFlags.pdOutInvalidPort6 = true; break;
+                case 6: _statusFlags.pdOutInvalidPort7 = true; break;
+                case 7: _statusFlags.pdOutInvalidPort8 = true; break;
             }
         }
         #endregion
@@ -2056,9 +2056,9 @@ namespace ObdaNia
             sbuffer[0] = 0xbb;
             sbuffer[1] = 0xbb;
             TotalPhase.AardvarkApi.aa_spi_write(_aardvarkHandle,
-                                                      (UInt16)2,
+                                                      2,
                                                       sbuffer,
-                                                      (UInt16)2,
+                                                      2,
                                                       abuffer);
             wantedDataLength = abuffer[1];
             // A length of 2 or less means no answer is stored, and isAnswerReceived stays false,
@@ -2077,9 +2077,9 @@ namespace ObdaNia
                 {
                     System.Threading.Thread.Sleep(1);
                     TotalPhase.AardvarkApi.aa_spi_write(_aardvarkHandle,
-                                                     (UInt16)1,
+                                                     1,
                                                      sbuffer,
-                                                     (UInt16)1,
+                                                     1,
                                                      abuffer);
                     everything[i + 2] = abuffer[0];
                 }

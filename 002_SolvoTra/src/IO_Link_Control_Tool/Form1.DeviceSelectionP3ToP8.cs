@@ -120,7 +120,7 @@ namespace IO_Link_Control_Tool
                 // The port number passed to the interface is zero-based, so port 3 is index 2.
                 // This call runs after the process data and parameters are filled, and it runs
                 // even when both lengths fell back to 0.
-                ObdaNia.ObdaNia.SetPDLength((ushort)2, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(2, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -199,7 +199,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP3.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)2, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(2, 0, 0);
 
                 // show device name in topology tree
                 try
@@ -326,7 +326,7 @@ namespace IO_Link_Control_Tool
                     // just keep set PDOutLen = 0;
                 }
                 // Index 3 is port 4. The lengths are sent even when both are 0.
-                ObdaNia.ObdaNia.SetPDLength((ushort)3, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(3, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -402,7 +402,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP4.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)3, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(3, 0, 0);
 
                 // show device name in topology tree
                 try
@@ -523,7 +523,7 @@ namespace IO_Link_Control_Tool
                     // just keep set PDOutLen = 0;
                 }
                 // Index 4 is port 5.
-                ObdaNia.ObdaNia.SetPDLength((ushort)4, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(4, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -599,7 +599,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP5.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)4, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(4, 0, 0);
 
                 // show device name in topology tree
                 try
@@ -721,7 +721,7 @@ namespace IO_Link_Control_Tool
                     // just keep set PDOutLen = 0;
                 }
                 // Index 5 is port 6.
-                ObdaNia.ObdaNia.SetPDLength((ushort)5, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(5, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -797,7 +797,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP6.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)5, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(5, 0, 0);
 
                 // show device name in topology tree
                 try
@@ -920,7 +920,7 @@ namespace IO_Link_Control_Tool
                     // just keep set PDOutLen = 0;
                 }
                 // Index 6 is port 7.
-                ObdaNia.ObdaNia.SetPDLength((ushort)6, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(6, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -998,7 +998,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP7.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)6, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(6, 0, 0);
 
                 // show device name in topology tree
                 try
@@ -1118,7 +1118,7 @@ namespace IO_Link_Control_Tool
                     // just keep set PDOutLen = 0;
                 }
                 // Index 7 is port 8.
-                ObdaNia.ObdaNia.SetPDLength((ushort)7, PDInLen, PDOutLen);
+                ObdaNia.ObdaNia.SetPDLength(7, PDInLen, PDOutLen);
 
                 // show device name in topology tree
                 try
@@ -1193,7 +1193,7 @@ namespace IO_Link_Control_Tool
                 dataGridViewParametersP8.Rows.Clear();
 
                 // set PD length to 0
-                ObdaNia.ObdaNia.SetPDLength((ushort)7, 0, 0);
+                ObdaNia.ObdaNia.SetPDLength(7, 0, 0);
 
                 // show device name in topology tree
                 try

@@ -164,7 +164,7 @@ namespace IO_Link_Control_Tool
 
 			// The eight blocks below differ only in their control names and tree index. A change
 			// to one port's button rules has to be repeated in all eight.
-			if (port == (ushort)0)
+			if (port == 0)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
                 {
@@ -226,7 +226,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(0, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)1)
+			else if (port == 1)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -276,7 +276,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(1, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)2)
+			else if (port == 2)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -328,7 +328,7 @@ namespace IO_Link_Control_Tool
 
 				}
 			}
-			else if (port == (ushort)3)
+			else if (port == 3)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -379,7 +379,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(3, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)4)
+			else if (port == 4)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -429,7 +429,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(4, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)5)
+			else if (port == 5)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -479,7 +479,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(5, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)6)
+			else if (port == 6)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{
@@ -529,7 +529,7 @@ namespace IO_Link_Control_Tool
 					SetStateTreeView(6, E_PORTSTATE_t.IO_Link_w);
 				}
 			}
-			else if (port == (ushort)7)
+			else if (port == 7)
 			{
 				if (OperatingMode == ObdaNia.ObdaNia.E_OPERATINGMODE_t.INACTIVE)
 				{

@@ -664,7 +664,7 @@ namespace IO_Link_Control_Tool
                 }
                 else
                 {
-                    ObdaNia.ObdaNia.SetPDOut(port, new byte[1] { (byte)1 });
+                    ObdaNia.ObdaNia.SetPDOut(port, new byte[1] { 1 });
                 }
             }
         }

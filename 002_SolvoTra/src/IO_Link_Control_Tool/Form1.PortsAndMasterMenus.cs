@@ -849,7 +849,7 @@ namespace IO_Link_Control_Tool
         private void buttonSendPDOutP5_Click(object sender, EventArgs e)
         {
             SetPDOut(4);
-            ObdaNia.ObdaNia.SetPDOutValid((UInt16)4);
+            ObdaNia.ObdaNia.SetPDOutValid(4);
         }
 
         private void buttonChangeStateP7_Click(object sender, EventArgs e)

@@ -135,7 +135,7 @@ namespace IO_Link_Control_Tool {
 
         private void dataGridViewPDInP1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)0, deviceSelectorP1);
+            PDparameterEditEnd(sender, e, 0, deviceSelectorP1);
         }
 
         private void PDparameterEditEnd(object sender, DataGridViewCellEventArgs e, ushort port, FormDeviceSelector deviceSelector)
@@ -207,37 +207,37 @@ namespace IO_Link_Control_Tool {
 
         private void dataGridViewPDInP2_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)1, deviceSelectorP2);
+            PDparameterEditEnd(sender, e, 1, deviceSelectorP2);
         }
 
         private void dataGridViewPDInP3_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)2, deviceSelectorP3);
+            PDparameterEditEnd(sender, e, 2, deviceSelectorP3);
         }
 
         private void dataGridViewPDInP4_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)3, deviceSelectorP4);
+            PDparameterEditEnd(sender, e, 3, deviceSelectorP4);
         }
 
         private void dataGridViewPDInP5_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)4, deviceSelectorP5);
+            PDparameterEditEnd(sender, e, 4, deviceSelectorP5);
         }
 
         private void dataGridViewPDInP6_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)5, deviceSelectorP6);
+            PDparameterEditEnd(sender, e, 5, deviceSelectorP6);
         }
 
         private void dataGridViewPDInP7_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)6, deviceSelectorP7);
+            PDparameterEditEnd(sender, e, 6, deviceSelectorP7);
         }
 
         private void dataGridViewPDInP8_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            PDparameterEditEnd(sender, e, (ushort)7, deviceSelectorP8);
+            PDparameterEditEnd(sender, e, 7, deviceSelectorP8);
         }
 
         #endregion

@@ -56,8 +56,8 @@ namespace IO_Link_Control_Tool
                     // The bit length is rounded up to whole bytes: 12 bits gives (12+7)/8 = 2, 8
                     // bits gives 1 and 0 bits gives 0. If the description has no process-data
                     // entry, the empty catch leaves the length at 0.
-                    try { PdInLen = (UInt16)((deviceSelectorP2.Process_Data_Collection.processdata[0].processdatain.bitLength + (ushort)7) / (ushort)8); } catch { }
-                    try { PdOutLen = (UInt16)((deviceSelectorP2.Process_Data_Collection.processdata[0].processdataout.bitLength + (ushort)7) / (ushort)8); } catch { }
+                    try { PdInLen = (UInt16)((deviceSelectorP2.Process_Data_Collection.processdata[0].processdatain.bitLength + 7) / 8); } catch { }
+                    try { PdOutLen = (UInt16)((deviceSelectorP2.Process_Data_Collection.processdata[0].processdataout.bitLength + 7) / 8); } catch { }
                     VID = Convert.ToUInt16(deviceSelectorP2.Basic.VendorID);
                     DID = Convert.ToUInt32(deviceSelectorP2.Basic.DeviceID);
                     DADD = "-";
@@ -361,8 +361,8 @@ namespace IO_Link_Control_Tool
                 {
                     // The bit length is rounded up to bytes, so 12 bits gives 2. A missing
                     // process-data entry leaves the length at 0.
-                    try { PdInLen = (UInt16)((deviceSelectorP3.Process_Data_Collection.processdata[0].processdatain.bitLength + (ushort)7) / (ushort)8); } catch { }
-                    try { PdOutLen = (UInt16)((deviceSelectorP3.Process_Data_Collection.processdata[0].processdataout.bitLength + (ushort)7) / (ushort)8); } catch { }
+                    try { PdInLen = (UInt16)((deviceSelectorP3.Process_Data_Collection.processdata[0].processdatain.bitLength + 7) / 8); } catch { }
+                    try { PdOutLen = (UInt16)((deviceSelectorP3.Process_Data_Collection.processdata[0].processdataout.bitLength + 7) / 8); } catch { }
                     VID = Convert.ToUInt16(deviceSelectorP3.Basic.VendorID);
                     DID = Convert.ToUInt32(deviceSelectorP3.Basic.DeviceID);
                     DADD = "-";

@@ -410,7 +410,7 @@ namespace SolvoTra.SerialInterface
         {
             byte[] filler = new byte[] { 0xBB, 0xBB };
             byte[] head = new byte[2];
-            AardvarkApi.aa_spi_write(_aardvarkHandle, (ushort)2, filler, (ushort)2, head);
+            AardvarkApi.aa_spi_write(_aardvarkHandle, 2, filler, 2, head);
             int length = head[1];
             if (length > 2)
             {

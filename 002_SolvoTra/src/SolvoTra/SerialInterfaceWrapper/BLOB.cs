@@ -18,14 +18,14 @@ namespace SolvoTra.SerialInterfaceWrapper
 		/// </summary>
 		private enum E_BLOB_COMMAND_t : byte
 		{
-			BLOB_Info_Read = (byte)16, // 0x10
-			BLOB_Info_Write = (byte)17, // 0x11
-			BLOB_Segment = (byte)32, // 0x20
-			BLOB_Last = (byte)48, // 0x30
-			BLOB_CRC = (byte)64, // 0x40
-			BLOB_Abort = (byte)240, // 0xF0
-			BLOB_Start = (byte)241, // 0xF1
-			BLOB_Finish = (byte)242, // 0xF2
+			BLOB_Info_Read = 16, // 0x10
+			BLOB_Info_Write = 17, // 0x11
+			BLOB_Segment = 32, // 0x20
+			BLOB_Last = 48, // 0x30
+			BLOB_CRC = 64, // 0x40
+			BLOB_Abort = 240, // 0xF0
+			BLOB_Start = 241, // 0xF1
+			BLOB_Finish = 242, // 0xF2
 		}
 		public enum E_BLOB_RET
 		{
