@@ -755,7 +755,7 @@ namespace IO_Link_Control_Tool
 
         void ClearDeviceSelectors()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MaximumNumberOfPorts; i++)
             {
                 this.PortTabPages[i].IoddModel = null;
             }

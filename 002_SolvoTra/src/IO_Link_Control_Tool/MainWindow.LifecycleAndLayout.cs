@@ -362,7 +362,7 @@ namespace IO_Link_Control_Tool
         {
             // All 8 pages always exist, so every page is updated regardless of how many ports the
             // selected master has.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MaximumNumberOfPorts; i++)
             {
                 PortTabPages[i].HideEventsPanel();
             }
@@ -370,7 +370,7 @@ namespace IO_Link_Control_Tool
 
         void PinEventPanels()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MaximumNumberOfPorts; i++)
             {
                 PortTabPages[i].ShowEventsPanel();
             }
@@ -378,7 +378,7 @@ namespace IO_Link_Control_Tool
 
         void UnpinDeviceControlPanels()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MaximumNumberOfPorts; i++)
             {
                 PortTabPages[i].HideDeviceControlPanel();
             }
@@ -386,7 +386,7 @@ namespace IO_Link_Control_Tool
 
         void PinDeviceControlPanels()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MaximumNumberOfPorts; i++)
             {
                 PortTabPages[i].ShowDeviceControlPanel();
             }
@@ -450,9 +450,9 @@ namespace IO_Link_Control_Tool
         {
             // A fixed set of 8 pages is created. AddPortPages later shows only the first ones the
             // master needs.
-            PortTabPages = new PortTabPage.PortTabPage[8];
+            PortTabPages = new PortTabPage.PortTabPage[MaximumNumberOfPorts];
 
-            for (ushort i = 0; i < 8; i++)
+            for (ushort i = 0; i < MaximumNumberOfPorts; i++)
             {
                 PortTabPages[i] = new PortTabPage.PortTabPage(i, this);
                 //Also add it to our tab pages

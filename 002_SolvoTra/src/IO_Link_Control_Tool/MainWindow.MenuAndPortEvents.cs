@@ -375,7 +375,7 @@ namespace IO_Link_Control_Tool
             settingsForm.ShowDialog();
 
             // Adapt certain settings that can be changed while running the program
-            for(int port = 0; port < 8; port++)
+            for(int port = 0; port < MaximumNumberOfPorts; port++)
             {
                 PortTabPages[port].SetEmcTestMode(ApplicationSettings.EnableEMCTestMode);
             }

@@ -289,8 +289,7 @@ E_PHYEVENTS_LPWRCH1,
       private bool _useParamDownloadStore;
       private bool _enableEMCTestMode;
       /// <summary>
-      /// Size of the Maxim DI/DO arrays; the writer loops over a literal 8, so both must stay
-      /// equal.
+      /// Size of the Maxim DI/DO arrays and the number of port entries the writer writes.
       /// </summary>
       private int MaximumNumberOfPorts = 8;
 
@@ -562,7 +561,7 @@ E_PHYEVENTS_LPWRCH1,
           if (_isMaximMasterSelected)
           {
             // Writes Port1 to Port8; the reader relies on this count and order, not on the names.
-            for (int count = 0; count < 8; count++)
+            for (int count = 0; count < MaximumNumberOfPorts; count++)
             {
               XmlElement eachPortDetails = myXmlDocument.CreateElement(string.Empty, string.Format("Port{0}", (count + 1).ToString()), string.Empty);
               eachPortDetails.Attributes.Append(CreateAttribute(myXmlDocument, "DIMode", _maximDISettings[count].ToString()));

@@ -551,7 +551,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             CIW.LPvoltage_on(_portTabPage.Port);
 
             _portTabPage.PortState.InSIOMode = true;
-            CIW.PD_out_set(_portTabPage.Port, false, new byte[32]);
+            CIW.PD_out_set(_portTabPage.Port, false, new byte[MainWindow.MaximumProcessDataLength]);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         {
             CIW.LPvoltage_off(_portTabPage.Port);
             _portTabPage.PortState.InSIOMode = false;
-            CIW.PD_out_set(_portTabPage.Port, false, new byte[32]);
+            CIW.PD_out_set(_portTabPage.Port, false, new byte[MainWindow.MaximumProcessDataLength]);
             _portTabPage.ParametrizationForm.ResetProcessDataOut();
         }
 

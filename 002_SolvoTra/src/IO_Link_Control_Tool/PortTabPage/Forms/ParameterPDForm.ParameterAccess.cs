@@ -228,7 +228,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             // above 1 are ignored and leave the label unchanged.
             if (value[0] <= 1)
             {
-                string strState = (value[0] == 0 ? "LOW (0)" : SioHighStateText);
+                string strState = (value[0] == 0 ? SioLowStateText : SioHighStateText);
 
                 // sometimes the application receive a councurrent process data received event form the two communication port
                 // simulatanously. in order to protect the UI we execute UI process either in GUI thread or the event managing job thread .
