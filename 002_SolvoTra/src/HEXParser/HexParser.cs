@@ -395,8 +395,7 @@ namespace HEXParser
         private E_RECORDTYPE_t GetRecordType(String line)
         {
             // The type field is characters 7 and 8, after the colon, count and address.
-            E_RECORDTYPE_t recordType =  (E_RECORDTYPE_t)Convert.ToInt32(line.Substring(7, 2),16);
-            return recordType;
+            return (E_RECORDTYPE_t)Convert.ToInt32(line.Substring(7, 2),16);
         }
 
         private UInt32 GetHigherAddress(String line)

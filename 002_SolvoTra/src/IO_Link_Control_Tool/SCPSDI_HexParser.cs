@@ -45,8 +45,7 @@ namespace IO_Link_Control_Tool
 
             static private E_RECORDTYPE_t GetRecordType(String line)
             {
-                E_RECORDTYPE_t recordType = (E_RECORDTYPE_t)Convert.ToInt32(line.Substring(7, 2), 16);
-                return recordType;
+                return (E_RECORDTYPE_t)Convert.ToInt32(line.Substring(7, 2), 16);
             }
 
             static private UInt32 GetHigherAddress(String line)

@@ -113,8 +113,7 @@ namespace SolvoTra.SerialInterface
 
         public ushort GetPDInPosition(ushort port)
         {
-            ushort l = pdInsettings[port].position;
-            return l;
+            return pdInsettings[port].position;
         }
 
         public void SetPDOutlength(ushort port, byte lenout, bool recalcStreamLength)
@@ -164,8 +163,7 @@ namespace SolvoTra.SerialInterface
 
         public ushort GetPDOutPosition(ushort port)
         {
-            ushort l = pdOutsettings[port].position;
-            return l;
+            return pdOutsettings[port].position;
         }
 
         /// <summary>
@@ -253,14 +251,12 @@ namespace SolvoTra.SerialInterface
 
         public byte GetPDOutLength(ushort port)
         {
-            byte l = pdOutsettings[port].length;
-            return l;
+            return pdOutsettings[port].length;
         }
 
         public byte GetPDInLength(ushort port)
         {
-            byte l = pdInsettings[port].length;
-            return l;
+            return pdInsettings[port].length;
         }
 
         /// <summary>

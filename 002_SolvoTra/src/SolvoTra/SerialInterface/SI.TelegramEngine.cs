@@ -845,20 +845,17 @@ namespace SolvoTra.SerialInterface
 
         private static byte _masterInfoByte()
         {
-            byte masterInfoByte = (IsOperating == true) ? (byte)1 : (byte)0;
-            return masterInfoByte;
+            return IsOperating ? (byte)1 : (byte)0;
         }
 
         private static byte _getInputCommand(byte data)
         {
-            byte command = (byte)((data & 0xE0) >> 5);
-            return command;
+            return (byte)((data & 0xE0) >> 5);
         }
 
         private static byte _getPortNumber(byte data)
         {
-            byte port_number = (byte)(((data & 0x1E) >> 1) - 1);
-            return port_number;
+            return (byte)(((data & 0x1E) >> 1) - 1);
         }
 
         private static byte _createErrorByte(int port, bool pdout = false)

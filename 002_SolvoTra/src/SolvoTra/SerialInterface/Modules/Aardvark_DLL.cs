@@ -78,8 +78,7 @@ namespace SolvoTra.SerialInterface.Modules
         {
             get
             {
-                UInt16 result = _aa_port_not_free;
-                return result;
+                return _aa_port_not_free;
             }
         }
 

@@ -77,8 +77,7 @@ namespace SolvoTra.SerialInterface.Modules
 		{
 			get
 			{
-                object result = this._pmb_ok;
-                return result;
+                return this._pmb_ok;
 			}
 		}
 
@@ -86,8 +85,7 @@ namespace SolvoTra.SerialInterface.Modules
 		{
 			get
 			{
-                object result = this._spi_clock_15mhz;
-				return result;
+                return this._spi_clock_15mhz;
 			}
 		}
 

@@ -183,8 +183,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         /// <returns>Returns a concatenated string which represents the additional information.</returns>
         public override string GetTypeAdditionalInfo()
         {
-            string additionalInfo = string.Format(TextResource.arrayGetTypeAdditionalInfoString, Count.ToString());
-            return additionalInfo;
+            return string.Format(TextResource.arrayGetTypeAdditionalInfoString, Count.ToString());
         }
 
         /// <summary>

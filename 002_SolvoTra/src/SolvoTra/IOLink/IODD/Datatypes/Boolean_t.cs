@@ -162,8 +162,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         /// <returns>Returns a concatenated string which represents the additional information.</returns>
         public override string GetTypeAdditionalInfo()
         {
-            string additionalInfo = TextResource.booleanGetTypeAdditionalInfoString;
-            return additionalInfo;
+            return TextResource.booleanGetTypeAdditionalInfoString;
         }
 
         /// <summary>

@@ -623,8 +623,7 @@ namespace SolvoTra.IOLink.IODD.Datatypes
         {
             // Returns null when no item has the subindex. If several share it, the first in list
             // order is returned.
-            RecordItem_t recordItem = this._recordItems.Find(x => x.Subindex == subindex);
-            return recordItem;
+            return this._recordItems.Find(x => x.Subindex == subindex);
         }
         #endregion
 
