@@ -24,11 +24,11 @@ namespace IO_Link_Control_Tool.Tests
                 string testDirectory = Path.GetDirectoryName(new Uri(typeof(DemoAppTests).Assembly.CodeBase).LocalPath);
                 string configuration = Path.GetFileName(Path.GetDirectoryName(testDirectory));
                 string root = testDirectory;
-                while (!Directory.Exists(Path.Combine(root, "002_SolvoTra")))
+                while (!Directory.Exists(Path.Combine(root, "SolvoTra")))
                 {
                     root = Path.GetDirectoryName(root);
                 }
-                string exe = Path.Combine(root, "002_SolvoTra", "src", "SolvoTra", "SerialInterfaceWrapper_CS_to_C", "bin", configuration, "net48", "DemoApp.exe");
+                string exe = Path.Combine(root, "SolvoTra", "src", "SolvoTra", "SerialInterfaceWrapper_CS_to_C", "bin", configuration, "net48", "DemoApp.exe");
                 ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" 4 20 net 127.0.0.1:" + master.TcpPort)
                 {
                     UseShellExecute = false,

@@ -131,7 +131,7 @@ namespace IO_Link_Control_Tool.Tests
         public void OlderGenerationIoddParserReadsSampleIoddUnitsAndStandardEvents()
         {
             string root = Path.GetDirectoryName(new Uri(typeof(OlderGenerationTests).Assembly.CodeBase).LocalPath);
-            while (!Directory.Exists(Path.Combine(root, "003_IODDPARSERV2")))
+            while (!Directory.Exists(Path.Combine(root, "IODD_PARSER_V2")))
             {
                 root = Path.GetDirectoryName(root);
             }
@@ -140,10 +140,10 @@ namespace IO_Link_Control_Tool.Tests
             string standardDefinitions = Path.Combine(standards, "IODD-StandardDefinitions1.1.xml");
             string kept = File.Exists(standardDefinitions) ? File.ReadAllText(standardDefinitions) : null;
             Directory.CreateDirectory(standards);
-            File.Copy(Path.Combine(root, "002_SolvoTra", "src", "SolvoTra", "IOLink", "Standards", "IODD-StandardDefinitions1.1.xml"), standardDefinitions, true);
+            File.Copy(Path.Combine(root, "SolvoTra", "src", "SolvoTra", "IOLink", "Standards", "IODD-StandardDefinitions1.1.xml"), standardDefinitions, true);
             UnitCodeReader.Collection = new HashSet<UnitCode_t>();
             typeof(UnitCodeReader).GetMethod("ReadUnitCodeFromXml", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .Invoke(null, new object[] { XMLLoader.loadXML(Path.Combine(root, "002_SolvoTra", "src", "SolvoTra", "IOLink", "Standards", "IODD-StandardUnitDefinitions1.1.xml")) });
+                .Invoke(null, new object[] { XMLLoader.loadXML(Path.Combine(root, "SolvoTra", "src", "SolvoTra", "IOLink", "Standards", "IODD-StandardUnitDefinitions1.1.xml")) });
             IODD_PARSER_V2.IODD_PARSER_V2 iodd;
             try
             {
