@@ -290,10 +290,10 @@ namespace IO_Link_Control_Tool.Tests
             string[] entries = Ui(() => actions.Objects.Cast<LogForm.Action_t>().Select(x => x.ActionDescription + " = " + x.ActionResult).ToArray());
             Assert.Equal(new[]
             {
-                "Write to Index: 2, Subindex: 0, Data: 0x03 (Request type: System command) = Succeeded",
+                "Write to Index: 2, Subindex: 0, Data: 0x01 (Request type: System command) = Succeeded",
                 "Read from Index: 64, Subindex: 0, Data: 0x01 0xF4 (Request type: User request) = Succeeded",
                 "Read from Index: 69, Subindex: 0, Data: - (Request type: User request) = Failed (Index not available)",
-                "Write to Index: 2, Subindex: 0, Data: 0x05 (Request type: System command) = Succeeded"
+                "Write to Index: 2, Subindex: 0, Data: 0x02 (Request type: System command) = Succeeded"
             }, entries);
             Assert.Equal("Action Log (4)", Ui(() => log.Text));
 
@@ -369,7 +369,7 @@ namespace IO_Link_Control_Tool.Tests
 
             Click(form, "onTheFlyToolStripMenuItem");
             Wait(() => writes.Count == 4);
-            Assert.Equal(new[] { "2:01", "65:00-08", "66:FF", "2:02" }, writes);
+            Assert.Equal(new[] { "2:03", "65:00-08", "66:FF", "2:05" }, writes);
 
             // Offline again (the item stays to be switched back), a read does not drop a later change.
             Wait(() => Ui(() => form.btnReadAll.Enabled && !Page(0).IsduHandler.HasRequests));

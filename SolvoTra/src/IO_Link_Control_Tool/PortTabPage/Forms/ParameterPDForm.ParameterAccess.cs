@@ -545,16 +545,16 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
         private void SendblockParameterSystemCommand(byte port, ISDUDirection_t e_isdudirection, bool start)
         {
             byte[] data = new byte[1];
-            if (e_isdudirection == ISDUDirection_t.E_WRITE)
+            if (e_isdudirection == ISDUDirection_t.E_READ)
             {
                 if (start)
                 {
-                    // BPWRSTART
+                    // BPRDSTART
                     data[0] = 0x01;
                 }
                 else
                 {
-                    // BPWREND
+                    // BPRDEND
                     data[0] = 0x02;
                 }
             }
@@ -562,7 +562,7 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
             {
                 if (start)
                 {
-                    // BPRDSTART
+                    // BPWRSTART
                     data[0] = 0x03;
                 }
                 else
@@ -578,12 +578,12 @@ namespace IO_Link_Control_Tool.PortTabPage.Forms
                     {
                         supportsDs = false;
                     }
-                    // At the end of a block read, 0x05 replaces the end command 0x04 only when the
+                    // At the end of a block write, 0x05 replaces the end command 0x04 only when the
                     // setting is on and the device supports data storage.
                     if (MainWindow.ApplicationSettings.UseParamDownloadStore && supportsDs)
                         data[0] = 0x05;
                     else
-                        // BPRDEND
+                        // BPWREND
                         data[0] = 0x04;
                 }
             }
