@@ -53,6 +53,8 @@ namespace IO_Link_Control_Tool.Tests
             {
                 IOLFirmware.InitializeZipLib();
                 Set(form, "_iolFirmware", new IOLFirmware(path, Path.Combine(MainWindow.ApplicationSettings.IolfwExtractionLocation, "extract")));
+                // The package is closed once read: nothing holds it open.
+                File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 Set(form, "_firmwareFilePath", path);
                 form.GetType().GetMethod("UpdateFWTextBoxes", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 Field<Button>(form, "buttonStep1Next").Enabled = true;

@@ -73,14 +73,16 @@ namespace IO_Link_Control_Tool
                 {
                     Directory.Delete(outputPath, true);
                 }
-                ZipFile cpz = ZipFile.Read(firmwareFilepath);
-                foreach (ZipEntry e in cpz)
+                using (ZipFile cpz = ZipFile.Read(firmwareFilepath))
                 {
-                    // Entries whose resolved path falls outside the extract folder are skipped, so
-                    // a name containing ".." cannot write elsewhere.
-                    if (!IsInsideFolder(outputPath, e.FileName))
-                        continue;
-                    e.Extract(outputPath, ExtractExistingFileAction.OverwriteSilently);
+                    foreach (ZipEntry e in cpz)
+                    {
+                        // Entries whose resolved path falls outside the extract folder are skipped, so
+                        // a name containing ".." cannot write elsewhere.
+                        if (!IsInsideFolder(outputPath, e.FileName))
+                            continue;
+                        e.Extract(outputPath, ExtractExistingFileAction.OverwriteSilently);
+                    }
                 }
             }
             catch (Exception) { }

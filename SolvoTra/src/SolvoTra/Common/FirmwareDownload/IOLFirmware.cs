@@ -75,6 +75,7 @@ namespace SolvoTra.Common.FirmwareDownload
 
             _data = new List<HEXData>();
 
+            dynamic zipFile = null;
             try
             {
                 // Removes any earlier extraction so stale files cannot mix with this package.
@@ -85,7 +86,7 @@ namespace SolvoTra.Common.FirmwareDownload
 
                 // The zip library is loaded by reflection and used through dynamic, so
                 // InitializeZipLib must have succeeded before this call.
-                dynamic zipFile = ((MethodInfo)_ionicZipLib.ZipFile.GetMethod("Read", new Type[] { typeof(string) })).Invoke(null, new Object[] { firmwareFilepath });
+                zipFile = ((MethodInfo)_ionicZipLib.ZipFile.GetMethod("Read", new Type[] { typeof(string) })).Invoke(null, new Object[] { firmwareFilepath });
                 dynamic overwriteSilently = Enum.Parse(_ionicZipLib.ExtractExistingFileActionEnum, "OverwriteSilently");
 
                 // Normalizes to a full path ending in one separator, so the prefix test below
@@ -109,6 +110,14 @@ namespace SolvoTra.Common.FirmwareDownload
             catch (Exception ex)
             {
                 throw new Exception("Extracting the IOLFW file failed.", ex);
+            }
+            finally
+            {
+                // Closes the archive, so the firmware file is not left open.
+                if (zipFile != null)
+                {
+                    zipFile.Dispose();
+                }
             }
 
             // The XML description must be named after the package file without its extension; a
