@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -46,6 +47,21 @@ namespace IO_Link_Control_Tool.Tests
                 ProgramTest.Close(form);
                 master.Stop();
             }
+        }
+
+        [Fact]
+        public void DeviceFirmwareHexGapOf64KiBIsPaddedUpToItsPage()
+        {
+            // Data at 0x10000 (an extended linear address record, then a 4-byte data record)
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hex");
+            File.WriteAllLines(path, new[] { ":020000040001F9", ":04000000DEADBEEFC4", ":00000001FF" });
+            object parser = Activator.CreateInstance(typeof(Form1).Assembly.GetType("IO_Link_Control_Tool.SCPSDI_HexParser"));
+            Assert.True((bool)parser.GetType().GetMethod("LoadFirmware").Invoke(parser, new object[] { path }));
+            File.Delete(path);
+            // 512 pages of 128 padding bytes, then the data at the start of page 513
+            Assert.Equal(513, (ushort)parser.GetType().GetProperty("NumberOfFlashPages").GetValue(parser));
+            object page = parser.GetType().GetMethod("GetFlashPage").Invoke(parser, new object[] { (ushort)512 });
+            Assert.Equal(4, (ushort)page.GetType().GetProperty("NumOfBytes").GetValue(page));
         }
 
         private static T Field<T>(Form1 form, string name)

@@ -332,18 +332,18 @@ namespace IO_Link_Control_Tool
                         if (readAddress != actualAddress)
                         {
                             // Add padding bytes to ignored bytes
-                            UInt16 numOfPaddingBytes = (UInt16)(readAddress - actualAddress);
-                            Byte[] paddingByte = new Byte[numOfPaddingBytes];
+                            UInt32 numOfPaddingBytes = readAddress - actualAddress;
+                            Byte[] paddingByte = new Byte[PAGESIZE];
                             UInt16 putValue = 0;
-                            UInt16 remainByte = 0;
+                            UInt32 remainByte = 0;
                             // The padding loop spills into new pages until the whole gap is
                             // written. For example, a 200-byte gap into an empty page fills 128
                             // bytes, then 72 more in a fresh page.
                             do
                             {
-                                putValue = fp.Put(paddingByte, numOfPaddingBytes);
+                                putValue = fp.Put(paddingByte, (UInt16)Math.Min(numOfPaddingBytes, PAGESIZE));
                                 actualAddress += putValue;
-                                remainByte = (UInt16)(numOfPaddingBytes - putValue);
+                                remainByte = numOfPaddingBytes - putValue;
                                 if (remainByte > 0)
                                 {
                                     _firmware.AddPage(fp);
