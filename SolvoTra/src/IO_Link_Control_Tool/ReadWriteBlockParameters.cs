@@ -13,6 +13,7 @@ namespace IO_Link_Control_Tool
         public class ISDUAnswer_t
         {
             private bool _ongoing;
+            private int _overdueAnswers;
             private ushort _port;
             private CT.SerialInterface.E_ISDUANSWER_t _e_isduanswer;
             private byte _errorcode;
@@ -78,6 +79,12 @@ namespace IO_Link_Control_Tool
 
             public void AnswerReceived(ushort port, CT.SerialInterface.E_ISDUANSWER_t e_isduanswer, byte errorcode, byte additionalcode, byte[] data)
             {
+                // The late answer of a request that timed out belongs to no pending request.
+                if (_overdueAnswers > 0)
+                {
+                    _overdueAnswers--;
+                    return;
+                }
                 _port = port;
                 _e_isduanswer = e_isduanswer;
                 _errorcode = errorcode;
@@ -130,7 +137,8 @@ namespace IO_Link_Control_Tool
                 else
                 {
                     // On timeout the flag is cleared so that StartNewRequest accepts the next
-                    // request.
+                    // request, and the answer still due is dropped when it arrives.
+                    _overdueAnswers++;
                     _ongoing = false;
                     return false;
                 }
@@ -407,7 +415,7 @@ namespace IO_Link_Control_Tool
         // CT interface callbacks for isdu answer
         public void ISDUReadAnswerCallback(ushort port, CT.SerialInterface.E_ISDUANSWER_t e_isduanswer, byte errorcode, byte additionalcode, byte[] data)
         {
-            // Stores any answer passed in, which ends the current wait in WaitForAnswer.
+            // Stores the answer, which ends the current wait in WaitForAnswer (see AnswerReceived).
             isduAnswer.AnswerReceived(port, e_isduanswer, errorcode, additionalcode, data);
         }
     }
