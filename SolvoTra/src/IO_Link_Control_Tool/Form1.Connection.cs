@@ -69,8 +69,7 @@ namespace IO_Link_Control_Tool
                         try
                         {
                             // Read the smallest word that covers offset plus length. If pdin is
-                            // shorter than that word, BitConverter throws, the catch leaves
-                            // pdinvalue at 0, and the result is "0".
+                            // shorter than that word, BitConverter throws and the result stays "-".
                             if (pdinbitoffset + pdinbitlength <= 16)
                             {
                                 pdinvalue = BitConverter.ToUInt16(data, 0);
@@ -85,7 +84,7 @@ namespace IO_Link_Control_Tool
                             }
                         }
                         catch
-                        { }
+                        { break; }
                         // Shift first, then mask. Example: offset 4, length 8, word 0x0AB0 gives
                         // 0xAB = 171.
                         pdinvalue >>= pdinbitoffset;
@@ -123,7 +122,7 @@ namespace IO_Link_Control_Tool
                             }
                         }
                         catch
-                        { }
+                        { break; }
                         // Keep only the field's bits in place, so that bits of neighbouring fields
                         // cannot alter the sign test.
                         masking <<= pdinbitoffset;
