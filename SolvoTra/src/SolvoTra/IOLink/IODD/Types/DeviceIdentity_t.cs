@@ -407,9 +407,6 @@ namespace SolvoTra.IOLink.IODD.Types
             }
             deviceIdNode.AppendChild(VendorText.ToXmlNode(xDoc, ElementVendorTextName));
             deviceIdNode.AppendChild(VendorUrl.ToXmlNode(xDoc, ElementVendorUrlName));
-            deviceIdNode.AppendChild(DeviceName.ToXmlNode(xDoc, ElementDeviceName));
-            deviceIdNode.AppendChild(DeviceFamily.ToXmlNode(xDoc, ElementDeviceFamilyName));
-
             // An empty logo name means no logo, so no VendorLogo element is written.
             if (!String.IsNullOrEmpty(VendorLogo))
             {
@@ -417,6 +414,8 @@ namespace SolvoTra.IOLink.IODD.Types
                 vendorLogoNode.Attributes.Append(XmlHelper.CreateXmlAttribute(xDoc, "name", VendorLogo));
                 deviceIdNode.AppendChild(vendorLogoNode);
             }
+            deviceIdNode.AppendChild(DeviceName.ToXmlNode(xDoc, ElementDeviceName));
+            deviceIdNode.AppendChild(DeviceFamily.ToXmlNode(xDoc, ElementDeviceFamilyName));
             
             return deviceIdNode;
         }
