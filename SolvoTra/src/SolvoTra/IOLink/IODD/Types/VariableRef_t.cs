@@ -191,6 +191,11 @@ namespace SolvoTra.IOLink.IODD.Types
 				}
 			}
 
+			if (Button != null)
+			{
+				childNode.AppendChild(Button.ToXmlNode(xDoc));
+			}
+
 			return childNode;
 		}
 
